@@ -147,6 +147,7 @@ namespace CarWash
 
             Database dataBase = new Database(Properties.Settings.Default.CarWashMainConnection);
             System.Diagnostics.Trace.WriteLine("Connection String = "+ Properties.Settings.Default.CarWashMainConnection);
+            ActualizarBaseDeDatos();
         }
 
         private void ActualizarBaseDeDatos()
