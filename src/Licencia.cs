@@ -102,10 +102,11 @@ namespace CarWash
         public static void Activar(string nombre, string email, string telefono)
         {
             ActivationServiceSoapClient activador = new ActivationServiceSoapClient();
-            _cliente = activador.ActivarLicencia(nombre, email, telefono, Settings.Default.ClaveActivacion, Misc.FindMACAddress(), Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            ActivationServiceReferente.Cliente cliente = activador.ActivarLicencia(nombre, email, telefono, Settings.Default.ClaveActivacion, Misc.FindMACAddress(), Assembly.GetExecutingAssembly().GetName().Version.ToString());
 
-            if(_cliente != null)
+            if(cliente != null)
             {
+                _cliente = cliente;
                 try
                 {
                     IsolatedStorageFileStream isfs = new IsolatedStorageFileStream("elbedex.key", System.IO.FileMode.Create, System.IO.FileAccess.Write);
