@@ -13,7 +13,7 @@ command -v Xvfb >/dev/null || need+=(xvfb xauth)
 command -v pg_ctlcluster >/dev/null || need+=(postgresql)
 command -v cupsd >/dev/null || need+=(cups cups-bsd)
 [ -e /usr/lib/cups/backend/cups-pdf ] || need+=(printer-driver-cups-pdf)
-python3 -c 'import aiosmtpd' 2>/dev/null || need+=(python3-aiosmtpd)
+/usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null || need+=(python3-aiosmtpd)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >"$logs/apt.log"
@@ -53,8 +53,8 @@ fi
 
 # SMTP on 127.0.0.1:2525, every message kept in the Maildir /tmp/carwash-mail.
 if ! (echo >/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
-  mkdir -p /tmp/carwash-mail
-  nohup python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox /tmp/carwash-mail >"$logs/smtp.log" 2>&1 &
+  mkdir -p /tmp/carwash-mail/tmp /tmp/carwash-mail/new /tmp/carwash-mail/cur
+  nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox /tmp/carwash-mail >"$logs/smtp.log" 2>&1 &
   wait_port 2525
 fi
 
