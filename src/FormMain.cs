@@ -106,6 +106,7 @@ namespace CarWash
         private System.Windows.Forms.ToolStripMenuItem configuraciónDeFacturaciónToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem uxFacturacionMenuStrip;
         private ToolStripMenuItem uxMenuBorrarDatosDeVentaYClientes;
+        private ToolStripMenuItem ventasFacturadasToolStripMenuItem;
         #endregion
 
         #region Inicializacion
@@ -123,7 +124,8 @@ namespace CarWash
             // Autentificar creates a Database and shows the login dialog, because connection
             // strings that use |DataDirectory| expand it when a connection is made. Login finally
             // starts the timer, applies roles and opens the start screen.
-            Activar();
+            if (!Activar())
+                return;
             VerificarBaseDeDatos();
             Autentificar();
         }
@@ -256,7 +258,7 @@ namespace CarWash
                 return Database.NotNullInt(database.GetOne(CheckVersion));
         }
 
-        private void Activar()
+        private bool Activar()
         {
             try
             {
@@ -271,6 +273,7 @@ namespace CarWash
                 // requested.
                 Misc.MessageError(ex.Message);
                 this.Close();
+                return false;
             }
 
             if (!Licencia.Cliente.CopiaActiva)
@@ -281,12 +284,16 @@ namespace CarWash
                 // Any result other than OK from the activation dialog requests a close of the main
                 // form.
                 if (formActivar.ShowDialog(this) != DialogResult.OK)
+                {
                     this.Close();
+                    return false;
+                }
             }
 
             uxStatusLabel.Text = "Licencia valida. Gracias.";
             // Updates the menu caption to match the licence type now held by Licencia.Cliente.
             ActualizarMenuActivar();
+            return true;
         }
 
         private void ActualizarMenuActivar()
@@ -1530,6 +1537,7 @@ namespace CarWash
             this.uxMenuItemPuntoVenta = new System.Windows.Forms.ToolStripMenuItem();
             this.administracionDeConveniosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uxFacturacionMenuStrip = new System.Windows.Forms.ToolStripMenuItem();
+            this.ventasFacturadasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uxMenuReportes = new System.Windows.Forms.ToolStripMenuItem();
             this.uxMenuItemNominaEmpleados = new System.Windows.Forms.ToolStripMenuItem();
             this.uxPayrollDetailEmploymentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1653,10 +1661,18 @@ namespace CarWash
             // 
             // uxFacturacionMenuStrip
             // 
+            this.uxFacturacionMenuStrip.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ventasFacturadasToolStripMenuItem});
             resources.ApplyResources(this.uxFacturacionMenuStrip, "uxFacturacionMenuStrip");
             this.uxFacturacionMenuStrip.Name = "uxFacturacionMenuStrip";
             this.uxFacturacionMenuStrip.Visible = global::CarWash.Properties.Settings.Default.CFDI;
             this.uxFacturacionMenuStrip.Click += new System.EventHandler(this.uxFacturacionMenuStrip_Click);
+            // 
+            // ventasFacturadasToolStripMenuItem
+            // 
+            this.ventasFacturadasToolStripMenuItem.Name = "ventasFacturadasToolStripMenuItem";
+            this.ventasFacturadasToolStripMenuItem.Text = "Ventas facturadas";
+            this.ventasFacturadasToolStripMenuItem.Click += new System.EventHandler(this.ventasFa6cturadasToolStripMenuItem_Click);
             // 
             // uxMenuReportes
             // 
