@@ -55,8 +55,6 @@ ALTER TABLE Venta ADD FacturaUUID nvarchar(36) NULL
 GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'VistaVentas' AND xtype = 'V') DROP VIEW VistaVentas
 GO
-IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'VentaContador' AND xtype = 'V') DROP VIEW VentaContador
-GO
 CREATE VIEW VistaVentas AS
 SELECT v.pkVenta AS VentaID, DATEADD(day, DATEDIFF(day, 0, v.Fecha), 0) AS FechaVenta, YEAR(v.Fecha) AS AnioVenta,
     MONTH(v.Fecha) AS MesVenta, v.Total, tm.Nombre AS TipoMembresia, s.Nombre AS Servicio, u.Usuario AS UsuarioVenta,
@@ -81,7 +79,4 @@ FROM Venta v
     LEFT JOIN Usuario ua ON ua.pkUsuario = vd.fkUsuarioAutorizo
     LEFT JOIN Usuario uc ON uc.pkUsuario = v.fkUsuarioCancelo
     LEFT JOIN Promocion p ON p.pkPromocion = v.fkPromocion
-GO
-CREATE VIEW VentaContador AS
-SELECT pkVenta, Fecha, fkStatus FROM Venta
 GO

@@ -3,8 +3,6 @@
 
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'VistaVentas' AND xtype = 'V') DROP VIEW VistaVentas
 GO
-IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'VentaContador' AND xtype = 'V') DROP VIEW VentaContador
-GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Usuario' AND xtype = 'U') DROP TABLE Usuario
 GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Rol' AND xtype = 'U') DROP TABLE Rol
@@ -425,7 +423,4 @@ FROM Venta v
     LEFT JOIN Usuario ua ON ua.pkUsuario = vd.fkUsuarioAutorizo
     LEFT JOIN Usuario uc ON uc.pkUsuario = v.fkUsuarioCancelo
     LEFT JOIN Promocion p ON p.pkPromocion = v.fkPromocion
-GO
-CREATE VIEW VentaContador AS
-SELECT pkVenta, Fecha, fkStatus FROM Venta
 GO
