@@ -172,9 +172,9 @@ namespace Microsoft.Reporting.WinForms
                 }
                 textos.Add(nombre + ": " + valor);
             }
-            Label parametros = new Label { Name = "Parametros", AutoSize = true, Text = string.Join(Environment.NewLine, textos) };
-
-            List<Control> controles = new List<Control> { parametros };
+            List<Control> controles = new List<Control>();
+            if (textos.Count > 0)
+                controles.Add(new Label { Name = "Parametros", AutoSize = true, Text = string.Join(Environment.NewLine, textos) });
             foreach (XElement ds in rdl.Descendants().Where(e => e.Name.LocalName == "DataSet"))
             {
                 string nombre = (string)ds.Attribute("Name");
