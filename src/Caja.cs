@@ -166,7 +166,7 @@ namespace CarWash
         /// <param name="pkVenta">Identificador de venta</param>
         /// <param name="tipoPago">Forma de pago</param>
         /// <param name="tipoMovimiento">Apertura o el cierre.</param>
-        public void RegistrarMovimiento(decimal Efectivo, int? pkVenta, int tipoPago, TipoMovimiento tipoMovimiento, decimal? contador)
+        public void RegistrarMovimiento(decimal Efectivo, int? pkVenta, int tipoPago, TipoMovimiento tipoMovimiento, decimal? contador = null)
         {
             //Se asigan los valores a registrar a la tabla los que cambian 
 

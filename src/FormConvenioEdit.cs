@@ -21,7 +21,7 @@ namespace CarWash
     using CarWash.Properties;
     using CarWash.Reportes;
 
-    using Seguridad;
+    using Roles = CarWash.Seguridad.Roles;
     using Misc = DNet.Tools.Misc;
     using System.ComponentModel;
 

@@ -18,6 +18,11 @@ namespace CarWash
             Adicional
         }
 
+        public static class EnumTipoVersion
+        {
+            public const int Version = 1;
+        }
+
         private static ActivationServiceReferente.Cliente _cliente;
 
         public static ActivationServiceReferente.Cliente Cliente
