@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 
 namespace DNet.Tools
 {
@@ -32,10 +33,11 @@ namespace DNet.Tools
         /// <summary>Imprime el ticket en la impresora con ese nombre; false si no existe.</summary>
         public bool PrintTicket(string impresora)
         {
+            // Mono falla al asignar un nombre que no está instalado; se revisa antes.
+            if (!PrinterSettings.InstalledPrinters.Cast<string>().Contains(impresora)) return false;
             using (PrintDocument doc = new PrintDocument())
             {
                 doc.PrinterSettings.PrinterName = impresora;
-                if (!doc.PrinterSettings.IsValid) return false;
                 doc.DocumentName = "Ticket";
                 doc.PrintController = new StandardPrintController();
                 doc.PrintPage += (s, e) =>
@@ -61,8 +63,10 @@ namespace DNet.Tools
         private void Dibujar(Graphics g, float x, float y, float ancho)
         {
             using (Font letra = new Font(string.IsNullOrEmpty(FontName) ? "Arial" : FontName, FontSize > 0 ? FontSize : 8))
-            using (StringFormat centro = new StringFormat { Alignment = StringAlignment.Center })
-            using (StringFormat derecha = new StringFormat { Alignment = StringAlignment.Far })
+            // Sin recorte: el contexto PostScript de Mono recorta mal los rectángulos de texto.
+            using (StringFormat izquierda = new StringFormat(StringFormatFlags.NoClip))
+            using (StringFormat centro = new StringFormat(StringFormatFlags.NoClip) { Alignment = StringAlignment.Center })
+            using (StringFormat derecha = new StringFormat(StringFormatFlags.NoClip) { Alignment = StringAlignment.Far })
             {
                 Brush tinta = Brushes.Black;
                 float alto = letra.GetHeight(g);
@@ -85,9 +89,9 @@ namespace DNet.Tools
                 float cant = ancho * 0.12f, importe = ancho * 0.3f;
                 foreach (string[] a in _articulos)
                 {
-                    texto(a[0], x, cant, null);
+                    texto(a[0], x, cant, izquierda);
                     texto(a[2], x + ancho - importe, importe, derecha);
-                    y += texto(a[1], x + cant, ancho - cant - importe, null);
+                    y += texto(a[1], x + cant, ancho - cant - importe, izquierda);
                 }
                 y += alto / 2;
                 foreach (string[] t in _totales)

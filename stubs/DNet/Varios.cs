@@ -62,7 +62,7 @@ namespace DNet.Tools
             long pesos = (long)Math.Truncate(d);
             int centavos = (int)Math.Round((d - pesos) * 100);
             string letra = pesos == 0 ? "CERO" : Letras(pesos);
-            return letra + (pesos == 1 ? " PESO " : (pesos % 1000000 == 0 ? " DE PESOS " : " PESOS ")) + centavos.ToString("00") + "/100 M.N.";
+            return letra + (pesos == 1 ? " PESO " : (pesos > 0 && pesos % 1000000 == 0 ? " DE PESOS " : " PESOS ")) + centavos.ToString("00") + "/100 M.N.";
         }
 
         private static string Letras(long n)
