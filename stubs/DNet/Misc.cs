@@ -86,7 +86,8 @@ namespace DNet.Tools
                     }
                     else if (c is ComboBox && ((ComboBox)c).DataSource != null)
                     {
-                        if (valor is DBNull) ((ComboBox)c).SelectedIndex = -1;
+                        // Un combo enlazado a datos no siempre acepta -1 a la primera.
+                        if (valor is DBNull) ((ComboBox)c).SelectedIndex = ((ComboBox)c).SelectedIndex = -1;
                         else ((ComboBox)c).SelectedValue = valor;
                     }
                     else if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDownList)
