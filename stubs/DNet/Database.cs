@@ -80,7 +80,6 @@ namespace DNet.Tools
             return Ejecutar(sql, parametros, c =>
             {
                 DataTable tabla = new DataTable();
-                tabla.Locale = CultureInfo.CurrentCulture;
                 using (SqlDataAdapter da = new SqlDataAdapter(c)) da.Fill(tabla);
                 return tabla;
             });
