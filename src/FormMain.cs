@@ -272,7 +272,7 @@ namespace CarWash
                 // Any exception from Validar is shown to the user and a close of the main form is
                 // requested.
                 Misc.MessageError(ex.Message);
-                this.Close();
+                this.BeginInvoke(new MethodInvoker(this.Close));
                 return false;
             }
 
@@ -285,7 +285,7 @@ namespace CarWash
                 // form.
                 if (formActivar.ShowDialog(this) != DialogResult.OK)
                 {
-                    this.Close();
+                    this.BeginInvoke(new MethodInvoker(this.Close));
                     return false;
                 }
             }
