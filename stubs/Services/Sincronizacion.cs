@@ -53,8 +53,12 @@ static class Sincronizacion
         return true;
     }
 
-    public static string ConveniosNuevos(int sucursal, DateTime desde) =>
-        Documento("Convenios", Nuevos(Convenios, sucursal, desde));
+    // A sync run downloads the agreements before the customers: the customers' paging starts over.
+    public static string ConveniosNuevos(int sucursal, DateTime desde)
+    {
+        _ultimos = 0;
+        return Documento("Convenios", Nuevos(Convenios, sucursal, desde));
+    }
 
     public static string ClientesNuevos(int sucursal, DateTime desde)
     {
