@@ -14,13 +14,12 @@ static class Program
     const string NsSucursal = "http://www.elbedex.example/sucursal/";
     const string NsFacturacion = "https://www.fel.mx/ConexionRemotaCFDI";
 
-    static void Main(string[] args)
+    static void Main()
     {
-        string prefijo = args.Length > 0 ? args[0] : "http://127.0.0.1:8085/";
         var listener = new HttpListener();
-        listener.Prefixes.Add(prefijo);
+        listener.Prefixes.Add("http://127.0.0.1:8085/");
         listener.Start();
-        Console.WriteLine("Servicios en " + prefijo);
+        Console.WriteLine("Servicios en http://127.0.0.1:8085/");
         while (true)
         {
             var ctx = listener.GetContext();
