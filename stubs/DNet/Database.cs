@@ -117,7 +117,7 @@ namespace DNet.Tools
                         {
                             if (e.Row[col] is DBNull && !e.Command.Parameters.Cast<SqlParameter>().Any(p => p.SourceColumn == col.ColumnName))
                             {
-                                if (col.DataType == typeof(int)) { col.ReadOnly = false; e.Row[col] = LastIdentity; }
+                                if (col.DataType == typeof(int)) e.Row[col] = LastIdentity;
                                 break;
                             }
                         }
