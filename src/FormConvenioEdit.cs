@@ -252,7 +252,7 @@ namespace CarWash
                 return false;
             }
 
-            if (uxTxtDescuentoPermanente.Text == string.Empty && !Validation.IsValid(Validation.ValidTypeEnum.Decimal, uxTxtDescuentoPermanente.Text) && uxCBDescuento.Checked)
+            if ((uxTxtDescuentoPermanente.Text == string.Empty || !Validation.IsValid(Validation.ValidTypeEnum.Decimal, uxTxtDescuentoPermanente.Text)) && uxCBDescuento.Checked)
             {
                 Misc.MessageWarn("Olvido poner el descuento permanente!");
                 uxTxtNombre.Focus();

@@ -1362,7 +1362,7 @@ namespace CarWash
                         fila["Cumpleanios"] =  hoja.Cells[i,11].Value.ToString().Length>5 ? hoja.Cells[i,11].Value.ToString().Substring(0,5) : hoja.Cells[i,11].Value.ToString();
                     else
                         TraceLog.Write(String.Format("La membresia {0} tiene el cumpleaños incorrecto.", hoja.Cells[i,1].Value));
-                    fila["SpaPesos"] = hoja.Cells[i,16].Value;                    
+                    fila["SpaPesos"] = hoja.Cells[i,16].Value ?? DBNull.Value;                    
                     // Stored as the short date text of the current culture.
                     fila["FechaModificacion"] = DateTime.Now.ToShortDateString();
                     fila["fkUsuarioModifico"] = 1; //1 es el admin

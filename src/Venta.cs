@@ -233,8 +233,7 @@ namespace CarWash
 
         /// <summary>
         /// The value read from the car row the first time is kept. A value set by the caller wins
-        /// over it. CerrarVenta stores the backing field, so the saved brand is whatever was set or
-        /// lazily read before closing.
+        /// over it.
         /// </summary>
         public string MarcaAuto
         {
@@ -626,7 +625,7 @@ namespace CarWash
                     {
                         this._MembresiaActual = null;
 					}
-                    else if (this._ClienteActual["FechaContrato"] == null)
+                    else if (this._ClienteActual["FechaContrato"] == DBNull.Value)
                     {
                         Misc.MessageStop("Este cliente tiene membersia pero no tiene Fecha de Contrato, se tratara como cliente normal hasta que no sea arreglado por un usuario autorizado");
 						this._MembresiaActual = null;
@@ -736,6 +735,11 @@ namespace CarWash
             {
                 throw new CarWashException(Localization.Get("VentaMatriculaInvalida"));
             }
+            // The user is looked up by the thread principal's identity name. An unknown user gives
+            // whatever value NotNullInt returns for an empty result.
+            Hashtable usuario = new Hashtable();
+            usuario.Add("Usuario", Thread.CurrentPrincipal.Identity.Name);
+            _pkUsuario = Database.NotNullInt(db.GetOne("select pkUsuario from usuario where usuario = @Usuario", usuario));
             if (this._ClienteActual == null)
             {
                 if (!BuscarCliente())
@@ -784,15 +788,10 @@ namespace CarWash
                 }
             }
                 
-            // The user is looked up by the thread principal's identity name. An unknown user gives
-            // whatever value NotNullInt returns for an empty result.
             if (this._VentaActual == null)
             {
                 try
                 {
-                    Hashtable usuario = new Hashtable();
-                    usuario.Add("Usuario", Thread.CurrentPrincipal.Identity.Name);
-                    _pkUsuario = Database.NotNullInt(db.GetOne("select pkUsuario from usuario where usuario = @Usuario", usuario));
                     DataTable table = db.GetTable("SELECT TOP 0 * FROM Venta");
                     DataRow row = table.NewRow();
                     row["fkStatus"] = (int)Status.SinCobrar;
@@ -1343,8 +1342,8 @@ namespace CarWash
                 DataTable venta = db.GetTable("SELECT * FROM Venta where pkVenta = " + ventaID);
                 venta.Rows[0]["fkStatus"] = (int)Status.Cobrado;
                 venta.Rows[0]["fkCategoria"] = _Categoria;
-                venta.Rows[0]["Marca"] = this._marcaAuto;
-                venta.Rows[0]["Color"] = this._color;
+                venta.Rows[0]["Marca"] = this.MarcaAuto;
+                venta.Rows[0]["Color"] = this.Color;
                 venta.Rows[0]["SubtotalEfectivo"] = this._subtotalEfectivo;
                 decimal? SaldoMonedero;
                 // NotNullDec gives a non-nullable value, so SaldoSpaPesos is always written. It is

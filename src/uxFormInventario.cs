@@ -261,12 +261,12 @@ namespace CarWash
                         }
 
                         // With no changes nothing is written and the method returns false.
+                        Misc.EndCurrentEdit(uxDataGridViewProductos);
                         if (!Database.HasChanges(uxDataGridViewProductos.DataSource as DataTable))
                         {
                             return false;
                         }
 
-                        Misc.EndCurrentEdit(uxDataGridViewProductos);
                         db.UpdateTable(uxDataGridViewProductos.DataSource as DataTable);
 
                         break;

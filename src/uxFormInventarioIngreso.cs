@@ -109,9 +109,9 @@ namespace CarWash
         void uxTextCantidadEntrada_TextChanged(object sender, EventArgs e)
         {
             // Recomputes on every edit; for example, 3 entered with a factor of 0.25 shows 0.75,
-            // and an empty entry clears the result.
-            if (uxTextBoxCantidadEntrada.Text != string.Empty)
-                uxTextBoxCantidadSalida.Text = (Convert.ToDouble(uxTextBoxCantidadEntrada.Text) * _factor).ToString();
+            // and an entry that is not yet a number clears the result.
+            if (double.TryParse(uxTextBoxCantidadEntrada.Text, out double cantidad))
+                uxTextBoxCantidadSalida.Text = (cantidad * _factor).ToString();
             else
                 uxTextBoxCantidadSalida.Text = string.Empty;
         }

@@ -191,8 +191,11 @@ namespace CarWash
         {
             NameValueCollection form = Misc.GetNameValueCollection(this.Controls);
 
-            int pkPromocion = 0;
+            int pkPromocion = _pkPromocion;
             db.ForceValue("pkPromocion", pkPromocion.ToString(), form);
+            if (!uxCheckBoxHoraInicio.Checked) db.ForceValue("HoraInicio", "", form);
+            if (!uxCheckBoxHoraFinal.Checked) db.ForceValue("HoraFinal", "", form);
+            if (!uxCheckBoxDiaSemana.Checked) db.ForceValue("DiaSemana", "", form);
         
             try
             {

@@ -148,13 +148,14 @@ namespace CarWash
             else
             {
                 // With several cars, the user picks one. If the dialog is not closed with OK,
-                // venta.Matricula keeps whatever value it already had.
+                // no sale is started.
                 FormAutosCliente fm = new FormAutosCliente(dv);
 
                 if (fm.ShowDialog() == DialogResult.OK)
                 {
                     venta.Matricula = fm.Matricula;
                 }
+                else return;
             }
 
             try
@@ -487,6 +488,7 @@ namespace CarWash
                 uxButtonIniciar.Enabled = true;
                 reportViewer1.Enabled = false;
                 uxButtonObservaciones.Visible = false;
+                uxTextBoxObservaciones.Visible = uxButtonGuardar.Visible = false;
             }
             catch (Exception ex)
             {
@@ -576,6 +578,7 @@ namespace CarWash
                 venta.CancelarVenta(resultText);
                 uxSplitContainer.Enabled = false;
                 uxButtonIniciar.Enabled = true;
+                uxButtonObservaciones.Visible = uxTextBoxObservaciones.Visible = uxButtonGuardar.Visible = false;
             }
         }
 
