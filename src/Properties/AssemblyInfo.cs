@@ -15,3 +15,4 @@ using System.Runtime.InteropServices;
 // La versión de compilación (tercer número) es la versión de la base de datos que traen los scripts.
 [assembly: AssemblyVersion("1.0.114.0")]
 [assembly: AssemblyFileVersion("1.0.114.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("CarWash.Tests")]

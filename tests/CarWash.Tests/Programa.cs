@@ -1,0 +1,106 @@
+// Joins the program's pieces for the tests as FormMain does behind the licence check: the
+// connection (VerificarBaseDeDatos), the login (Seguridad.Registrar), the forms' own handlers,
+// and answers to the modal dialogs they open.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CarWash.Properties;
+using DNet.Tools;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CarWash.Tests
+{
+    static class Programa
+    {
+        static bool _iniciado;
+
+        public static void Iniciar()
+        {
+            if (_iniciado) return;
+            // Under Mono the test host does not hand its config to the settings provider.
+            Settings.Default["CarWashMainConnection"] = ConfigurationManager.ConnectionStrings["CarWash.Properties.Settings.CarWashMainConnection"].ConnectionString;
+            Settings.Default.Impresora = "PDF";
+            Settings.Default.SmtpServer = "127.0.0.1";
+            Settings.Default.SmtpPort = "2525";
+            using (var main = new FormMain())
+                Llamar(main, "VerificarBaseDeDatos");
+            _iniciado = true;
+        }
+
+        public static void Entrar(string usuario = "admin", string contrasenia = "dotnet")
+        {
+            Iniciar();
+            new Seguridad().Registrar(usuario, contrasenia);
+        }
+
+        public static object Llamar(object objeto, string metodo, params object[] argumentos)
+        {
+            Type tipo = objeto as Type ?? objeto.GetType();
+            MethodInfo m = tipo.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(x => x.Name == metodo && x.GetParameters().Length == argumentos.Length);
+            try { return m.Invoke(objeto is Type ? null : objeto, argumentos); }
+            catch (TargetInvocationException ex) { throw new Exception(ex.InnerException.Message, ex.InnerException); }
+        }
+
+        public static void Click(object form, string manejador)
+        {
+            Llamar(form, manejador, null, EventArgs.Empty);
+        }
+
+        public static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
+        }
+
+        public static string Uno(string sql)
+        {
+            return new Database().GetOne(sql);
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs (message boxes and forms) that open while it lives, in order: each
+    /// answer may fill the form and gives its DialogResult (None leaves the form to close itself).
+    /// Unanswered dialogs get OK. Vistos keeps each dialog's caption and message.
+    /// </summary>
+    sealed class Dialogos : IDisposable
+    {
+        readonly Timer _timer = new Timer { Interval = 150 };
+        readonly Queue<Func<Form, DialogResult>> _respuestas;
+        readonly HashSet<Form> _atendidos = new HashSet<Form>();
+        public readonly List<string> Vistos = new List<string>();
+
+        public Dialogos(params Func<Form, DialogResult>[] respuestas)
+        {
+            _respuestas = new Queue<Func<Form, DialogResult>>(respuestas);
+            _timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || _atendidos.Contains(f)) continue;
+                    _atendidos.Add(f);
+                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Vistos.Add(f.Text + "|" + (texto == null ? f.GetType().Name : texto.GetValue(f)));
+                    DialogResult r = _respuestas.Count > 0 ? _respuestas.Dequeue()(f) : DialogResult.OK;
+                    if (r != DialogResult.None) f.DialogResult = r;
+                }
+            };
+            _timer.Start();
+        }
+
+        public static Func<Form, DialogResult> Responder(DialogResult r)
+        {
+            return f => r;
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+        }
+    }
+}
