@@ -1,14 +1,7 @@
 -- Datos iniciales despues de ElbeDex.sql (tablas vacias, las llaves IDENTITY empiezan en 1).
 
--- Roles: pkRol = (int)Seguridad.Roles; Usuario.fkRol guarda este numero.
--- 1 Cajero, 2 Supervisor, 3 Gerente, 4 Socio, 5 Camarista.
-INSERT INTO Rol (pkRol, Nombre) VALUES (1, 'Cajero')
-INSERT INTO Rol (pkRol, Nombre) VALUES (2, 'Supervisor')
-INSERT INTO Rol (pkRol, Nombre) VALUES (3, 'Gerente')
-INSERT INTO Rol (pkRol, Nombre) VALUES (4, 'Socio')
-INSERT INTO Rol (pkRol, Nombre) VALUES (5, 'Camarista')
-GO
--- pkUsuario 1: admin / dotnet, rol Socio.
+-- pkUsuario 1: admin / dotnet (contrasenia en texto, como la compara Seguridad), rol Socio.
+-- Usuario.fkRol = (int)Seguridad.Roles: 0 Camarista, 1 Cajero, 2 Supervisor, 3 Gerente, 4 Socio.
 INSERT INTO Usuario (Usuario, Contrasenia, fkRol, EstaActivo) VALUES ('admin', 'dotnet', 4, 1)
 GO
 -- pkTipoPago 1 efectivo y 2 monedero (settings TipoPagoEfectivo y TipoPagoMonedero).

@@ -5,8 +5,6 @@ IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'VistaVentas' AND xtype = '
 GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Usuario' AND xtype = 'U') DROP TABLE Usuario
 GO
-IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Rol' AND xtype = 'U') DROP TABLE Rol
-GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Cliente' AND xtype = 'U') DROP TABLE Cliente
 GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Auto' AND xtype = 'U') DROP TABLE Auto
@@ -74,11 +72,6 @@ CREATE TABLE Usuario (
     Contrasenia nvarchar(100) NULL,
     fkRol int NULL,
     EstaActivo bit NULL DEFAULT 1
-)
-GO
-CREATE TABLE Rol (
-    pkRol int NOT NULL PRIMARY KEY,
-    Nombre nvarchar(30) NOT NULL
 )
 GO
 CREATE TABLE Cliente (
