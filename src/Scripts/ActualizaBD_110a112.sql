@@ -53,24 +53,24 @@ CREATE TABLE ConvenioAbono (
     SaldoSpaPesos money NULL
 )
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'ClaveWeb')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'ClaveWeb')
 ALTER TABLE Cliente ADD ClaveWeb nvarchar(10) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'fkConvenio')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'fkConvenio')
 ALTER TABLE Cliente ADD fkConvenio int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'fkUsuarioModifico')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'fkUsuarioModifico')
 ALTER TABLE Cliente ADD fkUsuarioModifico int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FechaModificacion')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FechaModificacion')
 ALTER TABLE Cliente ADD FechaModificacion datetime NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FueSincronizado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FueSincronizado')
 ALTER TABLE Cliente ADD FueSincronizado bit NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FueBorrado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FueBorrado')
 ALTER TABLE Cliente ADD FueBorrado bit NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Venta' AND COLUMN_NAME = 'FueSincronizado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Venta') AND name = 'FueSincronizado')
 ALTER TABLE Venta ADD FueSincronizado bit NULL DEFAULT 0
 GO

@@ -8,49 +8,49 @@ CREATE TABLE Factura (
     Fecha datetime NULL
 )
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'GenerarFactura')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'GenerarFactura')
 ALTER TABLE Cliente ADD GenerarFactura bit NULL DEFAULT 0
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'NombreEmpresa')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'NombreEmpresa')
 ALTER TABLE Cliente ADD NombreEmpresa nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'RazonSocial')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'RazonSocial')
 ALTER TABLE Cliente ADD RazonSocial nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'RFC')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'RFC')
 ALTER TABLE Cliente ADD RFC nvarchar(20) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'TelefonoEmpresa')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'TelefonoEmpresa')
 ALTER TABLE Cliente ADD TelefonoEmpresa nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'EmailEmpresa')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'EmailEmpresa')
 ALTER TABLE Cliente ADD EmailEmpresa nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'CalleFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'CalleFiscal')
 ALTER TABLE Cliente ADD CalleFiscal nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'NoExteriorFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'NoExteriorFiscal')
 ALTER TABLE Cliente ADD NoExteriorFiscal nvarchar(10) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'ColoniaFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'ColoniaFiscal')
 ALTER TABLE Cliente ADD ColoniaFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'MunicipioFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'MunicipioFiscal')
 ALTER TABLE Cliente ADD MunicipioFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'EstadoFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'EstadoFiscal')
 ALTER TABLE Cliente ADD EstadoFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'PaisFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'PaisFiscal')
 ALTER TABLE Cliente ADD PaisFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'CodigoPostalFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'CodigoPostalFiscal')
 ALTER TABLE Cliente ADD CodigoPostalFiscal nvarchar(10) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'DomicilioFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'DomicilioFiscal')
 ALTER TABLE Cliente ADD DomicilioFiscal nvarchar(200) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Venta' AND COLUMN_NAME = 'FacturaUUID')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Venta') AND name = 'FacturaUUID')
 ALTER TABLE Venta ADD FacturaUUID nvarchar(36) NULL
 GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'VistaVentas' AND xtype = 'V') DROP VIEW VistaVentas

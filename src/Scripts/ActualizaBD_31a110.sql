@@ -101,42 +101,42 @@ CREATE TABLE ServicioProducto (
     CantidadConsumo float NULL
 )
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'EnviarCorreo')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'EnviarCorreo')
 ALTER TABLE Cliente ADD EnviarCorreo bit NOT NULL DEFAULT 0
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FechaContrato')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FechaContrato')
 ALTER TABLE Cliente ADD FechaContrato datetime NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'PrecioContratado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'PrecioContratado')
 ALTER TABLE Cliente ADD PrecioContratado money NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Auto' AND COLUMN_NAME = 'fkTipoMembresia')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Auto') AND name = 'fkTipoMembresia')
 ALTER TABLE Auto ADD fkTipoMembresia int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Auto' AND COLUMN_NAME = 'NumeroMembresia')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Auto') AND name = 'NumeroMembresia')
 ALTER TABLE Auto ADD NumeroMembresia nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Venta' AND COLUMN_NAME = 'fkPromocion')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Venta') AND name = 'fkPromocion')
 ALTER TABLE Venta ADD fkPromocion int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'fkEmpleado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'fkEmpleado')
 ALTER TABLE VentaDetalle ADD fkEmpleado int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'fkUsuarioAutorizo')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'fkUsuarioAutorizo')
 ALTER TABLE VentaDetalle ADD fkUsuarioAutorizo int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'fkTipoMembresia')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'fkTipoMembresia')
 ALTER TABLE VentaDetalle ADD fkTipoMembresia int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'DescuentoPromocion')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'DescuentoPromocion')
 ALTER TABLE VentaDetalle ADD DescuentoPromocion money NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'DescuentoEspecial')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'DescuentoEspecial')
 ALTER TABLE VentaDetalle ADD DescuentoEspecial money NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'JustificacionDescuento')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'JustificacionDescuento')
 ALTER TABLE VentaDetalle ADD JustificacionDescuento nvarchar(250) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Servicio' AND COLUMN_NAME = 'Descuento')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Servicio') AND name = 'Descuento')
 ALTER TABLE Servicio ADD Descuento money NULL
 GO

@@ -101,43 +101,43 @@ CREATE TABLE ServicioProducto (
     CantidadConsumo float NULL
 )
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'EnviarCorreo')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'EnviarCorreo')
 ALTER TABLE Cliente ADD EnviarCorreo bit NOT NULL DEFAULT 0
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FechaContrato')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FechaContrato')
 ALTER TABLE Cliente ADD FechaContrato datetime NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'PrecioContratado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'PrecioContratado')
 ALTER TABLE Cliente ADD PrecioContratado money NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Auto' AND COLUMN_NAME = 'fkTipoMembresia')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Auto') AND name = 'fkTipoMembresia')
 ALTER TABLE Auto ADD fkTipoMembresia int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Auto' AND COLUMN_NAME = 'NumeroMembresia')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Auto') AND name = 'NumeroMembresia')
 ALTER TABLE Auto ADD NumeroMembresia nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Venta' AND COLUMN_NAME = 'fkPromocion')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Venta') AND name = 'fkPromocion')
 ALTER TABLE Venta ADD fkPromocion int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'fkEmpleado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'fkEmpleado')
 ALTER TABLE VentaDetalle ADD fkEmpleado int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'fkUsuarioAutorizo')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'fkUsuarioAutorizo')
 ALTER TABLE VentaDetalle ADD fkUsuarioAutorizo int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'fkTipoMembresia')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'fkTipoMembresia')
 ALTER TABLE VentaDetalle ADD fkTipoMembresia int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'DescuentoPromocion')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'DescuentoPromocion')
 ALTER TABLE VentaDetalle ADD DescuentoPromocion money NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'DescuentoEspecial')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'DescuentoEspecial')
 ALTER TABLE VentaDetalle ADD DescuentoEspecial money NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'VentaDetalle' AND COLUMN_NAME = 'JustificacionDescuento')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('VentaDetalle') AND name = 'JustificacionDescuento')
 ALTER TABLE VentaDetalle ADD JustificacionDescuento nvarchar(250) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Servicio' AND COLUMN_NAME = 'Descuento')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Servicio') AND name = 'Descuento')
 ALTER TABLE Servicio ADD Descuento money NULL
 GO
 IF NOT EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Convenio' AND xtype = 'U')
@@ -192,25 +192,25 @@ CREATE TABLE ConvenioAbono (
     SaldoSpaPesos money NULL
 )
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'ClaveWeb')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'ClaveWeb')
 ALTER TABLE Cliente ADD ClaveWeb nvarchar(10) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'fkConvenio')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'fkConvenio')
 ALTER TABLE Cliente ADD fkConvenio int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'fkUsuarioModifico')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'fkUsuarioModifico')
 ALTER TABLE Cliente ADD fkUsuarioModifico int NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FechaModificacion')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FechaModificacion')
 ALTER TABLE Cliente ADD FechaModificacion datetime NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FueSincronizado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FueSincronizado')
 ALTER TABLE Cliente ADD FueSincronizado bit NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'FueBorrado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'FueBorrado')
 ALTER TABLE Cliente ADD FueBorrado bit NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Venta' AND COLUMN_NAME = 'FueSincronizado')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Venta') AND name = 'FueSincronizado')
 ALTER TABLE Venta ADD FueSincronizado bit NULL DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'Factura' AND xtype = 'U')
@@ -220,49 +220,49 @@ CREATE TABLE Factura (
     Fecha datetime NULL
 )
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'GenerarFactura')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'GenerarFactura')
 ALTER TABLE Cliente ADD GenerarFactura bit NULL DEFAULT 0
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'NombreEmpresa')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'NombreEmpresa')
 ALTER TABLE Cliente ADD NombreEmpresa nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'RazonSocial')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'RazonSocial')
 ALTER TABLE Cliente ADD RazonSocial nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'RFC')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'RFC')
 ALTER TABLE Cliente ADD RFC nvarchar(20) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'TelefonoEmpresa')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'TelefonoEmpresa')
 ALTER TABLE Cliente ADD TelefonoEmpresa nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'EmailEmpresa')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'EmailEmpresa')
 ALTER TABLE Cliente ADD EmailEmpresa nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'CalleFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'CalleFiscal')
 ALTER TABLE Cliente ADD CalleFiscal nvarchar(100) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'NoExteriorFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'NoExteriorFiscal')
 ALTER TABLE Cliente ADD NoExteriorFiscal nvarchar(10) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'ColoniaFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'ColoniaFiscal')
 ALTER TABLE Cliente ADD ColoniaFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'MunicipioFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'MunicipioFiscal')
 ALTER TABLE Cliente ADD MunicipioFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'EstadoFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'EstadoFiscal')
 ALTER TABLE Cliente ADD EstadoFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'PaisFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'PaisFiscal')
 ALTER TABLE Cliente ADD PaisFiscal nvarchar(50) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'CodigoPostalFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'CodigoPostalFiscal')
 ALTER TABLE Cliente ADD CodigoPostalFiscal nvarchar(10) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Cliente' AND COLUMN_NAME = 'DomicilioFiscal')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Cliente') AND name = 'DomicilioFiscal')
 ALTER TABLE Cliente ADD DomicilioFiscal nvarchar(200) NULL
 GO
-IF NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Venta' AND COLUMN_NAME = 'FacturaUUID')
+IF NOT EXISTS (SELECT * FROM sys.syscolumns WHERE id = OBJECT_ID('Venta') AND name = 'FacturaUUID')
 ALTER TABLE Venta ADD FacturaUUID nvarchar(36) NULL
 GO
 IF EXISTS (SELECT * FROM sys.sysobjects WHERE name = 'VistaVentas' AND xtype = 'V') DROP VIEW VistaVentas
