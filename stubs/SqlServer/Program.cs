@@ -81,12 +81,12 @@ sealed class Conexion
                     case 0x06: tk.Done(0xFD, 0x20, 0, 0); break;
                     default: tk.Mensaje(true, 50000, 16, "Paquete TDS no soportado: " + tipo); tk.Done(0xFD, Tokens.Error, 0, 0); break;
                 }
-                if (Traza) Console.Error.WriteLine($"-> {Convert.ToHexString(tk.M.ToArray()[..Math.Min((int)tk.M.Length, 300)])}");
+                if (Traza) Console.Error.WriteLine($"-> {Convert.ToHexString(tk.M.ToArray()[..Math.Min((int)tk.M.Length, 3000)])}");
                 p.Enviar(0x04, tk.M.ToArray());
                 if (nuevoTamanio > 0) { p.Tamanio = nuevoTamanio; nuevoTamanio = 0; }
             }
         }
-        catch (IOException) { }
+        catch (IOException ex) { if (Traza) Console.Error.WriteLine(ex); }
         catch (Exception ex) { Console.Error.WriteLine(ex); }
         finally { sesion?.Dispose(); }
     }

@@ -130,20 +130,16 @@ sealed class Sesion : IContexto, IDisposable
         Protegido(() =>
         {
             using var cmd = new NpgsqlCommand(tr.Sql, pg);
-            var comp = fmtOnly ? CommandBehavior.SchemaOnly : CommandBehavior.Default;
-            if (browse) comp |= CommandBehavior.KeyInfo;
-            using (var r = cmd.ExecuteReader(comp))
+            using var r = cmd.ExecuteReader(fmtOnly ? CommandBehavior.SchemaOnly : CommandBehavior.Default);
+            if (r.FieldCount > 0)
             {
-                if (r.FieldCount > 0)
-                {
-                    long n = Resultado(r);
-                    FilasUltima = n; Hecho(0xC1, n, true);
-                }
-                else
-                {
-                    long n = r.RecordsAffected; FilasUltima = Math.Max(n, 0);
-                    Hecho(comando, Math.Max(n, 0), comando != 0);
-                }
+                long n = Resultado(r);
+                FilasUltima = n; Hecho(0xC1, n, true);
+            }
+            else
+            {
+                long n = r.RecordsAffected; r.Dispose(); FilasUltima = Math.Max(n, 0);
+                Hecho(comando, Math.Max(n, 0), comando != 0);
             }
             foreach (var d in tr.Despues) { using var c = new NpgsqlCommand(d, pg); c.ExecuteNonQuery(); }
         });
@@ -172,6 +168,8 @@ sealed class Sesion : IContexto, IDisposable
     {
         var esquema = r.GetColumnSchema();
         int n = r.FieldCount;
+        var nombresPg = Enumerable.Range(0, n).Select(r.GetName).ToArray();
+        var tiposNet = Enumerable.Range(0, n).Select(r.GetFieldType).ToArray();
         var filas = new List<object[]>();
         while (r.Read())
         {
@@ -183,11 +181,12 @@ sealed class Sesion : IContexto, IDisposable
             }
             filas.Add(v);
         }
+        r.Dispose();
         var cols = new List<Columna>(); var tablas = new List<string>(); var oids = new List<uint>();
         for (int i = 0; i < n; i++)
         {
             var e = esquema[i]; var c = new Columna();
-            string nombre = r.GetName(i);
+            string nombre = nombresPg[i];
             uint oid = e.TableOID; int att = e.ColumnAttributeNumber ?? 0;
             var info = oid != 0 && att > 0 ? Nombres.De(pg, oid) : null;
             string baseCol = info != null && info.Columnas.TryGetValue(att, out var bc) ? bc : null;
@@ -195,17 +194,16 @@ sealed class Sesion : IContexto, IDisposable
             else if (baseCol != null) nombre = baseCol;
             else if (nombre == "?column?") nombre = "";
             c.Nombre = nombre;
-            c.Nulo = e.AllowDBNull ?? true;
-            c.Identidad = e.IsIdentity == true || e.IsAutoIncrement == true;
             c.Expresion = baseCol == null;
+            if (baseCol != null) { c.Nulo = !info.NoNulas.Contains(att) || filas.Any(f => f[i] is DBNull); c.Identidad = info.Identidad.Contains(att); }
             if (baseCol != null)
             {
                 int k = oids.IndexOf(oid);
                 if (k < 0) { oids.Add(oid); tablas.Add(info.Tabla); k = oids.Count - 1; }
-                c.Tabla = k + 1; c.Llave = e.IsKey == true;
+                c.Tabla = k + 1; c.Llave = info.Llave.Contains(att);
                 if (!baseCol.Equals(nombre, StringComparison.Ordinal)) c.ColumnaBase = baseCol;
             }
-            var tipo = r.GetFieldType(i);
+            var tipo = tiposNet[i];
             if (tipo == typeof(int)) c.Tipo = TipoCol.Int4;
             else if (tipo == typeof(short)) c.Tipo = TipoCol.Int2;
             else if (tipo == typeof(long))
@@ -440,7 +438,7 @@ sealed class Sesion : IContexto, IDisposable
 /// <summary>Spelling of table and column names (kept in PostgreSQL comments), by table OID.</summary>
 static class Nombres
 {
-    public sealed class Info { public string Tabla; public char Tipo; public Dictionary<int, string> Columnas = new(); }
+    public sealed class Info { public string Tabla; public char Tipo; public Dictionary<int, string> Columnas = new(); public HashSet<int> NoNulas = new(), Identidad = new(), Llave = new(); }
     static readonly ConcurrentDictionary<uint, Info> cache = new();
     public static void Clear() => cache.Clear();
 
@@ -448,12 +446,19 @@ static class Nombres
     {
         if (cache.TryGetValue(oid, out var i)) return i;
         i = new Info();
-        using (var c = new NpgsqlCommand(@"SELECT coalesce(obj_description(c.oid, 'pg_class'), c.relname), c.relkind, a.attnum, coalesce(col_description(c.oid, a.attnum), a.attname)
+        using (var c = new NpgsqlCommand(@"SELECT coalesce(obj_description(c.oid, 'pg_class'), c.relname), c.relkind, a.attnum, coalesce(col_description(c.oid, a.attnum), a.attname),
+              a.attnotnull, a.attidentity <> '', EXISTS (SELECT 1 FROM pg_index x WHERE x.indrelid = c.oid AND x.indisprimary AND a.attnum = ANY (x.indkey))
             FROM pg_class c JOIN pg_attribute a ON a.attrelid = c.oid WHERE c.oid = @o AND a.attnum > 0 AND NOT a.attisdropped", pg))
         {
             c.Parameters.AddWithValue("o", NpgsqlDbType.Oid, oid);
             using var r = c.ExecuteReader();
-            while (r.Read()) { i.Tabla = r.GetString(0); i.Tipo = r.GetChar(1); i.Columnas[r.GetInt16(2)] = r.GetString(3); }
+            while (r.Read())
+            {
+                i.Tabla = r.GetString(0); i.Tipo = r.GetChar(1); int a = r.GetInt16(2); i.Columnas[a] = r.GetString(3);
+                if (r.GetBoolean(4)) i.NoNulas.Add(a);
+                if (r.GetBoolean(5)) i.Identidad.Add(a);
+                if (r.GetBoolean(6)) i.Llave.Add(a);
+            }
         }
         cache[oid] = i;
         return i;

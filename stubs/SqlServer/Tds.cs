@@ -106,8 +106,9 @@ sealed class Tokens
         foreach (var c in cols)
         {
             I32(0);
-            int flags = (c.Nulo ? 1 : 0) | (c.Identidad || c.Expresion ? 0 : 4) | (c.Identidad ? 0x10 : 0);
+            int flags = (c.Nulo ? 1 : 0) | (c.Identidad || c.Expresion ? 0 : 8) | (c.Identidad ? 0x10 : 0);
             U16(flags);
+            if (!c.Nulo && Fijo(c.Tipo) is byte fijo) { B(fijo); BVar(c.Nombre); continue; }
             switch (c.Tipo)
             {
                 case TipoCol.Int1: B(0x26); B(1); break;
@@ -141,34 +142,42 @@ sealed class Tokens
         });
     }
 
+    static byte? Fijo(TipoCol t) => t switch
+    {
+        TipoCol.Int1 => 0x30, TipoCol.Int2 => 0x34, TipoCol.Int4 => 0x38, TipoCol.Int8 => 0x7F, TipoCol.Bit => 0x32,
+        TipoCol.Float => 0x3E, TipoCol.Real => 0x3B, TipoCol.DateTime => 0x3D, _ => null
+    };
+
     public void Fila(List<Columna> cols, object[] v)
     {
         B(0xD1);
         for (int i = 0; i < cols.Count; i++)
         {
             var x = v[i]; bool nulo = x == null || x is DBNull;
+            bool fijo = !cols[i].Nulo && Fijo(cols[i].Tipo) != null;
+            void L(byte n) { if (!fijo) B(n); }   // fixed-length types (NOT NULL columns) carry no length byte
             switch (cols[i].Tipo)
             {
-                case TipoCol.Int1: if (nulo) B(0); else { B(1); B(Convert.ToByte(x)); } break;
-                case TipoCol.Int2: if (nulo) B(0); else { B(2); U16(Convert.ToInt16(x)); } break;
-                case TipoCol.Int4: if (nulo) B(0); else { B(4); I32(Convert.ToInt32(x)); } break;
-                case TipoCol.Int8: if (nulo) B(0); else { B(8); I64(Convert.ToInt64(x)); } break;
-                case TipoCol.Bit: if (nulo) B(0); else { B(1); B((byte)(Convert.ToBoolean(x) ? 1 : 0)); } break;
+                case TipoCol.Int1: if (nulo) B(0); else { L(1); B(Convert.ToByte(x)); } break;
+                case TipoCol.Int2: if (nulo) B(0); else { L(2); U16(Convert.ToInt16(x)); } break;
+                case TipoCol.Int4: if (nulo) B(0); else { L(4); I32(Convert.ToInt32(x)); } break;
+                case TipoCol.Int8: if (nulo) B(0); else { L(8); I64(Convert.ToInt64(x)); } break;
+                case TipoCol.Bit: if (nulo) B(0); else { L(1); B((byte)(Convert.ToBoolean(x) ? 1 : 0)); } break;
                 case TipoCol.Decimal:
                     if (nulo) { B(0); break; }
                     var d = Convert.ToDecimal(x); var n = Escalar(d, cols[i].Escala);
                     B(17); B((byte)(n.Sign < 0 ? 0 : 1));
                     var bytes = new byte[16]; BigInteger.Abs(n).TryWriteBytes(bytes, out _, true); M.Write(bytes);
                     break;
-                case TipoCol.Float: if (nulo) B(0); else { B(8); I64(BitConverter.DoubleToInt64Bits(Convert.ToDouble(x))); } break;
-                case TipoCol.Real: if (nulo) B(0); else { B(4); I32(BitConverter.SingleToInt32Bits(Convert.ToSingle(x))); } break;
+                case TipoCol.Float: if (nulo) B(0); else { L(8); I64(BitConverter.DoubleToInt64Bits(Convert.ToDouble(x))); } break;
+                case TipoCol.Real: if (nulo) B(0); else { L(4); I32(BitConverter.SingleToInt32Bits(Convert.ToSingle(x))); } break;
                 case TipoCol.DateTime:
                     if (nulo) { B(0); break; }
                     var f = x is DateTimeOffset o ? o.DateTime : x is DateOnly dO ? dO.ToDateTime(TimeOnly.MinValue) : Convert.ToDateTime(x);
                     int dias = (f.Date - new DateTime(1900, 1, 1)).Days;
                     long tics = (long)Math.Round(f.TimeOfDay.Ticks * 300m / TimeSpan.TicksPerSecond, MidpointRounding.AwayFromZero);
                     if (tics >= 25920000) { dias++; tics = 0; }
-                    B(8); I32(dias); I32((int)tics);
+                    L(8); I32(dias); I32((int)tics);
                     break;
                 case TipoCol.NVarChar:
                     if (nulo) U16(0xFFFF); else { var b = Encoding.Unicode.GetBytes(Texto(x)); U16(b.Length); M.Write(b); }
