@@ -193,6 +193,7 @@ sealed class Sesion : IContexto, IDisposable
             if (nombre.Length > 0 && nombre[0] == Traductor.Marca) nombre = nombre[1..];
             else if (baseCol != null) nombre = baseCol;
             else if (nombre == "?column?") nombre = "";
+            else if (oid == 0 && Nombres.Global(pg).TryGetValue(nombre, out var g)) nombre = g;
             c.Nombre = nombre;
             c.Expresion = baseCol == null;
             if (baseCol != null) { c.Nulo = !info.NoNulas.Contains(att) || filas.Any(f => f[i] is DBNull); c.Identidad = info.Identidad.Contains(att); }
@@ -367,10 +368,14 @@ sealed class Sesion : IContexto, IDisposable
         Hecho(0, 0, false);
     }
 
-    public List<string> ColumnasInsertables(string tabla)
+    public List<string> Llave(string tabla) => Nombres.Llaves.GetOrAdd(tabla.ToLowerInvariant(), _ => Columnas("SELECT a.attname FROM pg_index x JOIN pg_attribute a ON a.attrelid = x.indrelid AND a.attnum = ANY (x.indkey) WHERE x.indrelid = to_regclass(@t) AND x.indisprimary ORDER BY a.attnum", tabla));
+
+    public List<string> ColumnasInsertables(string tabla) => Columnas("SELECT attname FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attnum > 0 AND NOT attisdropped AND attidentity = '' AND attgenerated = '' ORDER BY attnum", tabla);
+
+    List<string> Columnas(string sql, string tabla)
     {
         var r = new List<string>();
-        using var c = new NpgsqlCommand("SELECT attname FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attnum > 0 AND NOT attisdropped AND attidentity = '' AND attgenerated = '' ORDER BY attnum", pg);
+        using var c = new NpgsqlCommand(sql, pg);
         c.Parameters.AddWithValue("t", Q(tabla));
         using var rd = c.ExecuteReader();
         while (rd.Read()) r.Add(rd.GetString(0));
@@ -440,7 +445,24 @@ static class Nombres
 {
     public sealed class Info { public string Tabla; public char Tipo; public Dictionary<int, string> Columnas = new(); public HashSet<int> NoNulas = new(), Identidad = new(), Llave = new(); }
     static readonly ConcurrentDictionary<uint, Info> cache = new();
-    public static void Clear() => cache.Clear();
+    static Dictionary<string, string> global;
+    public static readonly ConcurrentDictionary<string, List<string>> Llaves = new();
+    public static void Clear() { cache.Clear(); Llaves.Clear(); global = null; }
+
+    /// <summary>Spelling of any column name of the schema (for results without a base table, as UNIONs).</summary>
+    public static Dictionary<string, string> Global(NpgsqlConnection pg)
+    {
+        var g = global;
+        if (g != null) return g;
+        g = new();
+        using var c = new NpgsqlCommand(@"SELECT a.attname, d.description FROM pg_description d
+            JOIN pg_attribute a ON a.attrelid = d.objoid AND a.attnum = d.objsubid
+            JOIN pg_class c ON c.oid = d.objoid JOIN pg_namespace n ON n.oid = c.relnamespace
+            WHERE n.nspname = 'public' AND d.objsubid > 0 ORDER BY c.relkind", pg);
+        using var r = c.ExecuteReader();
+        while (r.Read()) g.TryAdd(r.GetString(0), r.GetString(1));
+        return global = g;
+    }
 
     public static Info De(NpgsqlConnection pg, uint oid)
     {

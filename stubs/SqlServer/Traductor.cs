@@ -10,6 +10,7 @@ interface IContexto
 {
     string Variable(string nombre);                 // literal of @nombre, or null
     List<string> ColumnasInsertables(string tabla);  // columns without identity, in order
+    List<string> Llave(string tabla);                // primary key columns
     long FilasUltima { get; }
     bool EnTransaccion { get; }
 }
@@ -350,8 +351,26 @@ sealed class Traductor
             Juntar(sb, "ORDER BY " + string.Join(", ", items));
             if (off >= 0) Juntar(sb, Expr(off, b));
         }
+        else if (externa) Juntar(sb, OrdenImplicito(a, finRamas, cortes));
         if (limite != null) Juntar(sb, "LIMIT " + limite);
         return sb.ToString();
+    }
+
+    /// <summary>Without ORDER BY SQL Server gives a UNION sorted (distinct sort) and a table read in its
+    /// clustered key order; PostgreSQL gives no order, so that order is asked for explicitly.</summary>
+    string OrdenImplicito(int a, int b, List<int> cortes)
+    {
+        if (cortes.Count > 0)
+            return cortes.Any(k => t[k].Es("UNION") && !t[k + 1].Es("ALL")) ? "ORDER BY 1 NULLS FIRST" : "";
+        if (BuscarNivel0(a, b, x => x.Es("GROUP") || x.Es("DISTINCT")) >= 0) return "";
+        int f = BuscarNivel0(a, b, x => x.Es("FROM"));
+        if (f < 0 || f + 1 >= b || !t[f + 1].EsIdent) return "";
+        int i = Nombre(f + 1, out _, out var escrito);
+        string alias = escrito;
+        if (i < b && t[i].Es("AS")) i++;
+        if (i < b && Ident(t[i]) && !t[i].Es("WITH")) alias = t[i].Texto;
+        var llave = ctx.Llave(escrito);
+        return llave.Count == 0 ? "" : "ORDER BY " + string.Join(", ", llave.Select(c => Q(alias) + "." + Q(c)));
     }
 
     string Rama(int a, int b, bool externa, List<string> alias, List<string> nombres, ref string limite)
