@@ -365,6 +365,8 @@ sealed class Traductor
         if (BuscarNivel0(a, b, x => x.Es("GROUP") || x.Es("DISTINCT")) >= 0) return "";
         int f = BuscarNivel0(a, b, x => x.Es("FROM"));
         if (f < 0 || f + 1 >= b || !t[f + 1].EsIdent) return "";
+        for (int k = a; k < f; k++)
+            if (t[k].Tipo == Tk.Palabra && k + 1 < f && t[k + 1].EsOp("(") && t[k].Texto.ToUpperInvariant() is "COUNT" or "SUM" or "MIN" or "MAX" or "AVG" or "COUNT_BIG") return "";
         int i = Nombre(f + 1, out _, out var escrito);
         string alias = escrito;
         if (i < b && t[i].Es("AS")) i++;
