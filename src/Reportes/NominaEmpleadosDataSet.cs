@@ -41,8 +41,8 @@ namespace CarWash.Reportes.NominaEmpleadosDataSetTableAdapters
             "isnull(e.SalarioDiario, 0) SalarioDiario, datediff(day, @inicio, @fin) + 1 Dias, " +
             "isnull(e.SalarioDiario, 0) * (datediff(day, @inicio, @fin) + 1) Salario, " +
             "isnull(e.Comision, 0) Comision, isnull(s.Servicios, 0) Servicios, isnull(s.Venta, 0) VentaServicios, " +
-            "isnull(s.Venta, 0) * isnull(e.Comision, 0) / 100 ImporteComision, " +
-            "isnull(e.SalarioDiario, 0) * (datediff(day, @inicio, @fin) + 1) + isnull(s.Venta, 0) * isnull(e.Comision, 0) / 100 Total " +
+            "round(isnull(s.Venta, 0) * isnull(e.Comision, 0) / 100, 2) ImporteComision, " +
+            "isnull(e.SalarioDiario, 0) * (datediff(day, @inicio, @fin) + 1) + round(isnull(s.Venta, 0) * isnull(e.Comision, 0) / 100, 2) Total " +
             "from Empleado e " +
             "left join (select vd.fkEmpleado, count(*) Servicios, sum(vd.PrecioVenta) Venta from VentaDetalle vd " +
             "inner join Venta v on v.pkVenta = vd.fkVenta " +
