@@ -4,7 +4,8 @@
 //   dotnet SqlServer.dll --init a.sql b.sql …      run the scripts (split at GO lines as
 //                                                  InstallDatabase does) only if carwash has no tables
 //   dotnet SqlServer.dll --script a.sql …          run the scripts always
-// PostgreSQL connection: env SQLSERVER_PG overrides the Npgsql connection string.
+// PostgreSQL connection: env SQLSERVER_PG overrides the Npgsql connection string;
+// SQLSERVER_TRACE=1 prints the TDS requests and responses.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;

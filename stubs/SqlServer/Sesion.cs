@@ -11,7 +11,7 @@ namespace SqlServer;
 
 sealed class Sesion : IContexto, IDisposable
 {
-    public static string CadenaPg = "Host=127.0.0.1;Port=5432;Database=carwash;Username=carwash;Password=carwash;Search Path=public,tsql,sys;Pooling=false;Timeout=30;Command Timeout=0;Include Error Detail=true";
+    public static string CadenaPg = "Host=127.0.0.1;Port=5432;Database=carwash;Username=carwash;Password=carwash;Search Path=public,tsql,sys;Pooling=false;Timeout=30;Command Timeout=0;Include Error Detail=true;Options=-c lock_timeout=30000";
     readonly NpgsqlConnection pg;
     public Tokens Salida = new();
     public readonly List<string> Errores = new();
