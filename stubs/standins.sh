@@ -35,13 +35,13 @@ su postgres -c "psql -tAc \"select 1 from pg_database where datname='carwash'\""
 
 # Build (the program, the stand-ins and the tests).
 if [ -z "$CARWASH_NO_BUILD" ]; then
-  (cd "$root" && dotnet build CarWash.sln -nologo -v q -clp:NoSummary >"$logs/build.log" 2>&1) || { cat "$logs/build.log"; exit 1; }
+  (cd "$root" && flock /tmp/carwash-build.lock dotnet build CarWash.sln -nologo -v q -clp:NoSummary >"$logs/build.log" 2>&1) || { cat "$logs/build.log"; exit 1; }
 fi
 
 # SQL Server stand-in on 127.0.0.1:1433; the database is made from the shipped scripts when it has no tables.
 if ! (echo >/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
-  dotnet "$root/stubs/SqlServer/bin/SqlServer.dll" --init "$root/src/Scripts/ElbeDex.sql" "$root/src/Scripts/ElbeDex-data.sql" >"$logs/sqlinit.log" 2>&1
-  nohup dotnet "$root/stubs/SqlServer/bin/SqlServer.dll" >"$logs/sqlserver.log" 2>&1 &
+  dotnet "$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" --init "$root/src/Scripts/ElbeDex.sql" "$root/src/Scripts/ElbeDex-data.sql" >"$logs/sqlinit.log" 2>&1
+  nohup dotnet "$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" >"$logs/sqlserver.log" 2>&1 &
   wait_port 1433
 fi
 
