@@ -327,7 +327,7 @@ namespace CarWash
                     case (DialogResult.Cancel):
                         // Cancel ends the application at once, without using up the remaining
                         // attempts.
-                        this.Close();
+                        this.BeginInvoke(new MethodInvoker(this.Close));
                         return;
 
                     default:
@@ -336,7 +336,7 @@ namespace CarWash
                         // closes the form. So three non-OK, non-Cancel results end the session.
                         if ( IntentoFallido++ < 3 )
                             continue;
-                        this.Close();
+                        this.BeginInvoke(new MethodInvoker(this.Close));
                         return;
                 }
             }

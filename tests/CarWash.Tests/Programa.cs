@@ -23,7 +23,8 @@ namespace CarWash.Tests
         {
             if (_iniciado) return;
             // Under Mono the test host does not hand its config to the settings provider.
-            Settings.Default["CarWashMainConnection"] = ConfigurationManager.ConnectionStrings["CarWash.Properties.Settings.CarWashMainConnection"].ConnectionString;
+            Settings.Default["CarWashMainConnection"] = Environment.GetEnvironmentVariable("CARWASH_CONEXION")
+                ?? ConfigurationManager.ConnectionStrings["CarWash.Properties.Settings.CarWashMainConnection"].ConnectionString;
             Settings.Default.Impresora = "PDF";
             Settings.Default.SmtpServer = "127.0.0.1";
             Settings.Default.SmtpPort = "2525";
@@ -83,14 +84,30 @@ namespace CarWash.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!f.Modal || !f.Visible || _atendidos.Contains(f)) continue;
+                    // Mono keeps a form's DialogResult from its last showing: a form counts as
+                    // answered until it is hidden again.
                     _atendidos.Add(f);
+                    f.VisibleChanged += Oculto;
                     FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Vistos.Add(f.Text + "|" + (texto == null ? f.GetType().Name : texto.GetValue(f)));
-                    DialogResult r = _respuestas.Count > 0 ? _respuestas.Dequeue()(f) : DialogResult.OK;
-                    if (r != DialogResult.None) f.DialogResult = r;
+                    Func<Form, DialogResult> respuesta = _respuestas.Count > 0 ? _respuestas.Dequeue() : Responder(DialogResult.OK);
+                    // Answered from the message loop, so that a dialog the answer opens is answered too.
+                    f.BeginInvoke((MethodInvoker)delegate
+                    {
+                        DialogResult r = respuesta(f);
+                        if (r != DialogResult.None) f.DialogResult = r;
+                    });
                 }
             };
             _timer.Start();
+        }
+
+        void Oculto(object sender, EventArgs e)
+        {
+            Form f = (Form)sender;
+            if (f.Visible) return;
+            f.VisibleChanged -= Oculto;
+            _atendidos.Remove(f);
         }
 
         public static Func<Form, DialogResult> Responder(DialogResult r)
