@@ -34,7 +34,7 @@ su postgres -c "psql -tAc \"select 1 from pg_database where datname='carwash'\""
   su postgres -c "createdb -O carwash carwash"
 
 # Build (the program, the stand-ins and the tests).
-if [ -z "$CARWASH_NO_BUILD" ]; then
+if [ -z "${CARWASH_NO_BUILD:-}" ]; then
   (cd "$root" && flock /tmp/carwash-build.lock dotnet build CarWash.sln -nologo -v q -clp:NoSummary >"$logs/build.log" 2>&1) || { cat "$logs/build.log"; exit 1; }
 fi
 
@@ -67,7 +67,7 @@ fi
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 
 # A display for the Windows Forms program.
-if [ -z "$DISPLAY" ]; then
+if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
   pgrep -f "Xvfb :99" >/dev/null || { nohup Xvfb :99 -screen 0 1280x1024x24 >"$logs/xvfb.log" 2>&1 & sleep 1; }
 fi
