@@ -1,0 +1,232 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CarWash.Properties;
+using CarWash.Reportes;
+using DNet.Tools;
+using Xunit;
+
+namespace CarWash.Tests
+{
+    public class ReportesTests
+    {
+        static readonly Random Azar = new Random();
+
+        /// <summary>A day of its own for each test, so that its date filters see only its sales.</summary>
+        static DateTime Dia()
+        {
+            return new DateTime(2001, 1, 1).AddDays(Azar.Next(9000)).AddHours(10);
+        }
+
+        static int Cliente(string nombre, string rfc = null)
+        {
+            Hashtable p = new Hashtable { { "nombre", nombre }, { "rfc", rfc } };
+            return int.Parse(new Database().GetOne(
+                "insert into Cliente (Nombre, Apellidos, CodigoBarra, Telefono, RazonSocial, RFC, EmailEmpresa, CalleFiscal, NoExteriorFiscal, " +
+                "ColoniaFiscal, MunicipioFiscal, EstadoFiscal, PaisFiscal, CodigoPostalFiscal) values (@nombre, 'Prueba', @nombre, '5550000', " +
+                "@nombre, @rfc, 'factura@example.com', 'Sur', '1', 'Centro', 'Puebla', 'Puebla', 'Mexico', '72000'); select scope_identity()", p));
+        }
+
+        /// <summary>A sale of one service line and one payment, as Venta.CerrarVenta leaves it.</summary>
+        static int Vender(int cliente, DateTime fecha, int status, decimal total, int tipoPago = 1, int? empleado = null)
+        {
+            Hashtable p = new Hashtable { { "cliente", cliente }, { "placa", "R" + Azar.Next(1000000) }, { "fecha", fecha },
+                { "status", status }, { "total", total }, { "tipoPago", tipoPago }, { "empleado", empleado } };
+            return int.Parse(new Database().GetOne(
+                "insert into Auto (fkCliente, Matricula, fkCategoria) values (@cliente, @placa, 1); declare @auto int = scope_identity(); " +
+                "insert into Venta (fkStatus, fkCliente, fkAuto, fkCategoria, fkUsuario, Fecha, SubtotalEfectivo, SubtotalSpapesos, Total) " +
+                "values (@status, @cliente, @auto, 1, 1, @fecha, @total, 0, @total); declare @venta int = scope_identity(); " +
+                "insert into VentaDetalle (fkVenta, fkServicio, fkDepartamento, PrecioLista, PrecioVenta, PagoEfectivo, fkEmpleado) " +
+                "values (@venta, 1, 1, @total, @total, @total, @empleado); " +
+                "insert into VentaPago (fkVenta, fkTipoPago, Pago) values (@venta, @tipoPago, @total); select @venta", p));
+        }
+
+        static T Abrir<T>(FormMain main, string manejador) where T : Form
+        {
+            if (manejador != null) Programa.Click(main, manejador);
+            T form = main.MdiChildren.OfType<T>().Single();
+            // The main form stays hidden behind the licence check, so its children are never shown:
+            // their handle and Load come as showing them would bring them.
+            form.Handle.ToString();
+            Programa.Llamar(form, "OnLoad", EventArgs.Empty);
+            return form;
+        }
+
+        static DataGridView Reporte(Form form, string datos)
+        {
+            return (DataGridView)Programa.Campo<Control>(form, "reportViewer1").Controls.Find(datos, false).Single();
+        }
+
+        static string Nombre()
+        {
+            return "Rep" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>Keeps the settings as they are and puts them back when disposed.</summary>
+        sealed class Ajustes : IDisposable
+        {
+            readonly Dictionary<string, object> _valores = Settings.Default.Properties.Cast<SettingsProperty>()
+                .ToDictionary(x => x.Name, x => Settings.Default[x.Name]);
+
+            public void Dispose()
+            {
+                foreach (var x in _valores) Settings.Default[x.Key] = x.Value;
+            }
+        }
+
+        static int[] Folios(DataGridView grid, string columna)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[columna].Value)).ToArray();
+        }
+
+        [Fact]
+        public void VentaDiariaFiltraPorFechaStatusYTipoDePago()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            int c = Cliente(Nombre());
+            int cobrada = Vender(c, dia, 1, 80), cancelada = Vender(c, dia, 2, 150), monedero = Vender(c, dia, 1, 100, 2);
+            Vender(c, dia.AddDays(1), 1, 90);
+            using (var main = new FormMain())
+            {
+                var form = Abrir<FormVentaDiaria>(main, "uxMenuItemVentaDiaria_Click");
+                Programa.Campo<DateTimePicker>(form, "uxFecha").Value = dia;
+                Func<int[]> folios = () => Reporte(form, "VentaDiaria_VentaDiaria").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (int)r.Cells["pkVenta"].Value).ToArray();
+                Assert.Equal(new[] { cobrada, cancelada, monedero }, folios());
+
+                ComboBox status = Programa.Campo<ComboBox>(form, "uxComboBoxStatus");
+                status.SelectedItem = "Cancelada";
+                Programa.Llamar(form, "uxComboBoxStatus_SelectionChangeCommitted", null, EventArgs.Empty);
+                Assert.Equal(new[] { cancelada }, folios());
+                Assert.Equal("Cancelada", Reporte(form, "VentaDiaria_VentaDiaria").Rows[0].Cells["Status"].Value);
+
+                status.SelectedItem = "Todos";
+                Programa.Llamar(form, "uxComboBoxStatus_SelectionChangeCommitted", null, EventArgs.Empty);
+                Programa.Campo<ComboBox>(form, "uxTipoPagoComboBox").SelectedValue = 2;
+                Assert.Equal(new[] { monedero }, folios());
+                Assert.Contains("titulo: Venta Diaria del dia  " + dia.ToShortDateString(),
+                    Programa.Campo<Control>(form, "reportViewer1").Controls["Parametros"].Text);
+            }
+        }
+
+        [Fact]
+        public void NominaYDetalleDeNominaDelEmpleado()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            string nombre = Nombre();
+            int empleado = int.Parse(new Database().GetOne("insert into Empleado (Nombre, Apellidos, Comision, SalarioDiario, Activo) " +
+                "values (@nombre, 'Prueba', 10, 100, 1); select scope_identity()", new Hashtable { { "nombre", nombre } }));
+            int c = Cliente(nombre);
+            int venta = Vender(c, dia, 1, 200, 1, empleado);
+            Vender(c, dia, 2, 150, 1, empleado);
+            using (new Ajustes())
+            using (var main = new FormMain())
+            {
+                var nomina = Abrir<uxFormNominaEmpleados>(main, "uxMenuItemNominaEmpleados_Click");
+                Programa.Campo<DateTimePicker>(nomina, "uxFechaInicio").Value = dia;
+                Programa.Campo<DateTimePicker>(nomina, "uxFechaFinal").Value = dia.AddDays(1);
+                DataGridViewRow fila = Reporte(nomina, "NominaEmpleadosDataSet_NominaEmpleados").Rows.Cast<DataGridViewRow>()
+                    .Single(r => (string)r.Cells["Empleado"].Value == nombre + " Prueba");
+                Assert.Equal(new object[] { 2, 200m, 1, 200m, 20m, 220m }, new[] { "Dias", "Salario", "Servicios", "VentaServicios", "ImporteComision", "Total" }
+                    .Select(x => fila.Cells[x].Value).ToArray());
+
+                var detalle = Abrir<FormDetalleNominaEmpleado>(main, "uxPayrollDetailEmploymentToolStripMenuItem_Click");
+                Programa.Campo<DateTimePicker>(detalle, "uxFechaInicio").Value = dia.Date;
+                Programa.Campo<DateTimePicker>(detalle, "uxFechaFinal").Value = dia.Date;
+                Programa.Campo<ComboBox>(detalle, "uxEmpleado").SelectedValue = empleado;
+                Programa.Llamar(detalle, "uxEmpleado_SelectionChangeCommitted", null, EventArgs.Empty);
+                Assert.Equal(new[] { venta }, Folios(Programa.Campo<DataGridView>(detalle, "uxDetalle"), "Folio"));
+                Assert.Equal(string.Format("Servicios: 1    Salario: {0:C2}    Comisión: {1:C2}    Total: {2:C2}", 100m, 20m, 120m),
+                    Programa.Campo<Label>(detalle, "uxLabelTotal").Text);
+            }
+        }
+
+        [Fact]
+        public void ReporteDeVentasEntreFechas()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            int c = Cliente(Nombre());
+            int[] ventas = { Vender(c, dia, 1, 80), Vender(c, dia, 2, 150), Vender(c, dia.AddHours(1), 3, 100) };
+            Vender(c, dia.AddDays(1), 1, 90);
+            using (var main = new FormMain())
+            {
+                var form = Abrir<FormVenta>(main, "uxMenuItemVenta_Click");
+                Programa.Campo<DateTimePicker>(form, "uxFechaInicio").Value = dia.Date;
+                Programa.Campo<DateTimePicker>(form, "uxFechaFinal").Value = dia.Date;
+                DataGridView grid = Programa.Campo<DataGridView>(form, "uxVentas");
+                Assert.Equal(ventas, Folios(grid, "Folio"));
+                Assert.Equal(new[] { "Cobrada", "Cancelada", "Facturada" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Estado"].Value));
+                Assert.Equal(string.Format("Ventas: 3    Total vendido: {0:C2}", 180m), Programa.Campo<Label>(form, "uxLabelTotal").Text);
+            }
+        }
+
+        static Func<Form, DialogResult> Exportar(DateTime dia, Action<Form> exportador)
+        {
+            return f =>
+            {
+                exportador(f);
+                Programa.Campo<DateTimePicker>(f, "uxFechaInicio").Value = dia;
+                Programa.Campo<DateTimePicker>(f, "uxFechaFin").Value = dia;
+                Programa.Campo<Button>(f, "uxButtonAceptar").PerformClick();
+                return DialogResult.None;
+            };
+        }
+
+        [Fact]
+        public void ExportarVentasDelRangoHastaExcel()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            int c = Cliente(Nombre());
+            int venta = Vender(c, dia, 1, 80);
+            Vender(c, dia.AddDays(1), 1, 90);
+            Form exportar = null;
+            using (var main = new FormMain())
+            using (var d = new Dialogos(Exportar(dia, f => exportar = f)))
+            {
+                Programa.Click(main, "uxMenuItemReportes_Click");
+                // The grid handed to Venta.ExportarExcel holds the range's sale lines; Excel itself
+                // (COM) cannot start here, which the export reports.
+                Assert.Equal(new[] { venta }, Folios(Programa.Campo<DataGridView>(exportar, "uxDataGridViewVentas"), "VentaID"));
+                Assert.Equal("Cobrada", Programa.Campo<DataGridView>(exportar, "uxDataGridViewVentas").Rows[0].Cells["StatusVenta"].Value);
+                Assert.StartsWith("Error|Error: ", d.Vistos[1]);
+            }
+            using (var main = new FormMain())
+            using (var d = new Dialogos(Exportar(new DateTime(1900, 1, 1), f => { })))
+            {
+                Programa.Click(main, "uxMenuItemReportes_Click");
+                Assert.EndsWith("|No hay registros, cambie las fechas o realice unas ventas.", d.Vistos[1]);
+            }
+        }
+
+        [Fact]
+        public void VentasFacturadasDesdeElMenuDeFacturacion()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            int c = Cliente(Nombre(), "ABC010101AB1");
+            int facturada = Vender(c, dia, 3, 100);
+            Vender(c, dia, 1, 80);
+            string uuid = Guid.NewGuid().ToString().ToUpper();
+            new Database().GetOne("update Venta set FacturaUUID = @uuid where pkVenta = @venta; insert into Factura (UUID, RFC, Fecha) values (@uuid, 'ABC010101AB1', @fecha)",
+                new Hashtable { { "uuid", uuid }, { "venta", facturada }, { "fecha", dia } });
+            using (var main = new FormMain())
+            {
+                Programa.Campo<ToolStripMenuItem>(main, "ventasFacturadasToolStripMenuItem").PerformClick();
+                var form = Abrir<ReporteVentasFacturadas>(main, null);
+                Programa.Campo<DateTimePicker>(form, "uxFechaInicio").Value = dia.Date;
+                Programa.Campo<DateTimePicker>(form, "uxFechaFinal").Value = dia.Date;
+                DataGridViewRow fila = Programa.Campo<DataGridView>(form, "uxVentas").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(new object[] { facturada, "ABC010101AB1", uuid }, new[] { fila.Cells["Folio"].Value, fila.Cells["RFC"].Value, fila.Cells["UUID"].Value });
+                Assert.Equal(string.Format("Ventas facturadas: 1    Total: {0:C2}", 100m), Programa.Campo<Label>(form, "uxLabelTotal").Text);
+            }
+        }
+    }
+}
