@@ -20,9 +20,9 @@ namespace CarWash
 
             InitializeComponent();
 
-            // The whole path is lowercased and every ".exe" in it is removed, so
-            // "C:\App\CarWash.exe" becomes "c:\app\carwashsoft.exe.log.txt".
-            _filename = Application.ExecutablePath.ToLower().Replace(".exe", "") + "soft.exe.log.txt";
+            // The file name is lowercased without ".exe" and the folder keeps its case (case-sensitive
+            // file systems), so "C:\App\CarWash.exe" becomes "C:\App\carwashsoft.exe.log.txt".
+            _filename = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Path.GetFileName(Application.ExecutablePath).ToLower().Replace(".exe", "") + "soft.exe.log.txt");
 
             Reporte();
 

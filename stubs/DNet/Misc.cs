@@ -176,7 +176,7 @@ namespace DNet.Tools
 
     /// <summary>
     /// Bitácora de errores: el archivo que muestra FormErrores, junto al ejecutable
-    /// (ruta en minúsculas sin ".exe" + "soft.exe.log.txt").
+    /// (nombre en minúsculas sin ".exe" + "soft.exe.log.txt").
     /// </summary>
     public static class TraceLog
     {
@@ -186,10 +186,9 @@ namespace DNet.Tools
         {
             try
             {
-                string archivo = Application.ExecutablePath.ToLower().Replace(".exe", "") + "soft.exe.log.txt";
+                string archivo = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Path.GetFileName(Application.ExecutablePath).ToLower().Replace(".exe", "") + "soft.exe.log.txt");
                 lock (_candado)
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(archivo));
                     File.AppendAllText(archivo, DateTime.Now.ToString() + " " + mensaje + Environment.NewLine);
                 }
             }
