@@ -361,6 +361,8 @@ namespace CarWash
 						// grid shows no success message.
 						if (!GuardarAutos())
                             return false;
+						// A merge may move a balance here; reloaded so a save of the membership tab keeps it.
+						CargaDatosCliente();
 						Misc.MessageInfo("La información de autos del cliente se ha guardado con éxito.");
 						break;
 
