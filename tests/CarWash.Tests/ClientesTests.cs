@@ -171,5 +171,166 @@ namespace CarWash.Tests
             f.Close();
             Assert.True(f.IsDisposed);
         }
+
+        static Func<Form, DialogResult> Si = Dialogos.Responder(DialogResult.Yes);
+
+        [Fact]
+        public void ConveniosCreateTopUpStatementEditSearchAndDelete()
+        {
+            Programa.Entrar();
+            string n = Unico();
+            using (var main = new FormMain())
+            {
+                Programa.Click(main, "administracionDeConveniosToolStripMenuItem_Click");
+                uxFormConvenios f = (uxFormConvenios)main.MdiChildren.Single(x => x is uxFormConvenios);
+                string descuento = null, estado = null; int movimientos = 0;
+                using (var d = new Dialogos(e =>
+                {
+                    Control<TextBox>(e, "uxTxtNombre").Text = "Conv" + n;
+                    Control<TextBox>(e, "uxTxtCodigoBarra").Text = "K" + n;
+                    Control<TextBox>(e, "uxPuntosEntradaTextBox").Text = "$100";
+                    Programa.Click(e, "uxBtnAbonar_Click");
+                    descuento = Control<TextBox>(e, "uxTxtDescuentoPermanente").Text;
+                    Programa.Click(e, "uxEstadoDeCuenta_Click");
+                    return DialogResult.Cancel;
+                }, Si, Dialogos.Responder(DialogResult.OK), Escribir("2500"), Si, e =>
+                {
+                    estado = Control<Label>(e, "uxLabelConvenio").Text;
+                    movimientos = Control<DataGridView>(e, "uxMovimientos").Rows.Count;
+                    return DialogResult.OK;
+                }))
+                    Programa.Click(f, "uxButtonNuevo_Click");
+                string pk = Programa.Uno("select pkConvenio from Convenio where Nombre = 'Conv" + n + "'");
+                Assert.Equal(100m, Dec("select SpaPesosConmienzo from Convenio where pkConvenio = " + pk));
+                Assert.Equal(2500m, Dec("select SpaPesos from Convenio where pkConvenio = " + pk));
+                Assert.Equal(2500m, Dec("select SaldoSpaPesos from ConvenioAbono where AbonoSpaPesos = 2500 and fkConvenio = " + pk));
+                Assert.Equal("15", descuento);
+                Assert.Equal("Convenio: Conv" + n + "    Saldo: " + 2500m.ToString("C2"), estado);
+                Assert.Equal(1, movimientos);
+
+                Programa.Campo<ToolStripTextBox>(f, "uxTextBox").Text = "conv" + n.ToLower().Substring(0, 3) + "*";
+                Programa.Click(f, "uxButtonBuscar_Click");
+                DataGridView grid = Programa.Campo<DataGridView>(f, "uxDataGridViewConvenios");
+                Assert.Equal(pk, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Empresa"].Value.Equals("Conv" + n)).Cells["pkCliente"].Value.ToString());
+                Programa.Campo<ToolStripTextBox>(f, "uxTextBox").Text = "Conv" + n;
+                Programa.Click(f, "uxButtonBuscar_Click");
+                grid.Rows[0].Selected = true;
+                using (new Dialogos(e =>
+                {
+                    Assert.Equal("K" + n, Control<TextBox>(e, "uxTxtCodigoBarra").Text);
+                    Control<TextBox>(e, "uxTxtEmpresa").Text = "Empresa" + n;
+                    Programa.Click(e, "uxToolStripButtonGuardar_Click");
+                    return DialogResult.Cancel;
+                }))
+                    Programa.Click(f, "uxDataGridViewConvenios_DoubleClick");
+                Assert.Equal("Empresa" + n, grid.Rows[0].Cells["Cliente"].Value);
+                Assert.Equal(2500m, Dec("select SpaPesos from Convenio where pkConvenio = " + pk));
+
+                using (var d = new Dialogos())
+                {
+                    Programa.Click(f, "uxButtonBorrar_Click");
+                    Assert.Equal(new[] { "Información|Se borro exitosamente!" }, d.Vistos);
+                }
+                Assert.Equal("True", Programa.Uno("select FueBorrado from Convenio where pkConvenio = " + pk));
+                Assert.Equal(0, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void DeleteRefusedForCashierWithSalesAndForAgreementWithCustomers()
+        {
+            Programa.Iniciar();
+            string n = Unico();
+            int pkAuto;
+            int pk = ClienteConVenta("Dora" + n, "D" + n, 0, out pkAuto);
+            int convenio = Insertar("insert into Convenio (Nombre, FueBorrado) values (@p0, 0)", "Conv" + n);
+            Insertar("insert into Cliente (Nombre, fkConvenio, FueBorrado) values (@p0, @p1, 0)", "Eli" + n, convenio);
+            Usuario("caj" + n, Seguridad.Roles.Cajero);
+            Programa.Entrar("caj" + n, "clave");
+            try
+            {
+                using (var f = new uxFormClientes())
+                using (var d = new Dialogos())
+                {
+                    f.Show();
+                    Buscar(f, "D" + n);
+                    Programa.Click(f, "uxButtonBorrar_Click");
+                    Assert.Equal(new[] { "Error|No tiene permisos para borrar un cliente con ventas." }, d.Vistos);
+                }
+                Assert.Equal("False", Programa.Uno("select FueBorrado from Cliente where pkCliente = " + pk));
+                Assert.Equal("1", Programa.Uno("select count(*) from Venta where fkCliente = " + pk));
+
+                using (var f = new uxFormConvenios())
+                using (var d = new Dialogos())
+                {
+                    f.Show();
+                    Programa.Campo<ToolStripTextBox>(f, "uxTextBox").Text = "Conv" + n;
+                    Programa.Click(f, "uxButtonBuscar_Click");
+                    Programa.Campo<DataGridView>(f, "uxDataGridViewConvenios").Rows[0].Selected = true;
+                    Programa.Click(f, "uxButtonBorrar_Click");
+                    Assert.Equal(new[] { "Advertencia|Este convenio tiene clientes asignados" }, d.Vistos);
+                }
+                Assert.Equal("False", Programa.Uno("select FueBorrado from Convenio where pkConvenio = " + convenio));
+            }
+            finally { Programa.Entrar(); }
+        }
+
+        [Fact]
+        public void RecordValidationAndTopUpRights()
+        {
+            Programa.Iniciar();
+            string n = Unico();
+            int pk = Insertar("insert into Cliente (Nombre, SpaPesos, FueBorrado) values (@p0, 100, 0)", "Fer" + n);
+            Insertar("insert into Convenio (Nombre, CodigoBarra, FueBorrado) values (@p0, @p1, 0)", "Conv" + n, "K" + n);
+            Usuario("sup" + n, Seguridad.Roles.Supervisor);
+            Programa.Entrar("sup" + n, "clave");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // A supervisor tops up at most 50.
+                using (var f = new FormMembresia(pk))
+                using (var d = new Dialogos(Escribir("60"), Si))
+                {
+                    Programa.Click(f, "uxBtnAbonar_Click");
+                    Assert.Equal("Alto|No puede abonar mas de lo facturado.", d.Vistos[2]);
+                }
+                Assert.Equal(100m, Dec("select SpaPesos from Cliente where pkCliente = " + pk));
+                Assert.Equal("0", Programa.Uno("select count(*) from ClienteAbono where fkCliente = " + pk));
+
+                // A new customer needs a name, and in Mexico invoicing needs the fiscal address.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
+                using (var f = new FormMembresia())
+                using (var d = new Dialogos())
+                {
+                    Programa.Click(f, "uxToolStripButtonGuardar_Click");
+                    Control<TextBox>(f, "uxTxtNombre").Text = "Gil" + n;
+                    Control<CheckBox>(f, "uxGenerarFacturaCheckBox").Checked = true;
+                    Programa.Click(f, "uxToolStripButtonGuardar_Click");
+                    Assert.Equal(new[] { "Advertencia|Olvido poner el nombre!", "Error|La calle esta vacia" }, d.Vistos);
+                }
+                Assert.Equal("0", Programa.Uno("select count(*) from Cliente where Nombre = 'Gil" + n + "'"));
+
+                // An agreement's key is unique; its top-up needs the agreement applied.
+                using (var f = new FormConvenioEdit())
+                using (var d = new Dialogos())
+                {
+                    f.Show();
+                    Assert.False(Control<Button>(f, "uxBtnAbonar").Enabled);
+                    Control<CheckBox>(f, "uxRBAplicarConvenio").Checked = true;
+                    Assert.True(Control<Button>(f, "uxBtnAbonar").Enabled);
+                    Control<TextBox>(f, "uxTxtNombre").Text = "Otro" + n;
+                    Control<TextBox>(f, "uxTxtCodigoBarra").Text = "K" + n;
+                    Control<TextBox>(f, "uxPuntosEntradaTextBox").Text = "0";
+                    Programa.Click(f, "uxToolStripButtonGuardar_Click");
+                    Assert.Equal(new[] { "Error|Esa clave ya ha sido utilizada por otro convenio, intente otra" }, d.Vistos);
+                }
+                Assert.Equal("0", Programa.Uno("select count(*) from Convenio where Nombre = 'Otro" + n + "'"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                Programa.Entrar();
+            }
+        }
     }
 }
