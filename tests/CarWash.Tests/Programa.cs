@@ -91,12 +91,15 @@ namespace CarWash.Tests
                     FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Vistos.Add(f.Text + "|" + (texto == null ? f.GetType().Name : texto.GetValue(f)));
                     Func<Form, DialogResult> respuesta = _respuestas.Count > 0 ? _respuestas.Dequeue() : Responder(DialogResult.OK);
-                    // Answered from the message loop, so that a dialog the answer opens is answered too.
+                    // Answered from the message loop, so that a dialog the answer opens is answered too;
+                    // in the thread's own context, as a click is, so that a login's principal stays.
+                    var sinContexto = System.Threading.ExecutionContext.SuppressFlow();
                     f.BeginInvoke((MethodInvoker)delegate
                     {
                         DialogResult r = respuesta(f);
                         if (r != DialogResult.None) f.DialogResult = r;
                     });
+                    sinContexto.Undo();
                 }
             };
             _timer.Start();
