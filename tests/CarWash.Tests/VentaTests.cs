@@ -1,5 +1,8 @@
 using System;
+using System.Configuration;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CarWash.Properties;
@@ -26,15 +29,24 @@ namespace CarWash.Tests
             return db.LastIdentity;
         }
 
+        /// <summary>Saves the settings as FormConfiguracion does (the sale reloads them before printing).</summary>
+        static void Guardar()
+        {
+            // Mono saves a setting never set as empty: every one is set first.
+            foreach (SettingsProperty p in Settings.Default.Properties)
+                if (!p.Attributes.ContainsKey(typeof(ApplicationScopedSettingAttribute))) Settings.Default[p.Name] = Settings.Default[p.Name];
+            Settings.Default.Save();
+        }
+
         /// <summary>Logs in a new user of that role; with abrir, his register is opened for the day.</summary>
         static string Usuario(Seguridad.Roles rol, bool abrir = true)
         {
             Programa.Iniciar();
-            // Saved as FormConfiguracion does: the sale reloads the settings before it prints.
             Settings.Default.Impresora = "PDF";
             Settings.Default.SmtpServer = "127.0.0.1";
             Settings.Default.SmtpPort = "2525";
-            Settings.Default.Save();
+            Settings.Default.Email = "caja@carwash.mx";
+            Guardar();
             string u = "u" + Nuevo();
             Insertar("Usuario", "Usuario", u, "Contrasenia", "x", "fkRol", (int)rol, "EstaActivo", true);
             Programa.Entrar(u, "x");
@@ -88,6 +100,55 @@ namespace CarWash.Tests
         {
             Seleccionar(Programa.Campo<ListBox>(v, "uxListBoxServicios"), servicio);
             Programa.Click(v, "uxButtonAgregarServicio_Click");
+        }
+
+        /// <summary>A charged sale of "Lavado completo" (150, Automovil) made as uxButtonTerminar_Click makes it.</summary>
+        static Venta Vender(int cliente = 0)
+        {
+            string placa = "P" + Nuevo();
+            if (cliente > 0) Insertar("Auto", "fkCliente", cliente, "Matricula", placa, "fkCategoria", 1, "Marca", "Nissan");
+            var venta = new Venta();
+            venta.Matricula = placa;
+            venta.IniciarVenta();
+            venta.Departamento = 1;
+            venta.Categoria = 1;
+            venta.AgregarServicio(2, null);
+            venta.RegistrarPago(new Pagos { pkTipoPago = 1, Pago = venta.SubtotalEfectivo });
+            venta.CatNombre = "Automovil";
+            venta.CerrarVenta();
+            return venta;
+        }
+
+        static T Esperar<T>(Func<T> valor) where T : class
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                Application.DoEvents();
+                T v = valor();
+                if (v != null) return v;
+                System.Threading.Thread.Sleep(100);
+            }
+            throw new TimeoutException();
+        }
+
+        static string Correo(string contiene)
+        {
+            return Esperar(() => Directory.GetFiles("/tmp/carwash-mail/new").Select(File.ReadAllText).FirstOrDefault(t => t.Contains(contiene)));
+        }
+
+        static string Ejecutar(string programa, string argumentos)
+        {
+            var p = Process.Start(new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true });
+            string salida = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return salida;
+        }
+
+        const string Spool = "/var/spool/cups-pdf/root";
+
+        static int TrabajosTerminados()
+        {
+            return Ejecutar("lpstat", "-W completed -o PDF").Split('\n').Count(l => l.StartsWith("PDF-"));
         }
 
         static string Texto(Form f, string campo)
@@ -148,6 +209,224 @@ namespace CarWash.Tests
             Assert.Equal("180", Programa.Uno("select cast(sum(Pago) as int) from VentaPago where fkVenta = " + venta));
             Assert.Equal("180", Programa.Uno("select cast(Efectivo as int) from CajaMovimiento where TipoMovimiento = 2 and fkVenta = " + venta));
             Assert.Equal("2", Programa.Uno("select a.fkCategoria from Venta v inner join Auto a on a.pkAuto = v.fkAuto where pkVenta = " + venta));
+        }
+            [Fact]
+        public void MonederoUsdYDescuentoPermanente()
+        {
+            Usuario(Seguridad.Roles.Supervisor);
+            string placa = "W" + Nuevo();
+            int cliente = Cliente("SpaPesos", 500m, "DescuentoPermanente", 10m);
+            Insertar("Auto", "fkCliente", cliente, "Matricula", placa, "fkCategoria", 1);
+            using (var v = Iniciar(placa))
+            {
+                Agregar(v, "Lavado completo");
+                // The wallet client's permanent 10 % on a department that takes the wallet.
+                Assert.Equal(135m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
+                Assert.Equal(15m, Database.CleanMoney(Texto(v, "uxTextBoxDescuentoMembresia")));
+                using (new Dialogos(Pagar("135", tipoPago: 2), Dialogos.Responder(DialogResult.Yes)))
+                    Programa.Click(v, "uxButtonTerminar_Click");
+            }
+            Assert.Equal("365", Programa.Uno("select cast(SpaPesos as int) from Cliente where pkCliente = " + cliente));
+            Assert.Equal("E", Programa.Uno("select TipoMovimiento from SpaPesosMovimiento where Efectivo = 135 and fkCliente = " + cliente));
+
+            // USD at the TipoCambio rate: 5 USD pay 100 of 150, then 3 USD close the rest.
+            placa = "D" + Nuevo();
+            Settings.Default.TipoCambio = 20;
+            Guardar();
+            try
+            {
+                using (var v = Iniciar(placa, Dialogos.Responder(DialogResult.Yes)))
+                {
+                    Seleccionar(Programa.Campo<ComboBox>(v, "uxComboBoxCategoria"), "Automovil");
+                    Agregar(v, "Lavado completo");
+                    string restante = null;
+                    Func<Form, DialogResult> dolares = f =>
+                    {
+                        Pagar("5", true)(f);
+                        restante = Texto(f, "uxTextBoxTotal");
+                        return Pagar("3", true)(f);
+                    };
+                    using (new Dialogos(dolares, Dialogos.Responder(DialogResult.Yes)))
+                        Programa.Click(v, "uxButtonTerminar_Click");
+                    Assert.Equal(50m, Database.CleanMoney(restante));
+                }
+            }
+            finally
+            {
+                Settings.Default.TipoCambio = 13;
+                Guardar();
+            }
+            string venta = Programa.Uno("select v.pkVenta from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = '" + placa + "'");
+            Assert.Equal("100,50", string.Join(",", new Database().GetView("select cast(Pago as int) p from VentaPago where fkVenta = " + venta + " order by Pago desc").Cast<DataRowView>().Select(r => r["p"])));
+            Assert.Equal("1", Programa.Uno("select fkStatus from Venta where pkVenta = " + venta));
+        }
+
+        static Func<Form, DialogResult> Autoriza(string usuario)
+        {
+            return f =>
+            {
+                Programa.Campo<TextBox>(f, "uxTextBoxContrasenia").Text = "x";
+                return Llenar("uxTextBoxUsuario", usuario, "uxIngresar")(f);
+            };
+        }
+
+        [Fact]
+        public void DescuentoEspecialRequiereSupervisor()
+        {
+            string supervisor = Usuario(Seguridad.Roles.Supervisor, false);
+            string cajero = Usuario(Seguridad.Roles.Cajero);
+            string nombre = "Pulido " + Nuevo();
+            int servicio = Insertar("Servicio", "fkDepartamento", 1, "Nombre", nombre, "Especial", false, "Descuento", 30m);
+            Insertar("ServicioCategoria", "fkServicio", servicio, "fkCategoria", 1, "Precio", 120m);
+            string placa = "E" + Nuevo();
+            Insertar("Auto", "fkCliente", Cliente(), "Matricula", placa, "fkCategoria", 1);
+            using (var v = Iniciar(placa))
+            {
+                Agregar(v, nombre);
+                using (var d = new Dialogos(Autoriza(cajero), Dialogos.Responder(DialogResult.OK)))
+                {
+                    Programa.Click(v, "uxButtonDescuentosEspeciales_Click");
+                    Assert.Equal(2, d.Vistos.Count);
+                }
+                Assert.False(Programa.Campo<ToolStripButton>(v, "uxButtonDescuentosEspeciales").Checked);
+                Assert.Equal(120m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
+
+                using (var d = new Dialogos(Autoriza(supervisor), Dialogos.Responder(DialogResult.OK)))
+                    Programa.Click(v, "uxButtonDescuentosEspeciales_Click");
+                Agregar(v, "Lavado exterior");
+                Assert.Equal(30m, Database.CleanMoney(Texto(v, "uxTextBoxDescuentoEspecial")));
+                Assert.Equal(170m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
+            }
+            Assert.Equal(Programa.Uno("select pkUsuario from Usuario where Usuario = '" + supervisor + "'"),
+                Programa.Uno("select fkUsuarioAutorizo from VentaDetalle where DescuentoEspecial = 30 and fkServicio = " + servicio));
+        }
+
+        [Fact]
+        public void MembresiaYPromocion()
+        {
+            Usuario(Seguridad.Roles.Supervisor);
+            int tipo = Insertar("TipoMembresia", "Nombre", "Oro " + Nuevo());
+            Insertar("MembresiaDescuento", "fkTipoMembresia", tipo, "fkDepartamento", 1, "fkServicio", 1, "Repeticiones", 1);
+            string nombre = "Encerado " + Nuevo();
+            int servicio = Insertar("Servicio", "fkDepartamento", 1, "Nombre", nombre, "Especial", false);
+            Insertar("ServicioCategoria", "fkServicio", servicio, "fkCategoria", 1, "Precio", 120m);
+            int promocion = Insertar("Promocion", "Nombre", "Promo " + Nuevo(), "FechaInicio", DateTime.Today.AddDays(-1), "FechaVigencia", DateTime.Today.AddDays(1), "AutoAplicar", false, "Activo", true);
+            Insertar("PromocionDescuento", "fkPromocion", promocion, "fkServicio", servicio, "Porcentaje", 50m);
+            string placa = "M" + Nuevo();
+            Insertar("Auto", "fkCliente", Cliente("FechaContrato", DateTime.Today.AddMonths(-1)), "Matricula", placa, "fkCategoria", 1, "fkTipoMembresia", tipo);
+            try
+            {
+                for (int visita = 1; visita <= 2; visita++)
+                    using (var v = Iniciar(placa))
+                    {
+                        Agregar(v, "Lavado exterior");
+                        Agregar(v, nombre);
+                        Programa.Campo<ComboBox>(v, "uxComboPromocion").SelectedValue = promocion;
+                        Programa.Click(v, "uxAplicarPromocion_Click");
+                        Assert.Equal(60m, Database.CleanMoney(Texto(v, "uxTextBoxDescuentoPromocion")));
+                        // One free exterior wash a membership year: the second visit pays it.
+                        Assert.Equal(visita == 1 ? 60m : 140m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
+                        using (new Dialogos(Pagar("200"), Dialogos.Responder(DialogResult.Yes)))
+                            Programa.Click(v, "uxButtonTerminar_Click");
+                    }
+                Assert.Equal(promocion.ToString(), Programa.Uno("select max(fkPromocion) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = '" + placa + "'"));
+            }
+            finally
+            {
+                var db = new Database();
+                DataTable t = db.GetTable("select * from Promocion where pkPromocion = " + promocion);
+                t.Rows[0]["Activo"] = false;
+                db.UpdateTable(t);
+            }
+        }
+
+        [Fact]
+        public void ImprimirTicketYAbrirCajon()
+        {
+            Usuario(Seguridad.Roles.Supervisor);
+            Venta venta = Vender(Cliente());
+            string[] antes = Directory.GetFiles(Spool);
+            int trabajos = TrabajosTerminados();
+            Settings.Default.CajonDeDinero = true;
+            Guardar();
+            try { venta.Imprimir(false, 0); }
+            finally
+            {
+                Settings.Default.CajonDeDinero = false;
+                Guardar();
+            }
+            string ticket = Esperar(() => Directory.GetFiles(Spool).Except(antes).Select(f => Ejecutar("pdftotext", f + " -")).FirstOrDefault(t => t.Contains(venta.Matricula)));
+            Assert.Contains("Lavado - Lavado completo", ticket);
+            Assert.Contains("Marca: Nissan", ticket);
+            // The drawer code is a job of its own.
+            Esperar(() => TrabajosTerminados() >= trabajos + 2 ? "" : null);
+        }
+
+        [Fact]
+        public void EnviarTicketPorCorreo()
+        {
+            Usuario(Seguridad.Roles.Supervisor);
+            string email = "c" + Nuevo().ToLower() + "@correo.mx";
+            Venta venta = Vender(Cliente("EnviarCorreo", true, "Email", email));
+            venta.EnviarCorreo();
+            string pk = Programa.Uno("select max(v.pkVenta) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = '" + venta.Matricula + "'");
+            string correo = Correo(email);
+            Assert.Contains("Ticket # " + pk, correo);
+            Assert.Contains("filename=\"Ticket Venta # " + pk + ".jpg\"", correo);
+        }
+
+        [Fact]
+        public void FacturarVenta()
+        {
+            Usuario(Seguridad.Roles.Supervisor);
+            Settings.Default.FE_UserSetting = "cuenta";
+            Settings.Default.FE_RFCSetting = "AAA010101AAA";
+            Settings.Default.FE_PassSetting = "clave";
+            string email = "f" + Nuevo().ToLower() + "@empresa.mx";
+            int cliente = Cliente("Apellidos", "Perez", "RazonSocial", "Empresa SA", "EmailEmpresa", email, "RFC", "PEPJ800101AB1",
+                "CalleFiscal", "Juarez", "NoExteriorFiscal", "10", "ColoniaFiscal", "Centro", "MunicipioFiscal", "Puebla", "EstadoFiscal", "Puebla",
+                "PaisFiscal", "Mexico", "CodigoPostalFiscal", "72000", "Telefono", "2220000000", "GenerarFactura", true);
+            Venta venta = Vender(cliente);
+            using (var d = new Dialogos())
+            {
+                venta.CrearFactura();
+                string uuid = Programa.Uno("select FacturaUUID from Venta where fkCliente = " + cliente + " and fkStatus = 3");
+                Assert.Equal("PEPJ800101AB1", Programa.Uno("select RFC from Factura where UUID = '" + uuid + "'"));
+                Assert.Single(Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Facturas"), uuid + ".xml", SearchOption.AllDirectories));
+                Assert.Contains(uuid, Correo(email));
+                // The invoicing service's answer to the mailing is shown.
+                Esperar(() => d.Vistos.FirstOrDefault());
+            }
+        }
+
+        [Fact]
+        public void CancelarVenta()
+        {
+            Usuario(Seguridad.Roles.Supervisor);
+            string placa = "N" + Nuevo();
+            var motivo = Llenar("uxTexto", "Se arrepintio");
+            using (var v = Iniciar(placa, Dialogos.Responder(DialogResult.Yes)))
+            {
+                Seleccionar(Programa.Campo<ComboBox>(v, "uxComboBoxCategoria"), "Automovil");
+                Agregar(v, "Lavado exterior");
+                using (new Dialogos(Dialogos.Responder(DialogResult.Yes), motivo))
+                    Programa.Click(v, "uxButtonCancelar_Click");
+                Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
+            }
+            // A new plate's sale leaves nothing behind, its placeholder client neither.
+            Assert.Equal("0", Programa.Uno("select count(*) from Cliente where Nombre = '" + placa + "'"));
+            Assert.Equal("0", Programa.Uno("select count(*) from Auto where Matricula = '" + placa + "'"));
+
+            // A car with charged sales keeps the cancelled one, with its reason.
+            int cliente = Cliente();
+            placa = Vender(cliente).Matricula;
+            var venta = new Venta();
+            venta.Matricula = placa;
+            venta.IniciarVenta();
+            venta.Departamento = 1;
+            venta.AgregarServicio(1, null);
+            venta.CancelarVenta("Se arrepintio");
+            Assert.Equal("Se arrepintio", Programa.Uno("select JustificacionCancelacion from Venta where fkStatus = 2 and fkCliente = " + cliente));
         }
     }
 }
