@@ -71,7 +71,7 @@ namespace CarWash
                 uxPictureBoxPreview.Image = Properties.Resources.ElbeDex;
             }
 
-            if (Properties.Settings.Default.SucursalId > 0)
+            if (Properties.Settings.Default.SucursalId > 0 && Properties.Settings.Default.SucursalId <= uxComboBoxSucursal.Items.Count)
             {
                 // SucursalId is 1-based and the combo index is 0-based, so Id 2 selects index 1.
                 // Setting the index raises SelectedIndexChanged, which writes the same Id back.

@@ -40,6 +40,16 @@ namespace CarWash.Properties {
         }
         
         /// <summary>
+        /// Mono writes the settings never assigned as empty values: each is assigned before saving.
+        /// </summary>
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsProperty p in this.Properties) {
+                this[p.Name] = this[p.Name];
+            }
+            base.Save();
+        }
+        
+        /// <summary>
         /// Application-scoped with no setter, so it cannot change at run time through this class
         /// and Save never writes it; it is edited only in the application config. The
         /// ConnectionString special setting marks the value as a connection string. The default

@@ -100,6 +100,144 @@ namespace CarWash.Tests
             Assert.Equal("0", Programa.Uno("select count(*) from Cliente where CodigoBarra in ('C" + n + "', 'D" + n + "')"));
         }
 
+        // The sync menu of a main form whose timer has started, as after a login with Sincronizacion on;
+        // gives the status bar text once the background worker is done.
+        static string Sincronizar()
+        {
+            using (var main = new FormMain())
+            {
+                typeof(FormMain).GetField("TimerStarted", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                Programa.Click(main, "sincronizarDatosToolStripMenuItem_Click");
+                var worker = Programa.Campo<System.ComponentModel.BackgroundWorker>(main, "uxSincronizarBackgroundWorker");
+                for (int i = 0; worker.IsBusy && i < 600; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                return Programa.Campo<ToolStripStatusLabel>(main, "uxStatusLabel").Text;
+            }
+        }
+
+        [Fact]
+        public void SincronizarConveniosYClientesEntreSucursales()
+        {
+            Programa.Entrar();
+            string n = Unico();
+            int pkConvenio = Insertar("insert into Convenio (Nombre, CodigoBarra, FueSincronizado) values (@p0, @p1, 0)", "Conv" + n, "CV" + n);
+            Insertar("insert into Cliente (Nombre, CodigoBarra, fkConvenio, FueBorrado) values (@p0, @p1, @p2, 0)", "Fer" + n, "F" + n, pkConvenio);
+            int sucursal = Settings.Default.SucursalId;
+            DateTime ultima = Settings.Default.UltimaActualizacion, desde = DateTime.Now.AddSeconds(-1);
+            try
+            {
+                // Branch 1 uploads its new agreement and customer.
+                Settings.Default.SucursalId = 1;
+                Settings.Default.UltimaActualizacion = desde;
+                Assert.StartsWith(Localization.Get("SincronizacionExitosa"), Sincronizar());
+                Assert.Equal("True", Programa.Uno("select FueSincronizado from Convenio where pkConvenio = " + pkConvenio));
+                Assert.Equal("True", Programa.Uno("select FueSincronizado from Cliente where CodigoBarra = 'F" + n + "'"));
+                Assert.True(Settings.Default.UltimaActualizacion > desde);
+
+                // Branch 2 lacks the customer and has an older name for the agreement: the download
+                // creates the one and updates the other, joined by the agreement's barcode.
+                new Database().GetOne("delete from Cliente where CodigoBarra = 'F" + n + "'; update Convenio set Nombre = 'Viejo' where pkConvenio = " + pkConvenio);
+                Settings.Default.SucursalId = 2;
+                Settings.Default.UltimaActualizacion = desde;
+                Assert.StartsWith(Localization.Get("SincronizacionExitosa"), Sincronizar());
+                Assert.Equal("Conv" + n, Programa.Uno("select Nombre from Convenio where CodigoBarra = 'CV" + n + "'"));
+                var cliente = new Database().GetRowView("select * from Cliente where CodigoBarra = 'F" + n + "'");
+                Assert.Equal("Fer" + n, cliente["Nombre"]);
+                Assert.Equal(pkConvenio, cliente["fkConvenio"]);
+                Assert.Equal(true, cliente["FueSincronizado"]);
+            }
+            finally
+            {
+                Settings.Default.SucursalId = sucursal;
+                Settings.Default.UltimaActualizacion = ultima;
+                Settings.Default.Save();
+            }
+        }
+
+        // The settings as they are now, to put back after a test that saves its own.
+        static Action Ajustes()
+        {
+            var antes = Settings.Default.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => Settings.Default[p.Name]);
+            return () =>
+            {
+                foreach (var a in antes) Settings.Default[a.Key] = a.Value;
+                Settings.Default.Save();
+            };
+        }
+
+        [Fact]
+        public void ConfiguracionGuardaAjustesYEnviaCorreoDePrueba()
+        {
+            Programa.Entrar();
+            Action restaurar = Ajustes();
+            string n = Unico(), destino = "prueba" + n.ToLower() + "@correo.mx", logo = Path.Combine(Path.GetTempPath(), "logo" + n + ".png");
+            using (var imagen = new System.Drawing.Bitmap(40, 20)) imagen.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            int pkTipoPago = Insertar("insert into TipoPago (Nombre) values (@p0)", "Vales" + n);
+            Form conf = null;
+            try
+            {
+                using (var main = new FormMain())
+                using (var d = new Dialogos(
+                    f =>
+                    {
+                        conf = f;
+                        Programa.Campo<Button>(f, "uxButtonSeleccionar").PerformClick();
+                        Programa.Campo<ComboBox>(f, "uxImpresoras").SelectedItem = "PDF";
+                        Programa.Campo<TextBox>(f, "uxEncabezadoTicket").Text = "Lavado " + n;
+                        Programa.Campo<TextBox>(f, "uxPieTicket").Text = "Vuelva " + n;
+                        Programa.Campo<CheckBox>(f, "uxCajonDinero").Checked = true;
+                        Programa.Campo<TextBox>(f, "uxTextBoxCodigoCajon").Text = "27,112,0,25,250";
+                        Programa.Campo<ComboBox>(f, "uxComboBoxMonederoTipoPago").SelectedValue = pkTipoPago;
+                        Programa.Campo<NumericUpDown>(f, "uxNUDSucursalId").Value = 2;
+                        Programa.Campo<TextBox>(f, "uxSmtpServer").Text = "127.0.0.1";
+                        Programa.Campo<TextBox>(f, "uxSmtpPort").Text = "2525";
+                        Programa.Campo<TextBox>(f, "uxSmtpUserName").Text = "caja" + n;
+                        Programa.Campo<TextBox>(f, "uxTextEmail").Text = "caja@lavado.mx";
+                        Programa.Campo<Button>(f, "uxButtonEnviarCorreoDePrueba").PerformClick();
+                        Programa.Campo<Button>(f, "uxAceptar").PerformClick();
+                        return DialogResult.None;
+                    },
+                    f => Archivo(Programa.Campo<OpenFileDialog>(conf, "uxOpenFileDialogBuscarImagen"), logo)(f),
+                    Dialogos.Responder(DialogResult.OK),
+                    f => { Programa.Campo<TextBox>(f, "uxTexto").Text = destino; return DialogResult.OK; }))
+                {
+                    Programa.Click(main, "configuracionDelTicketToolStripMenuItem_Click");
+                    Assert.Contains("El correo de prueba se envio exitosamente, revise el correo - " + destino, d.Vistos.Last());
+                }
+
+                Settings.Default.Reload();
+                Assert.Equal("PDF", Settings.Default.Impresora);
+                Assert.Equal("Lavado " + n, Settings.Default.EncabezadoTicket);
+                Assert.Equal("Vuelva " + n, Settings.Default.PieTicket);
+                Assert.True(Settings.Default.CajonDeDinero);
+                Assert.Equal("27,112,0,25,250", Settings.Default.CodigoAbrirCajonDinero);
+                Assert.Equal(pkTipoPago, Settings.Default.TipoPagoMonedero);
+                Assert.Equal(2, Settings.Default.SucursalId);
+                Assert.Equal("logo" + n + ".png", Settings.Default.Logo);
+                Assert.True(File.Exists(Path.Combine(Directory.GetCurrentDirectory(), Settings.Default.Logo)));
+
+                string correo = null;
+                for (int i = 0; correo == null && i < 50; i++, Thread.Sleep(100))
+                    correo = Directory.GetFiles("/tmp/carwash-mail/new").Select(File.ReadAllText).FirstOrDefault(t => t.Contains(destino));
+                Assert.NotNull(correo);
+                Assert.Contains("Subject: Prueba de Correo de CarWash", correo);
+                Assert.Contains("From: caja@lavado.mx", correo);
+
+                // Opened again, the form shows what was saved.
+                using (var f = new FormConfiguracion())
+                {
+                    Assert.Equal("Lavado " + n, Programa.Campo<TextBox>(f, "uxEncabezadoTicket").Text);
+                    Assert.Equal(pkTipoPago, Programa.Campo<ComboBox>(f, "uxComboBoxMonederoTipoPago").SelectedValue);
+                }
+            }
+            finally
+            {
+                // Mono crashes finalizing an undisposed dialog whose owner is gone.
+                if (conf != null) conf.Dispose();
+                restaurar();
+                File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "logo" + n + ".png"));
+            }
+        }
+
         [Fact]
         public void BitacorasDeAuditoriaYErrores()
         {
