@@ -242,20 +242,33 @@ namespace CarWash
 
         /// <summary>
         /// Clears the header controls and unbinds the discount grid. The validity period defaults
-        /// to a week: starting now, expiring seven days later.
+        /// to a week: starting today, expiring seven days later.
         /// </summary>
         private void PrepararFormParaNuevo()
         {
             uxMainPanel.Enabled = true;
             _pkPromocion = 0;
             uxpkPromocion.Text = "0";
+            // With no saved promotion yet, ActualizaPromocion has not bound the limit lists.
+            if (uxComboBoxDiaSemana.DataSource == null)
+            {
+                uxComboBoxDiaSemana.ValueMember = "pkDiaSemana";
+                uxComboBoxDiaSemana.DisplayMember = "Nombre";
+                uxComboBoxDiaSemana.DataSource = StaticTables.DiasSemana();
+                uxComboBoxHoraInicio.ValueMember = "pkHora";
+                uxComboBoxHoraInicio.DisplayMember = "Nombre";
+                uxComboBoxHoraInicio.DataSource = StaticTables.Horas();
+                uxComboBoxHoraFinal.ValueMember = "pkHora";
+                uxComboBoxHoraFinal.DisplayMember = "Nombre";
+                uxComboBoxHoraFinal.DataSource = StaticTables.Horas();
+            }
             uxTextBoxNombre.Text = "";
             uxCheckBoxHoraFinal.Checked = false;
             uxCheckBoxHoraInicio.Checked = false;
             uxCheckBoxDiaSemana.Checked = false;
 
-            uxDatePickerFechaInicio.Value = DateTime.Now;
-            uxDatePickerFechaExpiracion.Value = DateTime.Now.AddDays(7);
+            uxDatePickerFechaInicio.Value = DateTime.Today;
+            uxDatePickerFechaExpiracion.Value = DateTime.Today.AddDays(7);
             
             uxDataGridViewDescuentos.DataSource = null;
             uxDataGridViewDescuentos.Enabled = false;
