@@ -57,6 +57,9 @@ namespace CarWash
                 CarWash.Properties.Settings.Default.FE_ClientePais = Convert.ToString(uxPaisComboBox.SelectedItem);
                 CarWash.Properties.Settings.Default.Save();
                 close = true;
+                // Mono raises FormClosing when the button sets DialogResult, before this handler:
+                // the close is asked again now that it is allowed.
+                DialogResult = DialogResult.OK;
             }
             else
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -235,6 +236,75 @@ namespace CarWash.Tests
                 if (conf != null) conf.Dispose();
                 restaurar();
                 File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "logo" + n + ".png"));
+            }
+        }
+
+        // Runs each step in a message of its own, so that the dialog handles the close its Accept
+        // button asked for before the next step.
+        static Func<Form, DialogResult> Pasos(params Action<Form>[] pasos)
+        {
+            return f => { Paso(f, pasos, 0); return DialogResult.None; };
+        }
+
+        static void Paso(Form f, Action<Form>[] pasos, int i)
+        {
+            pasos[i](f);
+            if (i + 1 < pasos.Length) f.BeginInvoke((MethodInvoker)(() => Paso(f, pasos, i + 1)));
+        }
+
+        [Fact]
+        public void FacturaConfiguracionRechazaDatosInvalidosYGuardaLosValidos()
+        {
+            Programa.Entrar();
+            Action restaurar = Ajustes();
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            string n = Unico();
+            Form fac = null;
+            Func<Form, string, TextBox> texto = (f, nombre) => Programa.Campo<TextBox>(f, nombre);
+            Action<Form> aceptar = f => Programa.Campo<Button>(f, "uxAceptar").PerformClick();
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX");
+                using (var main = new FormMain())
+                using (var d = new Dialogos(Pasos(
+                    f =>
+                    {
+                        fac = f;
+                        texto(f, "uxCuentaTextBox").Text = "";
+                        texto(f, "uxRFCTextBox").Text = "LAV010101AB1";
+                        texto(f, "uxPassTextBox").Text = "clave";
+                        texto(f, "uxNombreTextBox").Text = "Publico " + n;
+                        texto(f, "uxRazonSocialTextBox").Text = "Venta al publico";
+                        texto(f, "uxRFC2TextBox").Text = "XYZ";
+                        texto(f, "uxCalleTextBox").Text = "Reforma";
+                        texto(f, "uxNoExteriorTextBox").Text = "10";
+                        texto(f, "uxColoniaTextBox").Text = "Centro";
+                        texto(f, "uxMunicipioTextBox").Text = "Cuauhtemoc";
+                        Programa.Campo<ComboBox>(f, "uxEstadoComboBox").SelectedItem = "Campeche";
+                        Programa.Campo<ComboBox>(f, "uxPaisComboBox").SelectedIndex = 0;
+                        texto(f, "uxCPTextBox").Text = "06000";
+                        texto(f, "uxEmailTextBox").Text = "publico@correo.mx";
+                        aceptar(f);
+                    },
+                    f => { Assert.True(f.Visible); texto(f, "uxCuentaTextBox").Text = "cuenta" + n; aceptar(f); },
+                    f => { Assert.True(f.Visible); texto(f, "uxRFC2TextBox").Text = "XAXX010101000"; aceptar(f); })))
+                {
+                    Programa.Click(main, "configuraciónDeFacturaciónToolStripMenuItem_Click");
+                    Assert.Equal(3, d.Vistos.Count);
+                    Assert.EndsWith("|La cuenta del usuario esta vacio", d.Vistos[1]);
+                    Assert.EndsWith("|El formato del RFC del cliente es incorrecto.", d.Vistos[2]);
+                }
+                Settings.Default.Reload();
+                Assert.Equal("cuenta" + n, Settings.Default.FE_UserSetting);
+                Assert.Equal("Publico " + n, Settings.Default.FE_ClienteNombre);
+                Assert.Equal("XAXX010101000", Settings.Default.FE_ClienteRFC);
+                Assert.Equal("Campeche", Settings.Default.FE_ClienteEstado);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+                if (fac != null) fac.Dispose();
+                restaurar();
             }
         }
 
