@@ -74,7 +74,7 @@ namespace CarWash.Tests
                 using (var d = new Dialogos(Si))
                 {
                     tabs.SelectedTab = tabs.TabPages["uxTabUsuarios"];
-                    Assert.Equal(1, d.Vistos.Count);
+                    Assert.Single(d.Vistos);
                 }
                 Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Departamento WHERE Nombre = '" + depto + "'"));
 
@@ -114,7 +114,7 @@ namespace CarWash.Tests
                 using (var d = new Dialogos(Si))
                 {
                     f.Close();
-                    Assert.Equal(1, d.Vistos.Count);
+                    Assert.Single(d.Vistos);
                 }
                 Assert.True(f.IsDisposed);
                 Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Color WHERE Color = '" + depto + "'"));
