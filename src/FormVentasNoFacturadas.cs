@@ -88,9 +88,10 @@ namespace CarWash
                 filtro = filtro + (!string.IsNullOrEmpty(filtro) ? "and " : "") + string.Format("(Fecha > #{0}# and Fecha < #{1}#)", uxDiaDateTimePicker.Value.ToString("MM/dd/yyyy"), uxDiaDateTimePicker.Value.AddDays(1).ToString("MM/dd/yyyy"));
             }
 
-            vistaDatos.RowFilter = filtro;
-
+            // Filtered after binding: Mono's BindingSource clears the RowFilter of a new DataView.
             uxDatosBindingSource.DataSource = vistaDatos;
+
+            vistaDatos.RowFilter = filtro;
 
             _total = 0;
             uxTotalLabel.Text = string.Format("Total de las ventas: {0:c} pesos", _total);

@@ -228,5 +228,83 @@ namespace CarWash.Tests
                 Assert.Equal(string.Format("Ventas facturadas: 1    Total: {0:C2}", 100m), Programa.Campo<Label>(form, "uxLabelTotal").Text);
             }
         }
+
+        static void Facturacion()
+        {
+            Settings.Default.FE_UserSetting = "cuenta";
+            Settings.Default.FE_RFCSetting = "EMI010101AB1";
+            Settings.Default.FE_PassSetting = "clave";
+            Settings.Default.FE_ClienteNombre = "Publico en general";
+            Settings.Default.FE_ClienteRazon = "Publico en general";
+            Settings.Default.FE_ClienteRFC = "XAXX010101000";
+            Settings.Default.FE_ClienteEmail = "publico@example.com";
+            Settings.Default.FE_ClienteCalle = Settings.Default.FE_ClienteColonia = Settings.Default.FE_ClienteNoExterior = "1";
+            Settings.Default.FE_ClienteMunicipio = Settings.Default.FE_ClienteEstado = Settings.Default.FE_ClientePais = "Mexico";
+            Settings.Default.FE_ClienteCP = "72000";
+            Settings.Default.FE_ClienteTelefono = "5550000";
+        }
+
+        /// <summary>Ticks a sale's box as a click on it does.</summary>
+        static void Marcar(Form form, int venta)
+        {
+            DataGridView grid = Programa.Campo<DataGridView>(form, "uxVentasDataGridView");
+            DataGridViewRow fila = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == venta);
+            grid.CurrentCell = fila.Cells["Column1"];
+            grid.BeginEdit(false);
+            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+            Programa.Llamar(form, "uxVentasDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["Column1"].Index, fila.Index));
+        }
+
+        /// <summary>The invoice is mailed in the background; its answer comes through the message loop.</summary>
+        static void Enviada(Dialogos d)
+        {
+            for (int i = 0; i < 100 && d.Vistos.Count < 2; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.Equal(2, d.Vistos.Count);
+        }
+
+        [Fact]
+        public void FacturarVentasNoFacturadasAUnClienteYAlPublicoEnGeneral()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            string nombre = Nombre();
+            int c = Cliente(nombre, "ABC010101AB1"), otro = Cliente(Nombre());
+            int[] ventas = { Vender(c, dia, 1, 80), Vender(c, dia, 1, 150) };
+            int general = Vender(otro, dia, 1, 100);
+            using (new Ajustes())
+            using (var main = new FormMain())
+            {
+                Facturacion();
+                var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
+                Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+                Programa.Campo<TextBox>(form, "uxMembresiaTextBox").Text = nombre;
+                Assert.Equal(ventas, Folios(Programa.Campo<DataGridView>(form, "uxVentasDataGridView"), "ID"));
+                Marcar(form, ventas[0]);
+                Marcar(form, ventas[1]);
+                Assert.Equal(string.Format("Total de las ventas: {0:c} pesos", 230m), Programa.Campo<Label>(form, "uxTotalLabel").Text);
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
+                {
+                    Programa.Click(form, "uxGenerarEnviarButton_Click");
+                    Enviada(d);
+                }
+                string uuid = Programa.Uno("select FacturaUUID from Venta where pkVenta = " + ventas[0]);
+                Assert.Equal("3 " + uuid, Programa.Uno("select cast(fkStatus as varchar) + ' ' + FacturaUUID from Venta where pkVenta = " + ventas[1]));
+                Assert.Equal("ABC010101AB1", Programa.Uno("select RFC from Factura where UUID = '" + uuid + "'"));
+                Assert.Empty(Programa.Campo<DataGridView>(form, "uxVentasDataGridView").Rows);
+
+                Programa.Campo<TextBox>(form, "uxMembresiaTextBox").Text = "";
+                Marcar(form, general);
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
+                {
+                    Programa.Click(form, "GenerarDiaButton_Click");
+                    Enviada(d);
+                }
+                Assert.Equal("XAXX010101000", Programa.Uno("select F.RFC from Venta V inner join Factura F on F.UUID = V.FacturaUUID where V.fkStatus = 3 and V.pkVenta = " + general));
+            }
+        }
     }
 }
