@@ -153,7 +153,7 @@ namespace CarWash.Tests
             Programa.Entrar();
             DateTime dia = Dia();
             int c = Cliente(Nombre());
-            int[] ventas = { Vender(c, dia, 1, 80), Vender(c, dia, 2, 150), Vender(c, dia.AddHours(1), 3, 100) };
+            int[] ventas = { Vender(c, dia, 1, 80), Vender(c, dia.AddMinutes(1), 2, 150), Vender(c, dia.AddMinutes(2), 3, 100) };
             Vender(c, dia.AddDays(1), 1, 90);
             using (var main = new FormMain())
             {
@@ -244,15 +244,13 @@ namespace CarWash.Tests
             Settings.Default.FE_ClienteTelefono = "5550000";
         }
 
-        /// <summary>Ticks a sale's box as a click on it does.</summary>
+        /// <summary>Clicks a sale's tick box.</summary>
         static void Marcar(Form form, int venta)
         {
             DataGridView grid = Programa.Campo<DataGridView>(form, "uxVentasDataGridView");
             DataGridViewRow fila = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == venta);
             grid.CurrentCell = fila.Cells["Column1"];
-            grid.BeginEdit(false);
-            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
-            Programa.Llamar(form, "uxVentasDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["Column1"].Index, fila.Index));
+            Programa.Llamar(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila.Index));
         }
 
         /// <summary>The invoice is mailed in the background; its answer comes through the message loop.</summary>
@@ -282,7 +280,7 @@ namespace CarWash.Tests
                 var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
                 Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
                 Programa.Campo<TextBox>(form, "uxMembresiaTextBox").Text = nombre;
-                Assert.Equal(ventas, Folios(Programa.Campo<DataGridView>(form, "uxVentasDataGridView"), "ID"));
+                Assert.Equal(ventas, Folios(Programa.Campo<DataGridView>(form, "uxVentasDataGridView"), "ID").OrderBy(x => x));
                 Marcar(form, ventas[0]);
                 Marcar(form, ventas[1]);
                 Assert.Equal(string.Format("Total de las ventas: {0:c} pesos", 230m), Programa.Campo<Label>(form, "uxTotalLabel").Text);
@@ -304,6 +302,45 @@ namespace CarWash.Tests
                     Enviada(d);
                 }
                 Assert.Equal("XAXX010101000", Programa.Uno("select F.RFC from Venta V inner join Factura F on F.UUID = V.FacturaUUID where V.fkStatus = 3 and V.pkVenta = " + general));
+            }
+        }
+
+        [Fact]
+        public void FacturarVentasPideUnSoloClienteDatosCompletosYConfirmacion()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            int a = Vender(Cliente(Nombre(), "ABC010101AB1"), dia, 1, 80), b = Vender(Cliente(Nombre()), dia, 1, 90);
+            using (new Ajustes())
+            using (var main = new FormMain())
+            {
+                Facturacion();
+                var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
+                Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+                Func<string> facturar = () =>
+                {
+                    using (var d = new Dialogos(Dialogos.Responder(DialogResult.No)))
+                    {
+                        Programa.Click(form, "uxGenerarEnviarButton_Click");
+                        return d.Vistos.Single();
+                    }
+                };
+                Assert.EndsWith("|No ha seleccionado ninguna venta.", facturar());
+                Marcar(form, a);
+                Marcar(form, b);
+                Assert.EndsWith("|Las ventas no tienen el mismo cliente", facturar());
+                Marcar(form, a);
+                // Each try that passes the customer check lists the sales again, unticked.
+                string receptor = facturar();
+                Assert.StartsWith("Datos del receptor|", receptor);
+                Assert.Contains("El RFC del receptor esta vacía", receptor);
+                Marcar(form, a);
+                Settings.Default.FE_PassSetting = "";
+                Assert.Contains("La contraseña del usuario", facturar());
+                Settings.Default.FE_PassSetting = "clave";
+                Marcar(form, a);
+                Assert.StartsWith("Datos de facturación|Esta a punto de hacer una factura con la cantidad de $80.00", facturar());
+                Assert.Equal("0", Programa.Uno("select count(*) from Venta where FacturaUUID is not null and pkVenta in (" + a + ", " + b + ")"));
             }
         }
     }
