@@ -22,17 +22,25 @@ static class Program
         Console.WriteLine("Servicios en http://127.0.0.1:8085/");
         while (true)
         {
+            // Each request on its own thread: a client that is slow to send its body holds up no other.
             var ctx = listener.GetContext();
-            try { Atender(ctx); }
-            catch (Exception ex)
-            {
-                // Any error goes back as a SOAP fault, which the WCF client throws as FaultException.
-                Console.WriteLine(ex);
-                var falla = new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", ex.Message));
-                try { Escribir(ctx, 500, "text/xml; charset=utf-8", Sobre(falla).ToString(SaveOptions.DisableFormatting)); } catch (Exception) { }
-            }
-            finally { ctx.Response.Close(); }
+            ThreadPool.QueueUserWorkItem(_ => Servir(ctx));
         }
+    }
+
+    static readonly object Estado = new();
+
+    static void Servir(HttpListenerContext ctx)
+    {
+        try { Atender(ctx); }
+        catch (Exception ex)
+        {
+            // Any error goes back as a SOAP fault, which the WCF client throws as FaultException.
+            Console.WriteLine(ex);
+            var falla = new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", ex.Message));
+            try { Escribir(ctx, 500, "text/xml; charset=utf-8", Sobre(falla).ToString(SaveOptions.DisableFormatting)); } catch (Exception) { }
+        }
+        finally { ctx.Response.Close(); }
     }
 
     static void Atender(HttpListenerContext ctx)
@@ -48,7 +56,12 @@ static class Program
             peticion = XDocument.Parse(lector.ReadToEnd()).Root.Element(Soap + "Body").Elements().First();
         string op = peticion.Name.LocalName;
         Console.WriteLine($"{DateTime.Now:HH:mm:ss} {servicio} {op}");
+        lock (Estado)
+            Responder(ctx, servicio, peticion, op);
+    }
 
+    static void Responder(HttpListenerContext ctx, string servicio, XElement peticion, string op)
+    {
         string ns;
         object resultado;
         switch (servicio)
