@@ -34,6 +34,8 @@ namespace CarWash.Tests
             for (int i = 0; i < campos.Length; i += 2) r[(string)campos[i]] = campos[i + 1];
             dt.Rows.Add(r);
             g.BindingContext[dt].CancelCurrentEdit();
+            // Mono's grid misses the first row added to an empty table; bound again, it shows it.
+            if (g.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow) < dt.DefaultView.Count) { g.DataSource = null; g.DataSource = dt; }
             return r;
         }
 
