@@ -22,6 +22,7 @@ namespace CarWash.Tests
         public static void Iniciar()
         {
             if (_iniciado) return;
+            WindowsFormsSynchronizationContext.AutoInstall = false; // as Program.Main
             // Under Mono the test host does not hand its config to the settings provider.
             Settings.Default["CarWashMainConnection"] = Environment.GetEnvironmentVariable("CARWASH_CONEXION")
                 ?? ConfigurationManager.ConnectionStrings["CarWash.Properties.Settings.CarWashMainConnection"].ConnectionString;
