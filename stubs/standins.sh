@@ -66,6 +66,9 @@ if ! lpstat -r >/dev/null 2>&1 || lpstat -r | grep -q 'not running'; then
 fi
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 
+# The program and the tests run in the users' culture, es-MX, unless the caller chose a language.
+case "${LC_ALL:-${LANG:-C}}" in C|C.*|POSIX) unset LC_ALL; export LANG=es_MX.UTF-8 ;; esac
+
 # A display for the Windows Forms program.
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99

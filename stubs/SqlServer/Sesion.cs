@@ -11,7 +11,8 @@ namespace SqlServer;
 
 sealed class Sesion : IContexto, IDisposable
 {
-    public static string CadenaPg = "Host=127.0.0.1;Port=5432;Database=carwash;Username=carwash;Password=carwash;Search Path=public,tsql,sys;Pooling=false;Timeout=30;Command Timeout=0;Include Error Detail=true;Options=-c lock_timeout=30000";
+    // The login's language is Spanish, as the users' servers: date text is read day before month (DateStyle DMY).
+    public static string CadenaPg = "Host=127.0.0.1;Port=5432;Database=carwash;Username=carwash;Password=carwash;Search Path=public,tsql,sys;Pooling=false;Timeout=30;Command Timeout=0;Include Error Detail=true;Options=-c lock_timeout=30000 -c DateStyle=ISO,DMY";
     readonly NpgsqlConnection pg;
     public Tokens Salida = new();
     public readonly List<string> Errores = new();
@@ -418,7 +419,7 @@ sealed class Sesion : IContexto, IDisposable
     {
         if (nivel > 0) { nivel = 0; try { Pg("ROLLBACK"); } catch { } }
         fmtOnly = browse = nocount = false; tipos.Clear();
-        try { Pg("SET DateStyle = 'ISO, MDY'"); } catch { }
+        try { Pg("RESET DateStyle"); } catch { }
     }
 
     // ---------- BACKUP DATABASE x TO [DISK =] 'file' ----------

@@ -376,26 +376,48 @@ namespace CarWash.Tests
         }
 
         [Fact]
-        public void FacturarVenta()
+        public void FacturarVentaAlCerrarla()
         {
             Usuario(Seguridad.Roles.Supervisor);
+            string[] cuenta = { Settings.Default.FE_UserSetting, Settings.Default.FE_RFCSetting, Settings.Default.FE_PassSetting };
             Settings.Default.FE_UserSetting = "cuenta";
             Settings.Default.FE_RFCSetting = "AAA010101AAA";
             Settings.Default.FE_PassSetting = "clave";
+            Guardar();
             string email = "f" + Nuevo().ToLower() + "@empresa.mx";
             int cliente = Cliente("Apellidos", "Perez", "RazonSocial", "Empresa SA", "EmailEmpresa", email, "RFC", "PEPJ800101AB1",
                 "CalleFiscal", "Juarez", "NoExteriorFiscal", "10", "ColoniaFiscal", "Centro", "MunicipioFiscal", "Puebla", "EstadoFiscal", "Puebla",
                 "PaisFiscal", "Mexico", "CodigoPostalFiscal", "72000", "Telefono", "2220000000", "GenerarFactura", true);
-            Venta venta = Vender(cliente);
-            using (var d = new Dialogos())
+            string placa = "F" + Nuevo();
+            Insertar("Auto", "fkCliente", cliente, "Matricula", placa, "fkCategoria", 1);
+            try
             {
-                venta.CrearFactura();
-                string uuid = Programa.Uno("select FacturaUUID from Venta where fkCliente = " + cliente + " and fkStatus = 3");
-                Assert.Equal("PEPJ800101AB1", Programa.Uno("select RFC from Factura where UUID = '" + uuid + "'"));
-                Assert.Single(Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Facturas"), uuid + ".xml", SearchOption.AllDirectories));
-                Assert.Contains(uuid, Correo(email));
-                // The invoicing service's answer to the mailing is shown.
-                Esperar(() => d.Vistos.FirstOrDefault());
+                // The sale screen as FormMain shows it; es-MX asks whether to invoice at the close.
+                using (var main = new FormMain())
+                using (var d = new Dialogos(Pagar("200"), Dialogos.Responder(DialogResult.Yes), Dialogos.Responder(DialogResult.Yes)))
+                {
+                    Programa.Llamar(main, "MostrarPuntoVenta");
+                    uxFormVentas v = main.MdiChildren.OfType<uxFormVentas>().Single();
+                    Programa.Campo<TextBox>(v, "uxTextBoxMatricula").Text = placa;
+                    Programa.Click(v, "uxButtonIr_Click");
+                    Agregar(v, "Lavado completo");
+                    Programa.Click(v, "uxButtonTerminar_Click");
+                    Assert.Contains(d.Vistos, x => x.EndsWith(Localization.Get("MensajeFacturarion")));
+                    Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
+                    string uuid = Programa.Uno("select FacturaUUID from Venta where fkCliente = " + cliente + " and fkStatus = 3");
+                    Assert.Equal("PEPJ800101AB1", Programa.Uno("select RFC from Factura where UUID = '" + uuid + "'"));
+                    Assert.Single(Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Facturas"), uuid + ".xml", SearchOption.AllDirectories));
+                    Assert.Contains(uuid, Correo(email));
+                    // The invoicing service's answer to the mailing is shown.
+                    Esperar(() => d.Vistos.FirstOrDefault(x => x.EndsWith(Localization.Get("MensajeFacturarion3"))));
+                }
+            }
+            finally
+            {
+                Settings.Default.FE_UserSetting = cuenta[0];
+                Settings.Default.FE_RFCSetting = cuenta[1];
+                Settings.Default.FE_PassSetting = cuenta[2];
+                Guardar();
             }
         }
 
