@@ -100,6 +100,11 @@ namespace CarWash
         private void FormVentasNoFacturadas_Load(object sender, EventArgs e)
         {
             CargarVentasNoFacturadas(true);
+            // Bound again now that the binding source has its list: under Mono the grid bound to
+            // it while it had none keeps its cells empty.
+            uxVentasDataGridView.DataSource = null;
+            uxVentasDataGridView.DataSource = uxDatosBindingSource;
+            uxVentasDataGridView.AutoResizeColumn(Fecha.Index, DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader);
             CargarTiposPagos();
 
             uxTotalLabel.Margin = new Padding(3, 0, Size.Width - uxTotalLabel.Size.Width - 20, 0);

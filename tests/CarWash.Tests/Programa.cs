@@ -40,6 +40,20 @@ namespace CarWash.Tests
             new Seguridad().Registrar(usuario, contrasenia);
         }
 
+        /// <summary>
+        /// Shows the main form behind the licence check, so that the forms its menus open are shown
+        /// as a user sees them: its Load (licence, database check, login) is left out, as Iniciar
+        /// and Entrar have done those.
+        /// </summary>
+        public static void Mostrar(FormMain main)
+        {
+            var eventos = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                .GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            object carga = typeof(Form).GetField("LoadEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            eventos.RemoveHandler(carga, eventos[carga]);
+            main.Show();
+        }
+
         public static object Llamar(object objeto, string metodo, params object[] argumentos)
         {
             Type tipo = objeto as Type ?? objeto.GetType();

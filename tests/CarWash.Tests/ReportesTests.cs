@@ -47,13 +47,9 @@ namespace CarWash.Tests
 
         static T Abrir<T>(FormMain main, string manejador) where T : Form
         {
+            if (!main.Visible) Programa.Mostrar(main);
             if (manejador != null) Programa.Click(main, manejador);
-            T form = main.MdiChildren.OfType<T>().Single();
-            // The main form stays hidden behind the licence check, so its children are never shown:
-            // their handle and Load come as showing them would bring them.
-            form.Handle.ToString();
-            Programa.Llamar(form, "OnLoad", EventArgs.Empty);
-            return form;
+            return main.MdiChildren.OfType<T>().Single();
         }
 
         static DataGridView Reporte(Form form, string datos)
