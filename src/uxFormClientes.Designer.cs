@@ -68,6 +68,8 @@ namespace CarWash
             // 
             this.uxTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.uxTextBox, "uxTextBox");
+            // Mono lays a toolbar text box out at the width of its text: the designed width is its minimum.
+            this.uxTextBox.TextBox.MinimumSize = new System.Drawing.Size(this.uxTextBox.Width, 0);
             this.uxTextBox.Name = "uxTextBox";
             this.uxTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.uxTextBox_KeyPress);
             // 

@@ -302,6 +302,8 @@ namespace CarWash
             // uxTextBox
             // 
             resources.ApplyResources(this.uxTextBox, "uxTextBox");
+            // Mono lays a toolbar text box out at the width of its text: the designed width is its minimum.
+            this.uxTextBox.TextBox.MinimumSize = new Size(this.uxTextBox.Width, 0);
             this.uxTextBox.BorderStyle = BorderStyle.FixedSingle;
             this.uxTextBox.Name = "uxTextBox";
             this.uxTextBox.KeyPress += new KeyPressEventHandler(this.uxTextBox_KeyPress);
