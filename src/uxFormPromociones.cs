@@ -294,12 +294,12 @@ namespace CarWash
         }
 
         /// <summary>
-        /// Runs on both checking and unchecking; if authorisation is ticked it is cleared, which
-        /// raises that box's own handler in turn.
+        /// The two boxes exclude each other: ticking this one clears authorisation; unticking it,
+        /// as loading a promotion does, leaves authorisation as it is.
         /// </summary>
         private void uxCheckBoxVigenteTodos_CheckedChanged(object sender, EventArgs e)
         {
-            if (uxCheckBoxRequiereAutorizacion.Checked)
+            if (uxCheckBoxVigenteTodos.Checked && uxCheckBoxRequiereAutorizacion.Checked)
             {
                 uxCheckBoxRequiereAutorizacion.Checked = false;
             }
@@ -307,7 +307,7 @@ namespace CarWash
 
         private void uxCheckBoxRequiereAutorizacion_CheckedChanged(object sender, EventArgs e)
         {
-            if (uxCheckBoxVigenteTodos.Checked)
+            if (uxCheckBoxRequiereAutorizacion.Checked && uxCheckBoxVigenteTodos.Checked)
             {
                 uxCheckBoxVigenteTodos.Checked = false;
             }

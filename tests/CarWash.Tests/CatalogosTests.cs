@@ -183,6 +183,39 @@ namespace CarWash.Tests
                 Assert.Equal("False", Programa.Uno("SELECT Activo FROM Promocion WHERE pkPromocion = " + pk));
                 Assert.DoesNotContain(Programa.Campo<ComboBox>(f, "uxComboBoxPromocion").Items.Cast<DataRowView>(), r => (int)r["pkPromocion"] == pk);
                 Assert.False(Ofrecida(pk));
+
+                // "Aplicar a todos" and "Requiere autorización" clear each other only when ticked:
+                // loading one promotion after the other and saving keeps each one's flag.
+                ComboBox lista = Programa.Campo<ComboBox>(f, "uxComboBoxPromocion");
+                var promociones = new[] { "uxCheckBoxVigenteTodos", "uxCheckBoxRequiereAutorizacion" }.Select(caja =>
+                {
+                    Programa.Click(f, "uxButtonNuevo_Click");
+                    Programa.Campo<TextBox>(f, "uxTextBoxNombre").Text = "P" + Id();
+                    Programa.Campo<CheckBox>(f, caja).Checked = true;
+                    using (new Dialogos())
+                        Programa.Click(f, "uxToolStripButtonGuardar_Click");
+                    return Programa.Campo<int>(f, "_pkPromocion");
+                }).ToArray();
+                try
+                {
+                    foreach (int promocion in promociones.Concat(promociones))
+                    {
+                        lista.SelectedValue = promocion;
+                        using (new Dialogos())
+                            Programa.Click(f, "uxToolStripButtonGuardar_Click");
+                    }
+                    Assert.Equal("1 0", Programa.Uno("SELECT cast(AutoAplicar as varchar) + ' ' + cast(RequiereAutorizacion as varchar) FROM Promocion WHERE pkPromocion = @p0", promociones[0]));
+                    Assert.Equal("0 1", Programa.Uno("SELECT cast(AutoAplicar as varchar) + ' ' + cast(RequiereAutorizacion as varchar) FROM Promocion WHERE pkPromocion = @p0", promociones[1]));
+                }
+                finally
+                {
+                    foreach (int promocion in promociones)
+                    {
+                        lista.SelectedValue = promocion;
+                        using (new Dialogos(Si))
+                            Programa.Click(f, "uxButtonBorrar_Click");
+                    }
+                }
             }
         }
 

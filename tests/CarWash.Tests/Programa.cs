@@ -73,9 +73,12 @@ namespace CarWash.Tests
             return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
         }
 
-        public static string Uno(string sql)
+        /// <summary>The first value of the query, its values passed as @p0, @p1, ….</summary>
+        public static string Uno(string sql, params object[] valores)
         {
-            return new Database().GetOne(sql);
+            var parametros = new System.Collections.Hashtable();
+            for (int i = 0; i < valores.Length; i++) parametros.Add("p" + i, valores[i]);
+            return new Database().GetOne(sql, parametros);
         }
     }
 
