@@ -26,10 +26,10 @@ static class Facturacion
         var impuestos = new XElement(Cfdi + "Impuestos");
         if (retenciones.Count > 0)
             impuestos.Add(new XElement(Cfdi + "Retenciones", retenciones.Select(r => Campos(r)).Select(c =>
-                new XElement(Cfdi + "Retencion", new XAttribute("impuesto", c[1]), new XAttribute("importe", c[2])))));
+                new XElement(Cfdi + "Retencion", new XAttribute("impuesto", c[2]), new XAttribute("importe", c[3])))));
         if (traslados.Count > 0)
             impuestos.Add(new XElement(Cfdi + "Traslados", traslados.Select(t => Campos(t)).Select(c =>
-                new XElement(Cfdi + "Traslado", new XAttribute("impuesto", c[1]), new XAttribute("tasa", c[2]), new XAttribute("importe", c[3])))));
+                new XElement(Cfdi + "Traslado", new XAttribute("impuesto", c[2]), new XAttribute("tasa", c[3]), new XAttribute("importe", c[4])))));
         if (cfdi[12] != "") impuestos.SetAttributeValue("totalImpuestosTrasladados", cfdi[12]);
 
         var comprobante = new XElement(Cfdi + "Comprobante",
@@ -92,6 +92,7 @@ static class Facturacion
     }
 
     // "|a|b|c|" → ["", "a", "b", "c", ""]; short entries are padded so the indexes above exist.
+    // A tax comes as |name|key|rate|amount| (a retention without the rate).
     static string[] Campos(string texto)
     {
         var campos = (texto ?? "").Split('|').ToList();

@@ -2,9 +2,11 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using CarWash.Properties;
 using DNet.Tools;
 using Xunit;
@@ -406,7 +408,14 @@ namespace CarWash.Tests
                     Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
                     string uuid = Programa.Uno("select FacturaUUID from Venta where fkCliente = " + cliente + " and fkStatus = 3");
                     Assert.Equal("PEPJ800101AB1", Programa.Uno("select RFC from Factura where UUID = '" + uuid + "'"));
-                    Assert.Single(Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Facturas"), uuid + ".xml", SearchOption.AllDirectories));
+                    string archivo = Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Facturas"), uuid + ".xml", SearchOption.AllDirectories).Single();
+                    // The stamped invoice carries the sale's total and its 16 % VAT as the transferred tax.
+                    XElement comprobante = XDocument.Load(archivo).Root;
+                    XElement traslado = comprobante.Descendants(comprobante.Name.Namespace + "Traslado").Single();
+                    Func<XElement, string, decimal> importe = (x, atributo) => decimal.Parse(x.Attribute(atributo).Value, CultureInfo.InvariantCulture);
+                    Assert.Equal(150m, importe(comprobante, "total"));
+                    Assert.Equal(new object[] { "IVA", 16m, importe(comprobante, "total") - importe(comprobante, "subTotal") },
+                        new object[] { traslado.Attribute("impuesto").Value, importe(traslado, "tasa"), importe(traslado, "importe") });
                     Assert.Contains(uuid, Correo(email));
                     // The invoicing service's answer to the mailing is shown.
                     Esperar(() => d.Vistos.FirstOrDefault(x => x.EndsWith(Localization.Get("MensajeFacturarion3"))));
