@@ -97,8 +97,8 @@ sealed class Sentencia
 static class Lotes
 {
     static readonly HashSet<string> Inicios = new(StringComparer.OrdinalIgnoreCase)
-    { "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "CREATE", "ALTER", "DROP", "TRUNCATE", "EXEC", "EXECUTE",
-      "IF", "BEGIN", "COMMIT", "ROLLBACK", "PRINT", "USE", "BACKUP", "RETURN", "GRANT", "DBCC", "ELSE", "END", "WHILE", "MERGE", "RAISERROR", "THROW", "SAVE", "GO" };
+    { "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "CREATE", "ALTER", "DROP", "EXEC", "EXECUTE",
+      "IF", "BEGIN", "COMMIT", "ROLLBACK", "PRINT", "USE", "BACKUP", "RETURN", "GRANT", "ELSE", "END", "WHILE", "MERGE", "GO" };
 
     public static List<Sentencia> Partir(List<Token> t)
     {

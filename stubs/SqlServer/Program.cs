@@ -24,7 +24,6 @@ if (args.Length > 0 && (args[0] == "--init" || args[0] == "--script"))
     foreach (var archivo in args.Skip(1))
     {
         var texto = File.ReadAllText(archivo);
-        texto = Regex.Replace(texto, "carwash", "carwash", RegexOptions.IgnoreCase);
         foreach (var lote in Regex.Split(texto, "^GO", RegexOptions.IgnoreCase | RegexOptions.Multiline))
         {
             if (lote.Trim().Length == 0) continue;

@@ -18,7 +18,6 @@ sealed class Sesion : IContexto, IDisposable
     public readonly List<string> Errores = new();
     Dictionary<string, string> vars = new();
     readonly Dictionary<string, List<Token>> tipos = new();
-    readonly HashSet<string> identityInsert = new();
     bool fmtOnly, browse, nocount, rpc;
     int nivel; long descriptor, siguiente;
     public long FilasUltima { get; private set; }
@@ -43,8 +42,6 @@ sealed class Sesion : IContexto, IDisposable
             foreach (var s in Lotes.Partir(Lexico.Tokens(sql))) Ejecutar(s);
         }
         catch (Exception ex) { error = Error(ex); }
-        foreach (var t in identityInsert.ToList()) Resincronizar(t);
-        identityInsert.Clear();
         if (esRpc)
         {
             fmtOnly = fmt; browse = br;
@@ -102,17 +99,10 @@ sealed class Sesion : IContexto, IDisposable
             case "USE": case "PRINT": case "GRANT": case "RETURN": case "GO": return;
             case "BEGIN": Comenzar(true); return;
             case "COMMIT": Confirmar(true); return;
-            case "ROLLBACK":
-                if (t.Count > 2 && !t[^1].Es("TRAN") && !t[^1].Es("TRANSACTION") && !t[^1].Es("WORK")) { Pg("ROLLBACK TO SAVEPOINT " + t[^1].Texto); return; }
-                Deshacer(true); return;
-            case "SAVE": Pg("SAVEPOINT " + t[^1].Texto); return;
+            case "ROLLBACK": Deshacer(true); return;
             case "BACKUP": Respaldar(t); return;
-            case "DBCC": Dbcc(t); return;
             case "EXEC": case "EXECUTE":
-                if (t.Count > 1 && t.Any(x => x.Texto.Contains("extendedproperty", StringComparison.OrdinalIgnoreCase))) return;
                 throw new SqlError(2812, "Could not find stored procedure '" + (t.Count > 1 ? t[^1].Texto : "") + "'.");
-            case "RAISERROR": case "THROW":
-                throw new SqlError(50000, t.FirstOrDefault(x => x.Tipo == Tk.Cadena)?.Texto ?? "Error");
             case "SELECT":
                 if (t.Count > 2 && t[1].Tipo == Tk.Variable && t[2].EsOp("=")) { SelectAsigna(t); return; }
                 break;
@@ -125,9 +115,9 @@ sealed class Sesion : IContexto, IDisposable
     // ---------- running translated SQL ----------
     void Correr(Traduccion tr, string verbo)
     {
-        bool consulta = verbo is "SELECT" or "WITH";
+        bool consulta = verbo == "SELECT";
         if (fmtOnly && !consulta) { Hecho(0, 0, false); return; }
-        int comando = verbo switch { "SELECT" => 0xC1, "WITH" => 0xC1, "INSERT" => 0xC3, "DELETE" => 0xC4, "UPDATE" => 0xC5, _ => 0 };
+        int comando = verbo switch { "SELECT" => 0xC1, "INSERT" => 0xC3, "DELETE" => 0xC4, "UPDATE" => 0xC5, _ => 0 };
         Protegido(() =>
         {
             using var cmd = new NpgsqlCommand(tr.Sql, pg);
@@ -327,47 +317,11 @@ sealed class Sesion : IContexto, IDisposable
             case "NOCOUNT": nocount = on; break;
             case "FMTONLY": fmtOnly = on; break;
             case "NO_BROWSETABLE": browse = on; break;
-            case "IDENTITY_INSERT":
-                {
-                    string tabla = t[^2].Texto.ToLowerInvariant();
-                    if (on) identityInsert.Add(tabla); else { identityInsert.Remove(tabla); Resincronizar(tabla); }
-                    break;
-                }
-            case "DATEFORMAT":
-                {
-                    string f = t[^1].Texto.ToUpperInvariant();
-                    Pg("SET DateStyle = 'ISO, " + (f.StartsWith("D") ? "DMY" : f.StartsWith("Y") ? "YMD" : "MDY") + "'");
-                    break;
-                }
         }
         Hecho(0, 0, false);
-    }
-
-    void Resincronizar(string tabla)
-    {
-        var col = Escalar($"SELECT attname FROM pg_attribute WHERE attrelid = to_regclass({Lector.Cadena(Q(tabla))}) AND attidentity <> ''") as string;
-        if (col == null) return;
-        string tq = Q(tabla), cq = Q(col);
-        Escalar($"SELECT setval(pg_get_serial_sequence({Lector.Cadena(tq)}, {Lector.Cadena(col)}), coalesce((SELECT max({cq}) FROM {tq}), 1), (SELECT count(*) > 0 FROM {tq}))");
     }
 
     static string Q(string n) => "\"" + n.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
-
-    void Dbcc(List<Token> t)
-    {
-        if (t.Count > 4 && t[1].Es("CHECKIDENT"))
-        {
-            var tabla = t[3].Texto; var tk = t.FindIndex(x => x.Es("RESEED"));
-            if (tk > 0 && tk + 2 < t.Count && t[tk + 1].EsOp(","))
-            {
-                long v = long.Parse(t[tk + 2].Texto);
-                var col = Escalar($"SELECT attname FROM pg_attribute WHERE attrelid = to_regclass({Lector.Cadena(Q(tabla.Split('.')[^1].Trim('[', ']')))}) AND attidentity <> ''") as string;
-                if (col != null)
-                    Escalar($"SELECT setval(pg_get_serial_sequence({Lector.Cadena(Q(tabla.Split('.')[^1].Trim('[', ']')))}, {Lector.Cadena(col)}), {Math.Max(v, 1)}, {(v >= 1 ? "true" : "false")})");
-            }
-        }
-        Hecho(0, 0, false);
-    }
 
     public List<string> Llave(string tabla) => Nombres.Llaves.GetOrAdd(tabla.ToLowerInvariant(), _ => Columnas("SELECT a.attname FROM pg_index x JOIN pg_attribute a ON a.attrelid = x.indrelid AND a.attnum = ANY (x.indkey) WHERE x.indrelid = to_regclass(@t) AND x.indisprimary ORDER BY a.attnum", tabla));
 

@@ -83,15 +83,6 @@ SELECT CASE lower(p)
   WHEN 'second' THEN floor(extract(second FROM d)) WHEN 'ss' THEN floor(extract(second FROM d)) WHEN 's' THEN floor(extract(second FROM d))
   WHEN 'millisecond' THEN floor(extract(milliseconds FROM d)) % 1000 WHEN 'ms' THEN floor(extract(milliseconds FROM d)) % 1000
   ELSE extract(day FROM d) END::int $$;
-CREATE OR REPLACE FUNCTION tsql.datename(p text, d timestamp) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-SELECT CASE WHEN lower(p) IN ('month', 'mm', 'm') THEN trim(to_char(d, 'Month'))
-            WHEN lower(p) IN ('weekday', 'dw') THEN trim(to_char(d, 'Day'))
-            ELSE tsql.datepart(p, d)::text END $$;
-
-CREATE OR REPLACE FUNCTION tsql.len(text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT length(rtrim($1))';
-CREATE OR REPLACE FUNCTION tsql.charindex(text, text, integer DEFAULT 1) RETURNS integer LANGUAGE sql IMMUTABLE AS
-$$ SELECT CASE WHEN strpos(lower(substr($2, greatest($3, 1))), lower($1)) = 0 THEN 0 ELSE strpos(lower(substr($2, greatest($3, 1))), lower($1)) + greatest($3, 1) - 1 END $$;
-CREATE OR REPLACE FUNCTION tsql.isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT CASE WHEN $1 ~ '^\s*[-+$]?\s*(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?\s*$' THEN 1 ELSE 0 END $$;
 
 -- CONVERT/CAST to character types, with the date styles of CONVERT.
 CREATE OR REPLACE FUNCTION tsql.tostr(d timestamp, estilo integer DEFAULT NULL) RETURNS text LANGUAGE sql IMMUTABLE AS $$

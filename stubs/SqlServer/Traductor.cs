@@ -52,23 +52,14 @@ sealed class Traductor
         var p = t[0].Texto.ToUpperInvariant();
         switch (p)
         {
-            case "SELECT": case "WITH": return Consulta(0, t.Count, true, null);
+            case "SELECT": return Consulta(0, t.Count, true, null);
             case "INSERT": return Insertar();
             case "DELETE":
                 if (t.Count > 1 && !t[1].Es("FROM")) return "DELETE FROM " + Expr(1, t.Count);
                 return Expr(0, t.Count);
             case "UPDATE": return Expr(0, t.Count);
             case "CREATE": case "ALTER": res.Ddl = true; return Crear();
-            case "DROP":
-                res.Ddl = true;
-                if (t.Count > 2 && t[1].Es("INDEX"))
-                {
-                    int on = t.FindIndex(x => x.Es("ON"));
-                    if (on > 0) return "DROP INDEX " + Expr(2, on);
-                    return "DROP INDEX " + Q(t[^1].Texto);
-                }
-                return Expr(0, t.Count);
-            case "TRUNCATE": res.Ddl = true; return Expr(0, t.Count) + " RESTART IDENTITY";
+            case "DROP": res.Ddl = true; return Expr(0, t.Count);
         }
         throw new NotSupportedException("Sentencia no soportada: " + t[0].Texto);
     }
@@ -139,7 +130,7 @@ sealed class Traductor
             switch (x.Tipo)
             {
                 case Tk.Op:
-                    if (x.EsOp("(") && i + 1 < b && (t[i + 1].Es("SELECT") || t[i + 1].Es("WITH")))
+                    if (x.EsOp("(") && i + 1 < b && t[i + 1].Es("SELECT"))
                     {
                         int j = Cierre(i);
                         Juntar(sb, "(" + Consulta(i + 1, j, false, null) + ")"); i = j + 1; continue;
@@ -165,9 +156,6 @@ sealed class Traductor
             if (x.Es("SELECT")) { Juntar(sb, Consulta(i, b, false, null)); i = b; continue; }
             if (x.Es("LIKE")) { Juntar(sb, "ILIKE"); i++; continue; }
             if (x.Es("CURRENT_TIMESTAMP")) { Juntar(sb, "tsql.getdate()"); i++; continue; }
-            if (x.Es("WITH") && i + 1 < b && t[i + 1].EsOp("(") && i + 2 < b && (t[i + 2].Es("NOLOCK") || t[i + 2].Es("READPAST") || t[i + 2].Es("ROWLOCK") || t[i + 2].Es("UPDLOCK") || t[i + 2].Es("HOLDLOCK")))
-            { i = Cierre(i + 1) + 1; continue; }
-            if (x.Es("NOLOCK")) { i++; continue; }
             Juntar(sb, x.Texto.StartsWith('#') ? Q(x.Texto) : x.Texto); i++;
         }
         return sb.ToString();
@@ -185,9 +173,6 @@ sealed class Traductor
             case "@@IDENTITY": return "tsql.identidad()";
             case "@@ROWCOUNT": return ctx.FilasUltima.ToString();
             case "@@TRANCOUNT": return ctx.EnTransaccion ? "1" : "0";
-            case "@@ERROR": return "0";
-            case "@@VERSION": return "'Microsoft SQL Server 2014 (stand-in)'";
-            case "@@SPID": return "pg_backend_pid()";
         }
         return ctx.Variable(v.ToLowerInvariant()) ?? throw new SqlError(137, $"Must declare the scalar variable \"{v}\".");
     }
@@ -202,31 +187,19 @@ sealed class Traductor
         switch (f)
         {
             case "ISNULL": return "tsql.isnull(" + Todos() + ")";
-            case "GETDATE": case "SYSDATETIME": return "tsql.getdate()";
-            case "GETUTCDATE": case "SYSUTCDATETIME": return "(now() at time zone 'utc')::timestamp";
+            case "GETDATE": return "tsql.getdate()";
             case "DATEADD": return $"tsql.dateadd({Parte(args[0].a)}, {A(1)}, {A(2)})";
             case "DATEDIFF": return $"tsql.datediff({Parte(args[0].a)}, {A(1)}, {A(2)})";
             case "DATEPART": return $"tsql.datepart({Parte(args[0].a)}, {A(1)})";
-            case "DATENAME": return $"tsql.datename({Parte(args[0].a)}, {A(1)})";
-            case "YEAR": case "MONTH": case "DAY": return $"tsql.datepart('{f.ToLowerInvariant()}', {A(0)})";
-            case "LEN": return "tsql.len(" + Todos() + ")";
-            case "DATALENGTH": return "octet_length(" + Todos() + ")";
-            case "CHARINDEX": return "tsql.charindex(" + Todos() + ")";
-            case "SCOPE_IDENTITY": case "IDENT_CURRENT": return "tsql.identidad()";
-            case "NEWID": return "gen_random_uuid()";
-            case "IIF": return $"(CASE WHEN {A(0)} THEN {A(1)} ELSE {A(2)} END)";
+            case "YEAR": case "MONTH": return $"tsql.datepart('{f.ToLowerInvariant()}', {A(0)})";
+            case "SCOPE_IDENTITY": return "tsql.identidad()";
             case "OBJECT_ID": return "tsql.object_id(" + Todos() + ")";
-            case "SPACE": return $"repeat(' ', {A(0)})";
-            case "REPLICATE": return $"repeat({A(0)}, {A(1)})";
-            case "STR": return $"tsql.tostr({A(0)})";
-            case "ISNUMERIC": return $"tsql.isnumeric({A(0)})";
             case "ROUND": return args.Count >= 3 ? $"trunc(({A(0)})::numeric, {A(1)})" : $"round(({A(0)})::numeric, {A(1)})";
-            case "CHAR": case "NCHAR": return $"chr({A(0)})";
-            case "COUNT_BIG": return "count(" + Todos() + ")";
+            case "CHAR": return $"chr({A(0)})";
             case "SUBSTRING": return "substring(" + Todos() + ")";
-            case "CONVERT": case "TRY_CONVERT":
+            case "CONVERT":
                 return Conversion(args[0].a, args[0].b, A(1), args.Count > 2 ? A(2) : null);
-            case "CAST": case "TRY_CAST":
+            case "CAST":
                 {
                     int k = BuscarNivel0(a, b, x => x.Es("AS"));
                     return Conversion(k + 1, b, Expr(a, k), null);
@@ -294,19 +267,6 @@ sealed class Traductor
     /// <summary>Translates a query expression (branches joined by UNION…, ORDER BY, TOP → LIMIT).</summary>
     string Consulta(int a, int b, bool externa, List<string> nombres)
     {
-        if (t[a].Es("WITH"))
-        {   // common table expressions: WITH x AS (query) [, …] query
-            var sbw = new StringBuilder("WITH"); int i = a + 1;
-            while (true)
-            {
-                int k = i; while (!t[k].Es("AS")) k++;
-                int j = Cierre(k + 1);
-                sbw.Append(' ').Append(Expr(i, k)).Append(" AS (").Append(Consulta(k + 2, j, false, null)).Append(')');
-                i = j + 1;
-                if (t[i].EsOp(",")) { sbw.Append(','); i++; } else break;
-            }
-            return sbw + " " + Consulta(i, b, externa, nombres);
-        }
         int orden = -1, d = 0;
         var cortes = new List<int>();
         for (int j = a; j < b; j++)
@@ -366,11 +326,11 @@ sealed class Traductor
         int f = BuscarNivel0(a, b, x => x.Es("FROM"));
         if (f < 0 || f + 1 >= b || !t[f + 1].EsIdent) return "";
         for (int k = a; k < f; k++)
-            if (t[k].Tipo == Tk.Palabra && k + 1 < f && t[k + 1].EsOp("(") && t[k].Texto.ToUpperInvariant() is "COUNT" or "SUM" or "MIN" or "MAX" or "AVG" or "COUNT_BIG") return "";
+            if (t[k].Tipo == Tk.Palabra && k + 1 < f && t[k + 1].EsOp("(") && t[k].Texto.ToUpperInvariant() is "COUNT" or "SUM" or "MIN" or "MAX" or "AVG") return "";
         int i = Nombre(f + 1, out _, out var escrito);
         string alias = escrito;
         if (i < b && t[i].Es("AS")) i++;
-        if (i < b && Ident(t[i]) && !t[i].Es("WITH")) alias = t[i].Texto;
+        if (i < b && Ident(t[i])) alias = t[i].Texto;
         var llave = ctx.Llave(escrito);
         return llave.Count == 0 ? "" : "ORDER BY " + string.Join(", ", llave.Select(c => Q(alias) + "." + Q(c)));
     }
@@ -385,7 +345,6 @@ sealed class Traductor
             i++; string n;
             if (t[i].EsOp("(")) { int j = Cierre(i); n = Expr(i + 1, j); i = j + 1; } else n = Expr(i, ++i);
             bool pct = i < b && t[i].Es("PERCENT"); if (pct) i++;
-            if (i + 1 < b && t[i].Es("WITH") && t[i + 1].Es("TIES")) i += 2;
             if (!pct && limite == null) limite = n;
         }
         int finLista = BuscarNivel0(i, b, FinDeLista); if (finLista < 0) finLista = b;
