@@ -68,14 +68,14 @@ namespace CarWash.Tests
             using (new Dialogos(Archivo(Programa.Campo<OpenFileDialog>(main, "openFileDialog1"), ruta)))
                 Programa.Click(main, "importarClientesToolStripMenuItem_Click");
 
-            var ana = new Database().GetRowView("select * from Cliente where CodigoBarra = 'A" + n + "'");
+            var ana = new Database().GetRowView("select * from Cliente where CodigoBarra = @p0", new Hashtable { { "p0", "A" + n } });
             Assert.Equal("Ana " + n, ana["Nombre"]);
             Assert.Equal(pkConvenio, ana["fkConvenio"]);
             Assert.Equal("ana@correo.mx", ana["Email"]);
             Assert.Equal("15/07", ana["Cumpleanios"]);
             Assert.Equal(25m, ana["SpaPesos"]);
             Assert.Equal(false, ana["FueSincronizado"]);
-            var beto = new Database().GetRowView("select * from Cliente where CodigoBarra = 'B" + n + "'");
+            var beto = new Database().GetRowView("select * from Cliente where CodigoBarra = @p0", new Hashtable { { "p0", "B" + n } });
             Assert.Equal(DBNull.Value, beto["Email"]);
             Assert.Equal(DBNull.Value, beto["Cumpleanios"]);
             Assert.Equal(DBNull.Value, beto["fkConvenio"]);
@@ -97,7 +97,7 @@ namespace CarWash.Tests
             string ruta = Hoja(new object[] { 1, "C" + n, 5, "Carla " + n }, new object[] { 1, "D" + n, 2, "No existe " + n, 5, "Dora " + n });
             using (var main = new FormMain())
                 Assert.ThrowsAny<Exception>(() => main.ImportarClientes(ruta));
-            Assert.Equal("0", Programa.Uno("select count(*) from Cliente where CodigoBarra in ('C" + n + "', 'D" + n + "')"));
+            Assert.Equal("0", Programa.Uno("select count(*) from Cliente where CodigoBarra in (@p0, @p1)", "C" + n, "D" + n));
         }
 
         // The sync menu of a main form whose timer has started, as after a login with Sincronizacion on;
@@ -129,18 +129,18 @@ namespace CarWash.Tests
                 Settings.Default.SucursalId = 1;
                 Settings.Default.UltimaActualizacion = desde;
                 Assert.StartsWith(Localization.Get("SincronizacionExitosa"), Sincronizar());
-                Assert.Equal("True", Programa.Uno("select FueSincronizado from Convenio where pkConvenio = " + pkConvenio));
-                Assert.Equal("True", Programa.Uno("select FueSincronizado from Cliente where CodigoBarra = 'F" + n + "'"));
+                Assert.Equal("True", Programa.Uno("select FueSincronizado from Convenio where pkConvenio = @p0", pkConvenio));
+                Assert.Equal("True", Programa.Uno("select FueSincronizado from Cliente where CodigoBarra = @p0", "F" + n));
                 Assert.True(Settings.Default.UltimaActualizacion > desde);
 
                 // Branch 2 lacks the customer and has an older name for the agreement: the download
                 // creates the one and updates the other, joined by the agreement's barcode.
-                new Database().GetOne("delete from Cliente where CodigoBarra = 'F" + n + "'; update Convenio set Nombre = 'Viejo' where pkConvenio = " + pkConvenio);
+                Programa.Uno("delete from Cliente where CodigoBarra = @p0; update Convenio set Nombre = 'Viejo' where pkConvenio = @p1", "F" + n, pkConvenio);
                 Settings.Default.SucursalId = 2;
                 Settings.Default.UltimaActualizacion = desde;
                 Assert.StartsWith(Localization.Get("SincronizacionExitosa"), Sincronizar());
-                Assert.Equal("Conv" + n, Programa.Uno("select Nombre from Convenio where CodigoBarra = 'CV" + n + "'"));
-                var cliente = new Database().GetRowView("select * from Cliente where CodigoBarra = 'F" + n + "'");
+                Assert.Equal("Conv" + n, Programa.Uno("select Nombre from Convenio where CodigoBarra = @p0", "CV" + n));
+                var cliente = new Database().GetRowView("select * from Cliente where CodigoBarra = @p0", new Hashtable { { "p0", "F" + n } });
                 Assert.Equal("Fer" + n, cliente["Nombre"]);
                 Assert.Equal(pkConvenio, cliente["fkConvenio"]);
                 Assert.Equal(true, cliente["FueSincronizado"]);
@@ -313,7 +313,7 @@ namespace CarWash.Tests
             Programa.Entrar();
             string n = Unico();
             int pk = Insertar("insert into Cliente (Nombre, FueBorrado) values (@p0, 0)", "Eva" + n);
-            new Auditoria().EscribirRenglon("Se borro un cliente ", new Database().GetRowView("select * from Cliente where pkCliente = " + pk));
+            new Auditoria().EscribirRenglon("Se borro un cliente ", new Database().GetRowView("select * from Cliente where pkCliente = @p0", new Hashtable { { "p0", pk } }));
             TraceLog.Write("Falla de prueba " + n);
             using (var main = new FormMain())
             {

@@ -165,7 +165,7 @@ namespace CarWash.Tests
             return main.MdiChildren.OfType<uxFormVentas>().Single();
         }
 
-        // Job 28: today's sales listed; reprint, invoice and the daily report from the list.
+        // Today's sales listed; reprint, invoice and the daily report from the list.
         [Fact]
         public void VentasDelDiaListaReimprimeFacturaYReporte()
         {
@@ -205,7 +205,7 @@ namespace CarWash.Tests
             finally { Guardar(antes); }
         }
 
-        // Job 28: cancelling a charged sale from the day's list takes back the wallet points it
+        // Cancelling a charged sale from the day's list takes back the wallet points it
         // earned and books its cash out of the register; a cancelled sale is neither cancelled
         // nor reprinted again.
         [Fact]
@@ -238,7 +238,7 @@ namespace CarWash.Tests
             }
         }
 
-        // Job 29: the opening amount is asked until it is above zero (Cancel opens nothing); the
+        // The opening amount is asked until it is above zero (Cancel opens nothing); the
         // service discounts edited in FormCajaDescuentoServicios are saved and taken off the sale.
         [Fact]
         public void MovimientoDeCajaYDescuentosDeServicios()
@@ -259,6 +259,7 @@ namespace CarWash.Tests
                 Assert.Equal(Caja.EnumStatus.Abierta, Caja.Actual().Status);
                 Assert.Equal(250m, Dec("select Efectivo from CajaMovimiento where pkCajaMovimiento = @p", "p", UltimoMovimiento(Caja.TipoMovimiento.Apertura)));
                 Assert.True(Programa.Campo<ToolStripButton>(pv, "uxButtonCerrarCaja").Enabled);
+                Assert.True(Programa.Campo<Panel>(pv, "uxPanelArriba").Enabled);
 
                 int servicio = NuevoServicio(150);
                 Venta venta = Programa.Campo<Venta>(pv, "venta");
@@ -282,7 +283,7 @@ namespace CarWash.Tests
             }
         }
 
-        // Job 30: with ContarCarros on, the car counter is asked at opening and at closing and
+        // With ContarCarros on, the car counter is asked at opening and at closing and
         // stored in CajaMovimiento.ConteoCarro; the closing shows the difference.
         [Fact]
         public void ContarAutosAlAbrirYCerrarCaja()
@@ -317,7 +318,7 @@ namespace CarWash.Tests
             finally { Guardar(antes); }
         }
 
-        // Job 31: closing from the point of sale shows the closing report of the session (opening
+        // Closing from the point of sale shows the closing report of the session (opening
         // amount, sales by department and payment type, cancelled sales), then closes the register.
         [Fact]
         public void CerrarCajaConReporteDeCierre()

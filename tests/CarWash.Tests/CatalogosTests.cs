@@ -78,7 +78,7 @@ namespace CarWash.Tests
                     tabs.SelectedTab = tabs.TabPages["uxTabUsuarios"];
                     Assert.Single(d.Vistos);
                 }
-                Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Departamento WHERE Nombre = '" + depto + "'"));
+                Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Departamento WHERE Nombre = @p0", depto));
 
                 // A new cashier through the users grid and the save button.
                 Agregar(usuarios, "Usuario", usuario, "Contrasenia", "vieja", "fkRol", (int)Seguridad.Roles.Cajero, "EstaActivo", true);
@@ -108,7 +108,7 @@ namespace CarWash.Tests
                 using (new Dialogos(Si))
                     Programa.Click(f, "usMenuBorrarUsuarioToolStripMenuItem_Click");
                 Assert.Throws<CarWashException>(() => new Seguridad().Registrar(usuario, "nueva"));
-                Assert.Equal("False", Programa.Uno("SELECT EstaActivo FROM Usuario WHERE Usuario = '" + usuario + "'"));
+                Assert.Equal("False", Programa.Uno("SELECT EstaActivo FROM Usuario WHERE Usuario = @p0", usuario));
 
                 // Closing with an unsaved colour asks too: Yes saves it, and the form closes.
                 tabs.SelectedTab = tabs.TabPages["uxTabPageColor"];
@@ -119,7 +119,7 @@ namespace CarWash.Tests
                     Assert.Single(d.Vistos);
                 }
                 Assert.True(f.IsDisposed);
-                Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Color WHERE Color = '" + depto + "'"));
+                Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Color WHERE Color = @p0", depto));
             }
         }
 
@@ -171,16 +171,16 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxToolStripButtonGuardar_Click");
                     Assert.Equal(new[] { "Información|Promoción guardada." }, d.Vistos);
                 }
-                Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Promocion WHERE Nombre LIKE '" + nombre + "%'"));
-                Assert.Equal(nombre + "b", Programa.Uno("SELECT Nombre FROM Promocion WHERE pkPromocion = " + pk));
-                Assert.Equal(((int)ahora.DayOfWeek).ToString(), Programa.Uno("SELECT DiaSemana FROM Promocion WHERE pkPromocion = " + pk));
-                Assert.Equal("10.00", Programa.Uno("SELECT Porcentaje FROM PromocionDescuento WHERE fkPromocion = " + pk));
+                Assert.Equal("1", Programa.Uno("SELECT count(*) FROM Promocion WHERE Nombre LIKE @p0", nombre + "%"));
+                Assert.Equal(nombre + "b", Programa.Uno("SELECT Nombre FROM Promocion WHERE pkPromocion = @p0", pk));
+                Assert.Equal(((int)ahora.DayOfWeek).ToString(), Programa.Uno("SELECT DiaSemana FROM Promocion WHERE pkPromocion = @p0", pk));
+                Assert.Equal("10.00", Programa.Uno("SELECT Porcentaje FROM PromocionDescuento WHERE fkPromocion = @p0", pk));
                 Assert.True(Ofrecida(pk));
 
                 // Deactivated: gone from the list and no longer offered.
                 using (new Dialogos(Si))
                     Programa.Click(f, "uxButtonBorrar_Click");
-                Assert.Equal("False", Programa.Uno("SELECT Activo FROM Promocion WHERE pkPromocion = " + pk));
+                Assert.Equal("False", Programa.Uno("SELECT Activo FROM Promocion WHERE pkPromocion = @p0", pk));
                 Assert.DoesNotContain(Programa.Campo<ComboBox>(f, "uxComboBoxPromocion").Items.Cast<DataRowView>(), r => (int)r["pkPromocion"] == pk);
                 Assert.False(Ofrecida(pk));
 
@@ -239,12 +239,12 @@ namespace CarWash.Tests
             Assert.False(Ofrecida(fuera));
 
             // 10 % of 150 plus 5 goes to the dearer line only.
-            string venta = Programa.Uno("INSERT INTO Venta (fkStatus, fkCliente, fkAuto, Fecha) VALUES (0, 0, 0, getdate()) SELECT @@IDENTITY");
-            Programa.Uno("INSERT INTO VentaDetalle (fkVenta, fkServicio, fkDepartamento, PrecioLista, PrecioVenta) VALUES (" + venta + ", 1, 1, 80, 80)");
-            Programa.Uno("INSERT INTO VentaDetalle (fkVenta, fkServicio, fkDepartamento, PrecioLista, PrecioVenta) VALUES (" + venta + ", 2, 1, 150, 150)");
-            Assert.Equal(20m, new Promocion(int.Parse(venta)).AplicarPromocion(hoy, int.Parse(venta), false));
-            Assert.Equal("130.0000", Programa.Uno("SELECT PrecioVenta FROM VentaDetalle WHERE fkServicio = 2 AND fkVenta = " + venta));
-            Assert.Equal("80.0000", Programa.Uno("SELECT PrecioVenta FROM VentaDetalle WHERE fkServicio = 1 AND fkVenta = " + venta));
+            int venta = int.Parse(Programa.Uno("INSERT INTO Venta (fkStatus, fkCliente, fkAuto, Fecha) VALUES (0, 0, 0, getdate()) SELECT @@IDENTITY"));
+            Programa.Uno("INSERT INTO VentaDetalle (fkVenta, fkServicio, fkDepartamento, PrecioLista, PrecioVenta) VALUES (@p0, 1, 1, 80, 80)", venta);
+            Programa.Uno("INSERT INTO VentaDetalle (fkVenta, fkServicio, fkDepartamento, PrecioLista, PrecioVenta) VALUES (@p0, 2, 1, 150, 150)", venta);
+            Assert.Equal(20m, new Promocion(venta).AplicarPromocion(hoy, venta, false));
+            Assert.Equal("130.0000", Programa.Uno("SELECT PrecioVenta FROM VentaDetalle WHERE fkServicio = 2 AND fkVenta = @p0", venta));
+            Assert.Equal("80.0000", Programa.Uno("SELECT PrecioVenta FROM VentaDetalle WHERE fkServicio = 1 AND fkVenta = @p0", venta));
         }
 
         [Fact]
@@ -282,7 +282,7 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxToolStripButtonGuardar_Click");
                     Assert.Equal(new[] { "Información|El catalogo ha sido guardado exitosamente" }, d.Vistos);
                 }
-                Assert.Equal("2500", Programa.Uno("SELECT CantidadConsumo FROM Producto WHERE pkProducto = " + producto["pkProducto"]));
+                Assert.Equal("2500", Programa.Uno("SELECT CantidadConsumo FROM Producto WHERE pkProducto = @p0", producto["pkProducto"]));
 
                 // Consumed by service 1 for category 1; a product in a formula cannot be deleted.
                 tabs.SelectedTab = tabs.TabPages["uxTabConsumibles"];
@@ -291,7 +291,7 @@ namespace CarWash.Tests
                 Agregar(Programa.Campo<DataGridView>(f, "uxDataGridViewServicioProducto"), "fkServicio", 1, "fkCategoria", 1, "fkProducto", producto["pkProducto"], "CantidadConsumo", 30.0);
                 using (new Dialogos())
                     Programa.Click(f, "uxToolStripButtonGuardar_Click");
-                Assert.Equal("30", Programa.Uno("SELECT CantidadConsumo FROM ServicioProducto WHERE fkProducto = " + producto["pkProducto"]));
+                Assert.Equal("30", Programa.Uno("SELECT CantidadConsumo FROM ServicioProducto WHERE fkProducto = @p0", producto["pkProducto"]));
                 tabs.SelectedTab = tabs.TabPages["uxTabProductos"];
                 var borrar = new DataGridViewRowCancelEventArgs(Seleccionar(productos, "pkProducto", producto["pkProducto"]));
                 using (var d = new Dialogos())
@@ -328,7 +328,7 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxToolStripButtonGuardar_Click");
                     Assert.Equal(new[] { "Error|Seleccione una Unidad de Consumo de la lista" }, d.Vistos);
                 }
-                Assert.Equal("0", Programa.Uno("SELECT count(*) FROM Producto WHERE Nombre = 'Jabon" + id + "'"));
+                Assert.Equal("0", Programa.Uno("SELECT count(*) FROM Producto WHERE Nombre = @p0", "Jabon" + id));
 
                 // Only the reverse conversion is stored: its factor is inverted; none at all is reported.
                 using (var ingreso = new uxFormInventarioIngreso((int)caja["pkUnidad"], (int)pieza["pkUnidad"]))
@@ -384,7 +384,7 @@ namespace CarWash.Tests
 
             // A cashier may edit prices but not services, employees or memberships.
             string cajero = "c" + Id();
-            Programa.Uno("INSERT INTO Usuario (Usuario, Contrasenia, fkRol, EstaActivo) VALUES ('" + cajero + "', 'x', 1, 1)");
+            Programa.Uno("INSERT INTO Usuario (Usuario, Contrasenia, fkRol, EstaActivo) VALUES (@p0, 'x', 1, 1)", cajero);
             Programa.Entrar(cajero, "x");
             using (var f = new uxFormCatalogos())
             {

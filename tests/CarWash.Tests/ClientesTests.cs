@@ -18,9 +18,9 @@ namespace CarWash.Tests
             return Database.NotNullInt(new Database().GetOne(sql + "; select SCOPE_IDENTITY()", p));
         }
 
-        static decimal Dec(string sql)
+        static decimal Dec(string sql, params object[] valores)
         {
-            return Database.NotNullDec(Programa.Uno(sql));
+            return Database.NotNullDec(Programa.Uno(sql, valores));
         }
 
         static string Unico()
@@ -77,9 +77,9 @@ namespace CarWash.Tests
                     Assert.StartsWith("¡ADVERTENCIA!|Este cliente tiene 1 venta(s)", d.Vistos[0]);
                     Assert.Contains("Se borro exitosamente!", d.Vistos[2]);
                 }
-                Assert.Equal("True", Programa.Uno("select FueBorrado from Cliente where pkCliente = " + pk));
-                Assert.Equal("0", Programa.Uno("select count(*) from Venta where fkCliente = " + pk));
-                Assert.Equal("0", Programa.Uno("select count(*) from Auto where fkCliente = " + pk));
+                Assert.Equal("True", Programa.Uno("select FueBorrado from Cliente where pkCliente = @p0", pk));
+                Assert.Equal("0", Programa.Uno("select count(*) from Venta where fkCliente = @p0", pk));
+                Assert.Equal("0", Programa.Uno("select count(*) from Auto where fkCliente = @p0", pk));
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Contains("Nombre:" + nombre, new Auditoria().Reporte());
             }
@@ -118,7 +118,7 @@ namespace CarWash.Tests
             using (var d = new Dialogos())
                 Programa.Click(f, "uxToolStripButtonGuardar_Click");
             int pk = int.Parse(Control<Label>(f, "uxLabelID").Text);
-            Assert.Equal("Empresa" + n, Programa.Uno("select NombreEmpresa from Cliente where Nombre = 'Carla" + n + "'"));
+            Assert.Equal("Empresa" + n, Programa.Uno("select NombreEmpresa from Cliente where Nombre = @p0", "Carla" + n));
 
             // The customer's car gets the plate of the other customer's car: its sales and wallet move here.
             Insertar("insert into Auto (fkCliente, Matricula, fkCategoria) values (@p0, @p1, 1)", pk, "N" + n);
@@ -138,9 +138,9 @@ namespace CarWash.Tests
                 Programa.Click(f, "uxToolStripButtonGuardar_Click");
                 Assert.StartsWith("Advertencia: Procedimiento irreversible!. |Ya existe un auto de otro cliente con la(s) placa(s) " + placa, d.Vistos[0]);
             }
-            Assert.Equal(pk.ToString(), Programa.Uno("select fkCliente from Venta where fkAuto = (select pkAuto from Auto where Matricula = '" + placa + "')"));
-            Assert.Equal("0", Programa.Uno("select count(*) from Cliente where pkCliente = " + otro));
-            Assert.Equal(300m, Dec("select SpaPesos from Cliente where pkCliente = " + pk));
+            Assert.Equal(pk.ToString(), Programa.Uno("select fkCliente from Venta where fkAuto = (select pkAuto from Auto where Matricula = @p0)", placa));
+            Assert.Equal("0", Programa.Uno("select count(*) from Cliente where pkCliente = @p0", otro));
+            Assert.Equal(300m, Dec("select SpaPesos from Cliente where pkCliente = @p0", pk));
 
             TabControl tabs = Control<TabControl>(f, "uxTabControl");
             tabs.SelectedTab = tabs.TabPages["uxTabMembresias"];
@@ -148,7 +148,7 @@ namespace CarWash.Tests
             Assert.Equal(Format.Currency(450m), Control<TextBox>(f, "uxTextBoxDiferencia").Text);
             using (new Dialogos())
                 Programa.Click(f, "uxToolStripButtonGuardar_Click");
-            Assert.Equal(450m, Dec("select PrecioContratado from Cliente where pkCliente = " + pk));
+            Assert.Equal(450m, Dec("select PrecioContratado from Cliente where pkCliente = @p0", pk));
 
             string estado = null; int movimientos = 0, ventas = 0;
             using (new Dialogos(Escribir("1800"), Dialogos.Responder(DialogResult.Yes), e =>
@@ -162,8 +162,8 @@ namespace CarWash.Tests
                 Programa.Click(f, "uxBtnAbonar_Click");
                 Programa.Click(f, "uxEstadoDeCuenta_Click");
             }
-            Assert.Equal(2100m, Dec("select SpaPesos from Cliente where pkCliente = " + pk));
-            Assert.Equal(1800m, Dec("select AbonoSpaPesos from ClienteAbono where SaldoSpaPesos = 2100 and fkCliente = " + pk));
+            Assert.Equal(2100m, Dec("select SpaPesos from Cliente where pkCliente = @p0", pk));
+            Assert.Equal(1800m, Dec("select AbonoSpaPesos from ClienteAbono where SaldoSpaPesos = 2100 and fkCliente = @p0", pk));
             Assert.Equal("15", Control<ComboBox>(f, "uxComboBoxDescuentoPermanente").Text);
             Assert.Contains(Format.Currency(2100m), estado);
             Assert.Equal(1, movimientos);
@@ -200,10 +200,10 @@ namespace CarWash.Tests
                     return DialogResult.OK;
                 }))
                     Programa.Click(f, "uxButtonNuevo_Click");
-                string pk = Programa.Uno("select pkConvenio from Convenio where Nombre = 'Conv" + n + "'");
-                Assert.Equal(100m, Dec("select SpaPesosConmienzo from Convenio where pkConvenio = " + pk));
-                Assert.Equal(2500m, Dec("select SpaPesos from Convenio where pkConvenio = " + pk));
-                Assert.Equal(2500m, Dec("select SaldoSpaPesos from ConvenioAbono where AbonoSpaPesos = 2500 and fkConvenio = " + pk));
+                int pk = int.Parse(Programa.Uno("select pkConvenio from Convenio where Nombre = @p0", "Conv" + n));
+                Assert.Equal(100m, Dec("select SpaPesosConmienzo from Convenio where pkConvenio = @p0", pk));
+                Assert.Equal(2500m, Dec("select SpaPesos from Convenio where pkConvenio = @p0", pk));
+                Assert.Equal(2500m, Dec("select SaldoSpaPesos from ConvenioAbono where AbonoSpaPesos = 2500 and fkConvenio = @p0", pk));
                 Assert.Equal("15", descuento);
                 Assert.Equal("Convenio: Conv" + n + "    Saldo: " + 2500m.ToString("C2"), estado);
                 Assert.Equal(1, movimientos);
@@ -211,7 +211,7 @@ namespace CarWash.Tests
                 Programa.Campo<ToolStripTextBox>(f, "uxTextBox").Text = "conv" + n.ToLower().Substring(0, 3) + "*";
                 Programa.Click(f, "uxButtonBuscar_Click");
                 DataGridView grid = Programa.Campo<DataGridView>(f, "uxDataGridViewConvenios");
-                Assert.Equal(pk, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Empresa"].Value.Equals("Conv" + n)).Cells["pkCliente"].Value.ToString());
+                Assert.Equal(pk.ToString(), grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Empresa"].Value.Equals("Conv" + n)).Cells["pkCliente"].Value.ToString());
                 Programa.Campo<ToolStripTextBox>(f, "uxTextBox").Text = "Conv" + n;
                 Programa.Click(f, "uxButtonBuscar_Click");
                 grid.Rows[0].Selected = true;
@@ -224,14 +224,14 @@ namespace CarWash.Tests
                 }))
                     Programa.Click(f, "uxDataGridViewConvenios_DoubleClick");
                 Assert.Equal("Empresa" + n, grid.Rows[0].Cells["Cliente"].Value);
-                Assert.Equal(2500m, Dec("select SpaPesos from Convenio where pkConvenio = " + pk));
+                Assert.Equal(2500m, Dec("select SpaPesos from Convenio where pkConvenio = @p0", pk));
 
                 using (var d = new Dialogos())
                 {
                     Programa.Click(f, "uxButtonBorrar_Click");
                     Assert.Equal(new[] { "Información|Se borro exitosamente!" }, d.Vistos);
                 }
-                Assert.Equal("True", Programa.Uno("select FueBorrado from Convenio where pkConvenio = " + pk));
+                Assert.Equal("True", Programa.Uno("select FueBorrado from Convenio where pkConvenio = @p0", pk));
                 Assert.Equal(0, grid.Rows.Count);
             }
         }
@@ -257,8 +257,8 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxButtonBorrar_Click");
                     Assert.Equal(new[] { "Error|No tiene permisos para borrar un cliente con ventas." }, d.Vistos);
                 }
-                Assert.Equal("False", Programa.Uno("select FueBorrado from Cliente where pkCliente = " + pk));
-                Assert.Equal("1", Programa.Uno("select count(*) from Venta where fkCliente = " + pk));
+                Assert.Equal("False", Programa.Uno("select FueBorrado from Cliente where pkCliente = @p0", pk));
+                Assert.Equal("1", Programa.Uno("select count(*) from Venta where fkCliente = @p0", pk));
 
                 using (var f = new uxFormConvenios())
                 using (var d = new Dialogos())
@@ -270,7 +270,7 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxButtonBorrar_Click");
                     Assert.Equal(new[] { "Advertencia|Este convenio tiene clientes asignados" }, d.Vistos);
                 }
-                Assert.Equal("False", Programa.Uno("select FueBorrado from Convenio where pkConvenio = " + convenio));
+                Assert.Equal("False", Programa.Uno("select FueBorrado from Convenio where pkConvenio = @p0", convenio));
             }
             finally { Programa.Entrar(); }
         }
@@ -294,8 +294,8 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxBtnAbonar_Click");
                     Assert.Equal("Alto|No puede abonar mas de lo facturado.", d.Vistos[2]);
                 }
-                Assert.Equal(100m, Dec("select SpaPesos from Cliente where pkCliente = " + pk));
-                Assert.Equal("0", Programa.Uno("select count(*) from ClienteAbono where fkCliente = " + pk));
+                Assert.Equal(100m, Dec("select SpaPesos from Cliente where pkCliente = @p0", pk));
+                Assert.Equal("0", Programa.Uno("select count(*) from ClienteAbono where fkCliente = @p0", pk));
 
                 // A new customer needs a name, and in Mexico invoicing needs the fiscal address.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
@@ -308,7 +308,7 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxToolStripButtonGuardar_Click");
                     Assert.Equal(new[] { "Advertencia|Olvido poner el nombre!", "Error|La calle esta vacia" }, d.Vistos);
                 }
-                Assert.Equal("0", Programa.Uno("select count(*) from Cliente where Nombre = 'Gil" + n + "'"));
+                Assert.Equal("0", Programa.Uno("select count(*) from Cliente where Nombre = @p0", "Gil" + n));
 
                 // An agreement's key is unique; its top-up needs the agreement applied.
                 using (var f = new FormConvenioEdit())
@@ -324,7 +324,7 @@ namespace CarWash.Tests
                     Programa.Click(f, "uxToolStripButtonGuardar_Click");
                     Assert.Equal(new[] { "Error|Esa clave ya ha sido utilizada por otro convenio, intente otra" }, d.Vistos);
                 }
-                Assert.Equal("0", Programa.Uno("select count(*) from Convenio where Nombre = 'Otro" + n + "'"));
+                Assert.Equal("0", Programa.Uno("select count(*) from Convenio where Nombre = @p0", "Otro" + n));
             }
             finally
             {

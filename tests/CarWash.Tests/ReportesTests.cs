@@ -285,9 +285,9 @@ namespace CarWash.Tests
                     Programa.Click(form, "uxGenerarEnviarButton_Click");
                     Enviada(d);
                 }
-                string uuid = Programa.Uno("select FacturaUUID from Venta where pkVenta = " + ventas[0]);
-                Assert.Equal("3 " + uuid, Programa.Uno("select cast(fkStatus as varchar) + ' ' + FacturaUUID from Venta where pkVenta = " + ventas[1]));
-                Assert.Equal("ABC010101AB1", Programa.Uno("select RFC from Factura where UUID = '" + uuid + "'"));
+                string uuid = Programa.Uno("select FacturaUUID from Venta where pkVenta = @p0", ventas[0]);
+                Assert.Equal("3 " + uuid, Programa.Uno("select cast(fkStatus as varchar) + ' ' + FacturaUUID from Venta where pkVenta = @p0", ventas[1]));
+                Assert.Equal("ABC010101AB1", Programa.Uno("select RFC from Factura where UUID = @p0", uuid));
                 Assert.Empty(Programa.Campo<DataGridView>(form, "uxVentasDataGridView").Rows);
 
                 Programa.Campo<TextBox>(form, "uxMembresiaTextBox").Text = "";
@@ -297,7 +297,7 @@ namespace CarWash.Tests
                     Programa.Click(form, "GenerarDiaButton_Click");
                     Enviada(d);
                 }
-                Assert.Equal("XAXX010101000", Programa.Uno("select F.RFC from Venta V inner join Factura F on F.UUID = V.FacturaUUID where V.fkStatus = 3 and V.pkVenta = " + general));
+                Assert.Equal("XAXX010101000", Programa.Uno("select F.RFC from Venta V inner join Factura F on F.UUID = V.FacturaUUID where V.fkStatus = 3 and V.pkVenta = @p0", general));
             }
         }
 
@@ -336,7 +336,7 @@ namespace CarWash.Tests
                 Settings.Default.FE_PassSetting = "clave";
                 Marcar(form, a);
                 Assert.StartsWith("Datos de facturación|Esta a punto de hacer una factura con la cantidad de $80.00", facturar());
-                Assert.Equal("0", Programa.Uno("select count(*) from Venta where FacturaUUID is not null and pkVenta in (" + a + ", " + b + ")"));
+                Assert.Equal("0", Programa.Uno("select count(*) from Venta where FacturaUUID is not null and pkVenta in (@p0, @p1)", a, b));
             }
         }
     }

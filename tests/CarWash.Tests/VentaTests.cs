@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Configuration;
 using System.Data;
 using System.Diagnostics;
@@ -13,8 +14,17 @@ using Xunit;
 
 namespace CarWash.Tests
 {
-    public class VentaTests
+    public class VentaTests : IDisposable
     {
+        // Usuario sets the e-mail the tickets are sent from: the earlier one is put back after each test.
+        readonly string _email = Settings.Default.Email;
+
+        public void Dispose()
+        {
+            Settings.Default.Email = _email;
+            Guardar();
+        }
+
         static string Nuevo()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
@@ -159,22 +169,6 @@ namespace CarWash.Tests
         }
 
         [Fact]
-        public void AbrirCajaPideElMontoDeApertura()
-        {
-            string u = Usuario(Seguridad.Roles.Supervisor, false);
-            using (var v = new uxFormVentas())
-            using (var d = new Dialogos(Llenar("uxTextEfectivo", "0"), Llenar("uxTextEfectivo", "500")))
-            {
-                Assert.False(Programa.Campo<Panel>(v, "uxPanelArriba").Enabled);
-                Programa.Click(v, "uxButtonAbrirCaja_Click");
-                Assert.Equal(2, d.Vistos.Count(x => x.EndsWith("uxFormCajaMovimiento")));
-                Assert.True(Programa.Campo<Panel>(v, "uxPanelArriba").Enabled);
-                Assert.Equal("500", Programa.Uno("select cast(Efectivo as int) from CajaMovimiento m inner join Usuario u on u.pkUsuario = m.fkUsuario where TipoMovimiento = 0 and u.Usuario = '" + u + "'"));
-                Assert.Equal(Caja.EnumStatus.Abierta, Caja.Actual().Status);
-            }
-        }
-
-        [Fact]
         public void VentaCompletaDesdeLaPantalla()
         {
             Usuario(Seguridad.Roles.Supervisor);
@@ -205,12 +199,12 @@ namespace CarWash.Tests
                     Programa.Click(v, "uxButtonTerminar_Click");
                 Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
             }
-            string venta = Programa.Uno("select pkVenta from Venta where fkCliente = " + cliente);
-            Assert.Equal("1", Programa.Uno("select fkStatus from Venta where pkVenta = " + venta));
-            Assert.Equal("180", Programa.Uno("select cast(Total as int) from Venta where pkVenta = " + venta));
-            Assert.Equal("180", Programa.Uno("select cast(sum(Pago) as int) from VentaPago where fkVenta = " + venta));
-            Assert.Equal("180", Programa.Uno("select cast(Efectivo as int) from CajaMovimiento where TipoMovimiento = 2 and fkVenta = " + venta));
-            Assert.Equal("2", Programa.Uno("select a.fkCategoria from Venta v inner join Auto a on a.pkAuto = v.fkAuto where pkVenta = " + venta));
+            int venta = int.Parse(Programa.Uno("select pkVenta from Venta where fkCliente = @p0", cliente));
+            Assert.Equal("1", Programa.Uno("select fkStatus from Venta where pkVenta = @p0", venta));
+            Assert.Equal("180", Programa.Uno("select cast(Total as int) from Venta where pkVenta = @p0", venta));
+            Assert.Equal("180", Programa.Uno("select cast(sum(Pago) as int) from VentaPago where fkVenta = @p0", venta));
+            Assert.Equal("180", Programa.Uno("select cast(Efectivo as int) from CajaMovimiento where TipoMovimiento = 2 and fkVenta = @p0", venta));
+            Assert.Equal("2", Programa.Uno("select a.fkCategoria from Venta v inner join Auto a on a.pkAuto = v.fkAuto where pkVenta = @p0", venta));
         }
             [Fact]
         public void MonederoUsdYDescuentoPermanente()
@@ -228,8 +222,8 @@ namespace CarWash.Tests
                 using (new Dialogos(Pagar("135", tipoPago: 2), Dialogos.Responder(DialogResult.Yes)))
                     Programa.Click(v, "uxButtonTerminar_Click");
             }
-            Assert.Equal("365", Programa.Uno("select cast(SpaPesos as int) from Cliente where pkCliente = " + cliente));
-            Assert.Equal("E", Programa.Uno("select TipoMovimiento from SpaPesosMovimiento where Efectivo = 135 and fkCliente = " + cliente));
+            Assert.Equal("365", Programa.Uno("select cast(SpaPesos as int) from Cliente where pkCliente = @p0", cliente));
+            Assert.Equal("E", Programa.Uno("select TipoMovimiento from SpaPesosMovimiento where Efectivo = 135 and fkCliente = @p0", cliente));
 
             // USD at the TipoCambio rate: 5 USD pay 100 of 150, then 3 USD close the rest.
             placa = "D" + Nuevo();
@@ -258,9 +252,9 @@ namespace CarWash.Tests
                 Settings.Default.TipoCambio = 13;
                 Guardar();
             }
-            string venta = Programa.Uno("select v.pkVenta from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = '" + placa + "'");
-            Assert.Equal("100,50", string.Join(",", new Database().GetView("select cast(Pago as int) p from VentaPago where fkVenta = " + venta + " order by Pago desc").Cast<DataRowView>().Select(r => r["p"])));
-            Assert.Equal("1", Programa.Uno("select fkStatus from Venta where pkVenta = " + venta));
+            int venta = int.Parse(Programa.Uno("select v.pkVenta from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = @p0", placa));
+            Assert.Equal("100,50", string.Join(",", new Database().GetView("select cast(Pago as int) p from VentaPago where fkVenta = @p0 order by Pago desc", new Hashtable { { "p0", venta } }).Cast<DataRowView>().Select(r => r["p"])));
+            Assert.Equal("1", Programa.Uno("select fkStatus from Venta where pkVenta = @p0", venta));
         }
 
         static Func<Form, DialogResult> Autoriza(string usuario)
@@ -299,8 +293,8 @@ namespace CarWash.Tests
                 Assert.Equal(30m, Database.CleanMoney(Texto(v, "uxTextBoxDescuentoEspecial")));
                 Assert.Equal(170m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
             }
-            Assert.Equal(Programa.Uno("select pkUsuario from Usuario where Usuario = '" + supervisor + "'"),
-                Programa.Uno("select fkUsuarioAutorizo from VentaDetalle where DescuentoEspecial = 30 and fkServicio = " + servicio));
+            Assert.Equal(Programa.Uno("select pkUsuario from Usuario where Usuario = @p0", supervisor),
+                Programa.Uno("select fkUsuarioAutorizo from VentaDetalle where DescuentoEspecial = 30 and fkServicio = @p0", servicio));
         }
 
         [Fact]
@@ -331,14 +325,11 @@ namespace CarWash.Tests
                         using (new Dialogos(Pagar("200"), Dialogos.Responder(DialogResult.Yes)))
                             Programa.Click(v, "uxButtonTerminar_Click");
                     }
-                Assert.Equal(promocion.ToString(), Programa.Uno("select max(fkPromocion) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = '" + placa + "'"));
+                Assert.Equal(promocion.ToString(), Programa.Uno("select max(fkPromocion) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = @p0", placa));
             }
             finally
             {
-                var db = new Database();
-                DataTable t = db.GetTable("select * from Promocion where pkPromocion = " + promocion);
-                t.Rows[0]["Activo"] = false;
-                db.UpdateTable(t);
+                Programa.Uno("update Promocion set Activo = 0 where pkPromocion = @p0", promocion);
             }
         }
 
@@ -371,7 +362,7 @@ namespace CarWash.Tests
             string email = "c" + Nuevo().ToLower() + "@correo.mx";
             Venta venta = Vender(Cliente("EnviarCorreo", true, "Email", email));
             venta.EnviarCorreo();
-            string pk = Programa.Uno("select max(v.pkVenta) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = '" + venta.Matricula + "'");
+            string pk = Programa.Uno("select max(v.pkVenta) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = @p0", venta.Matricula);
             string correo = Correo(email);
             Assert.Contains("Ticket # " + pk, correo);
             Assert.Contains("filename=\"Ticket Venta # " + pk + ".jpg\"", correo);
@@ -406,8 +397,8 @@ namespace CarWash.Tests
                     Programa.Click(v, "uxButtonTerminar_Click");
                     Assert.Contains(d.Vistos, x => x.EndsWith(Localization.Get("MensajeFacturarion")));
                     Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
-                    string uuid = Programa.Uno("select FacturaUUID from Venta where fkCliente = " + cliente + " and fkStatus = 3");
-                    Assert.Equal("PEPJ800101AB1", Programa.Uno("select RFC from Factura where UUID = '" + uuid + "'"));
+                    string uuid = Programa.Uno("select FacturaUUID from Venta where fkCliente = @p0 and fkStatus = 3", cliente);
+                    Assert.Equal("PEPJ800101AB1", Programa.Uno("select RFC from Factura where UUID = @p0", uuid));
                     string archivo = Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Facturas"), uuid + ".xml", SearchOption.AllDirectories).Single();
                     // The stamped invoice carries the sale's total and its 16 % VAT as the transferred tax.
                     XElement comprobante = XDocument.Load(archivo).Root;
@@ -445,8 +436,8 @@ namespace CarWash.Tests
                 Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
             }
             // A new plate's sale leaves nothing behind, its placeholder client neither.
-            Assert.Equal("0", Programa.Uno("select count(*) from Cliente where Nombre = '" + placa + "'"));
-            Assert.Equal("0", Programa.Uno("select count(*) from Auto where Matricula = '" + placa + "'"));
+            Assert.Equal("0", Programa.Uno("select count(*) from Cliente where Nombre = @p0", placa));
+            Assert.Equal("0", Programa.Uno("select count(*) from Auto where Matricula = @p0", placa));
 
             // A car with charged sales keeps the cancelled one, with its reason.
             int cliente = Cliente();
@@ -457,7 +448,7 @@ namespace CarWash.Tests
             venta.Departamento = 1;
             venta.AgregarServicio(1, null);
             venta.CancelarVenta("Se arrepintio");
-            Assert.Equal("Se arrepintio", Programa.Uno("select JustificacionCancelacion from Venta where fkStatus = 2 and fkCliente = " + cliente));
+            Assert.Equal("Se arrepintio", Programa.Uno("select JustificacionCancelacion from Venta where fkStatus = 2 and fkCliente = @p0", cliente));
         }
     }
 }
