@@ -1671,7 +1671,7 @@ namespace CarWash
             // ventasFacturadasToolStripMenuItem
             // 
             this.ventasFacturadasToolStripMenuItem.Name = "ventasFacturadasToolStripMenuItem";
-            this.ventasFacturadasToolStripMenuItem.Text = "Ventas facturadas";
+            resources.ApplyResources(this.ventasFacturadasToolStripMenuItem, "ventasFacturadasToolStripMenuItem");
             this.ventasFacturadasToolStripMenuItem.Click += new System.EventHandler(this.ventasFa6cturadasToolStripMenuItem_Click);
             // 
             // uxMenuReportes
