@@ -16,13 +16,6 @@ namespace CarWash.Tests
 {
     public class AdministracionTests
     {
-        static int Insertar(string sql, params object[] valores)
-        {
-            Hashtable p = new Hashtable();
-            for (int i = 0; i < valores.Length; i++) p.Add("p" + i, valores[i]);
-            return Database.NotNullInt(new Database().GetOne(sql + "; select SCOPE_IDENTITY()", p));
-        }
-
         static string Unico()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
@@ -60,7 +53,7 @@ namespace CarWash.Tests
         {
             Programa.Entrar();
             string n = Unico(), convenio = "Conv'" + n;
-            int pkConvenio = Insertar("insert into Convenio (Nombre, CodigoBarra) values (@p0, @p1)", convenio, "CV" + n);
+            int pkConvenio = Programa.Insertar("insert into Convenio (Nombre, CodigoBarra) values (@p0, @p1)", convenio, "CV" + n);
             string ruta = Hoja(
                 new object[] { 1, "A" + n, 2, convenio, 5, "Ana " + n, 6, "AAA010101AAA", 7, "ana@correo.mx", 8, "5551234", 11, "15/07", 16, 25m },
                 new object[] { 1, "B" + n, 5, "Beto " + n, 7, "no es correo", 11, "31/02" });
@@ -119,8 +112,8 @@ namespace CarWash.Tests
         {
             Programa.Entrar();
             string n = Unico();
-            int pkConvenio = Insertar("insert into Convenio (Nombre, CodigoBarra, FueSincronizado) values (@p0, @p1, 0)", "Conv" + n, "CV" + n);
-            Insertar("insert into Cliente (Nombre, CodigoBarra, fkConvenio, FueBorrado) values (@p0, @p1, @p2, 0)", "Fer" + n, "F" + n, pkConvenio);
+            int pkConvenio = Programa.Insertar("insert into Convenio (Nombre, CodigoBarra, FueSincronizado) values (@p0, @p1, 0)", "Conv" + n, "CV" + n);
+            Programa.Insertar("insert into Cliente (Nombre, CodigoBarra, fkConvenio, FueBorrado) values (@p0, @p1, @p2, 0)", "Fer" + n, "F" + n, pkConvenio);
             int sucursal = Settings.Default.SucursalId;
             DateTime ultima = Settings.Default.UltimaActualizacion, desde = DateTime.Now.AddSeconds(-1);
             try
@@ -171,7 +164,7 @@ namespace CarWash.Tests
             Action restaurar = Ajustes();
             string n = Unico(), destino = "prueba" + n.ToLower() + "@correo.mx", logo = Path.Combine(Path.GetTempPath(), "logo" + n + ".png");
             using (var imagen = new System.Drawing.Bitmap(40, 20)) imagen.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
-            int pkTipoPago = Insertar("insert into TipoPago (Nombre) values (@p0)", "Vales" + n);
+            int pkTipoPago = Programa.Insertar("insert into TipoPago (Nombre) values (@p0)", "Vales" + n);
             Form conf = null;
             try
             {
@@ -312,7 +305,7 @@ namespace CarWash.Tests
         {
             Programa.Entrar();
             string n = Unico();
-            int pk = Insertar("insert into Cliente (Nombre, FueBorrado) values (@p0, 0)", "Eva" + n);
+            int pk = Programa.Insertar("insert into Cliente (Nombre, FueBorrado) values (@p0, 0)", "Eva" + n);
             new Auditoria().EscribirRenglon("Se borro un cliente ", new Database().GetRowView("select * from Cliente where pkCliente = @p0", new Hashtable { { "p0", pk } }));
             TraceLog.Write("Falla de prueba " + n);
             using (var main = new FormMain())

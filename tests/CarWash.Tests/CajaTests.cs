@@ -111,17 +111,6 @@ namespace CarWash.Tests
             };
         }
 
-        static Func<Form, DialogResult> Login(string usuario = "admin", string contrasenia = "dotnet")
-        {
-            return f =>
-            {
-                Programa.Campo<TextBox>(f, "uxTextBoxUsuario").Text = usuario;
-                Programa.Campo<TextBox>(f, "uxTextBoxContrasenia").Text = contrasenia;
-                Programa.Campo<Button>(f, "uxIngresar").PerformClick();
-                return DialogResult.None;
-            };
-        }
-
         /// <summary>
         /// Saves settings as the settings forms do (the program reloads them before tickets and
         /// logins); gives back the old values for Guardar to restore.
@@ -305,7 +294,7 @@ namespace CarWash.Tests
 
                     string reporte = null;
                     using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes), Contador(1250), Dialogos.Responder(DialogResult.Yes),
-                        f => { reporte = Reporte(f); return DialogResult.OK; }, Login()))
+                        f => { reporte = Reporte(f); return DialogResult.OK; }, Programa.Login()))
                     {
                         Programa.Click(pv, "uxButtonCerrarCaja_Click");
                         Assert.Contains("1200", d.Vistos[2]);
@@ -335,7 +324,7 @@ namespace CarWash.Tests
             {
                 uxFormVentas pv = PuntoDeVenta(main);
                 string reporte = null;
-                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes), f => { reporte = Reporte(f); return DialogResult.OK; }, Login()))
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes), f => { reporte = Reporte(f); return DialogResult.OK; }, Programa.Login()))
                     Programa.Click(pv, "uxButtonCerrarCaja_Click");
                 Assert.Contains("TotalApertura: 400", reporte);
                 Assert.Contains("1|Efectivo|180", reporte);
@@ -360,13 +349,13 @@ namespace CarWash.Tests
                 using (var main = new FormMain())
                 {
                     uxFormVentas pv = PuntoDeVenta(main);
-                    using (var d = new Dialogos(Login(usuario, "clave")))
+                    using (var d = new Dialogos(Programa.Login(usuario, "clave")))
                     {
                         Programa.Click(pv, "uxButtonAbrirCaja_Click");
                         Assert.Equal(2, d.Vistos.Count);
                     }
                     Assert.Equal(Caja.EnumStatus.SinAbrir, Caja.Actual().Status);
-                    using (new Dialogos(Login(), Monto("150")))
+                    using (new Dialogos(Programa.Login(), Monto("150")))
                         Programa.Click(pv, "uxButtonAbrirCaja_Click");
                     Assert.Equal(Caja.EnumStatus.Abierta, Caja.Actual().Status);
                     Assert.Equal(usuario, Sql("select u.Usuario from CajaMovimiento m inner join Usuario u on u.pkUsuario = m.fkUsuario where m.pkCajaMovimiento = @p",

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,14 +9,6 @@ namespace CarWash.Tests
 {
     public class ClientesTests
     {
-        // Inserts a row for the test's own data and gives its identity.
-        static int Insertar(string sql, params object[] valores)
-        {
-            Hashtable p = new Hashtable();
-            for (int i = 0; i < valores.Length; i++) p.Add("p" + i, valores[i]);
-            return Database.NotNullInt(new Database().GetOne(sql + "; select SCOPE_IDENTITY()", p));
-        }
-
         static decimal Dec(string sql, params object[] valores)
         {
             return Database.NotNullDec(Programa.Uno(sql, valores));
@@ -31,15 +22,15 @@ namespace CarWash.Tests
         // A customer with one car and one charged sale of that car.
         static int ClienteConVenta(string nombre, string placa, decimal spaPesos, out int pkAuto)
         {
-            int pk = Insertar("insert into Cliente (Nombre, Apellidos, SpaPesos, FueBorrado) values (@p0, 'Prueba', @p1, 0)", nombre, spaPesos);
-            pkAuto = Insertar("insert into Auto (fkCliente, Matricula, fkCategoria) values (@p0, @p1, 1)", pk, placa);
-            Insertar("insert into Venta (fkStatus, fkCliente, fkAuto, Fecha, Total) values (1, @p0, @p1, getdate(), 80)", pk, pkAuto);
+            int pk = Programa.Insertar("insert into Cliente (Nombre, Apellidos, SpaPesos, FueBorrado) values (@p0, 'Prueba', @p1, 0)", nombre, spaPesos);
+            pkAuto = Programa.Insertar("insert into Auto (fkCliente, Matricula, fkCategoria) values (@p0, @p1, 1)", pk, placa);
+            Programa.Insertar("insert into Venta (fkStatus, fkCliente, fkAuto, Fecha, Total) values (1, @p0, @p1, getdate(), 80)", pk, pkAuto);
             return pk;
         }
 
         static int Usuario(string nombre, Seguridad.Roles rol)
         {
-            return Insertar("insert into Usuario (Usuario, Contrasenia, fkRol, EstaActivo) values (@p0, 'clave', @p1, 1)", nombre, (int)rol);
+            return Programa.Insertar("insert into Usuario (Usuario, Contrasenia, fkRol, EstaActivo) values (@p0, 'clave', @p1, 1)", nombre, (int)rol);
         }
 
         static DataGridView Buscar(uxFormClientes f, string texto)
@@ -107,8 +98,8 @@ namespace CarWash.Tests
             string n = Unico(), placa = "M" + n;
             int autoOtro;
             int otro = ClienteConVenta("Beto" + n, placa, 300, out autoOtro);
-            int tipo = Insertar("insert into TipoMembresia (Nombre) values (@p0)", "Oro" + n);
-            Insertar("insert into MembresiaPrecio (fkTipoMembresia, fkCategoria, Precio) values (@p0, 1, 450)", tipo);
+            int tipo = Programa.Insertar("insert into TipoMembresia (Nombre) values (@p0)", "Oro" + n);
+            Programa.Insertar("insert into MembresiaPrecio (fkTipoMembresia, fkCategoria, Precio) values (@p0, 1, 450)", tipo);
 
             FormMembresia f = new FormMembresia();
             f.Show();
@@ -121,7 +112,7 @@ namespace CarWash.Tests
             Assert.Equal("Empresa" + n, Programa.Uno("select NombreEmpresa from Cliente where Nombre = @p0", "Carla" + n));
 
             // The customer's car gets the plate of the other customer's car: its sales and wallet move here.
-            Insertar("insert into Auto (fkCliente, Matricula, fkCategoria) values (@p0, @p1, 1)", pk, "N" + n);
+            Programa.Insertar("insert into Auto (fkCliente, Matricula, fkCategoria) values (@p0, @p1, 1)", pk, "N" + n);
             f.MostrarPaginaAutos();
             DataGridView grid = Control<DataGridView>(f, "uxDataGridAutos");
             grid.Rows[0].Cells["uxCmbTipoMembresia"].Value = tipo;
@@ -243,8 +234,8 @@ namespace CarWash.Tests
             string n = Unico();
             int pkAuto;
             int pk = ClienteConVenta("Dora" + n, "D" + n, 0, out pkAuto);
-            int convenio = Insertar("insert into Convenio (Nombre, FueBorrado) values (@p0, 0)", "Conv" + n);
-            Insertar("insert into Cliente (Nombre, fkConvenio, FueBorrado) values (@p0, @p1, 0)", "Eli" + n, convenio);
+            int convenio = Programa.Insertar("insert into Convenio (Nombre, FueBorrado) values (@p0, 0)", "Conv" + n);
+            Programa.Insertar("insert into Cliente (Nombre, fkConvenio, FueBorrado) values (@p0, @p1, 0)", "Eli" + n, convenio);
             Usuario("caj" + n, Seguridad.Roles.Cajero);
             Programa.Entrar("caj" + n, "clave");
             try
@@ -280,8 +271,8 @@ namespace CarWash.Tests
         {
             Programa.Iniciar();
             string n = Unico();
-            int pk = Insertar("insert into Cliente (Nombre, SpaPesos, FueBorrado) values (@p0, 100, 0)", "Fer" + n);
-            Insertar("insert into Convenio (Nombre, CodigoBarra, FueBorrado) values (@p0, @p1, 0)", "Conv" + n, "K" + n);
+            int pk = Programa.Insertar("insert into Cliente (Nombre, SpaPesos, FueBorrado) values (@p0, 100, 0)", "Fer" + n);
+            Programa.Insertar("insert into Convenio (Nombre, CodigoBarra, FueBorrado) values (@p0, @p1, 0)", "Conv" + n, "K" + n);
             Usuario("sup" + n, Seguridad.Roles.Supervisor);
             Programa.Entrar("sup" + n, "clave");
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Security.Principal;
@@ -13,17 +12,6 @@ namespace CarWash.Tests
 {
     public class InicioTests
     {
-        static Func<Form, DialogResult> Login(string usuario, string contrasenia)
-        {
-            return f =>
-            {
-                Programa.Campo<TextBox>(f, "uxTextBoxUsuario").Text = usuario;
-                Programa.Campo<TextBox>(f, "uxTextBoxContrasenia").Text = contrasenia;
-                Programa.Campo<Button>(f, "uxIngresar").PerformClick();
-                return DialogResult.None;
-            };
-        }
-
         static readonly Func<Form, DialogResult> Ok = Dialogos.Responder(DialogResult.OK);
 
         // Fills the activation dialog and presses Activar; after the refusal the user cancels.
@@ -41,34 +29,17 @@ namespace CarWash.Tests
             return prefijo + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        static void Sql(string sql, params object[] valores)
-        {
-            using (var c = new SqlConnection(Database.GetConnectionString))
-            using (var cmd = new SqlCommand(sql, c))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
-                c.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         static string Cliente(string nombre)
         {
-            Sql("INSERT INTO Cliente (Nombre, Apellidos) VALUES (@p0, 'Prueba')", nombre);
+            Programa.Uno("INSERT INTO Cliente (Nombre, Apellidos) VALUES (@p0, 'Prueba')", nombre);
             string pk = Programa.Uno("SELECT MAX(pkCliente) FROM Cliente");
-            Sql("INSERT INTO Auto (fkCliente, Matricula) VALUES (@p0, @p1)", int.Parse(pk), nombre.Substring(0, 10));
+            Programa.Uno("INSERT INTO Auto (fkCliente, Matricula) VALUES (@p0, @p1)", int.Parse(pk), nombre.Substring(0, 10));
             return pk;
         }
 
         static string Contar(string tabla, string condicion, object valor)
         {
-            using (var c = new SqlConnection(Database.GetConnectionString))
-            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + tabla + " WHERE " + condicion, c))
-            {
-                cmd.Parameters.AddWithValue("@p0", valor);
-                c.Open();
-                return cmd.ExecuteScalar().ToString();
-            }
+            return Programa.Uno("SELECT COUNT(*) FROM " + tabla + " WHERE " + condicion, valor);
         }
 
         // Licencia.Validar, Autentificar and the exchange rate reload the settings: the ones the
@@ -151,7 +122,7 @@ namespace CarWash.Tests
             Programa.Iniciar();
             Anonimo();
             using (var main = new FormMain())
-            using (var d = new Dialogos(Login("admin", "equivocada"), Dialogos.Responder(DialogResult.OK), Login("admin", "dotnet")))
+            using (var d = new Dialogos(Programa.Login("admin", "equivocada"), Dialogos.Responder(DialogResult.OK), Programa.Login("admin", "dotnet")))
             {
                 Programa.Llamar(main, "Autentificar");
                 Recargar();
@@ -168,9 +139,9 @@ namespace CarWash.Tests
         {
             Programa.Iniciar();
             string usuario = Nuevo("caj");
-            Sql("INSERT INTO Usuario (Usuario, Contrasenia, fkRol, EstaActivo) VALUES (@p0, 'clave', @p1, 1)", usuario, (int)Seguridad.Roles.Cajero);
+            Programa.Uno("INSERT INTO Usuario (Usuario, Contrasenia, fkRol, EstaActivo) VALUES (@p0, 'clave', @p1, 1)", usuario, (int)Seguridad.Roles.Cajero);
             using (var main = new FormMain())
-            using (new Dialogos(Login(usuario, "clave")))
+            using (new Dialogos(Programa.Login(usuario, "clave")))
             {
                 Programa.Llamar(main, "Autentificar");
                 Recargar();
@@ -189,7 +160,7 @@ namespace CarWash.Tests
         {
             Programa.Iniciar();
             Anonimo();
-            var mal = Login("admin", "equivocada");
+            var mal = Programa.Login("admin", "equivocada");
             var salidas = new[] { new[] { mal, Ok, mal, Ok, mal, Ok }, new[] { Dialogos.Responder(DialogResult.Cancel) } };
             foreach (var respuestas in salidas)
             {
@@ -261,9 +232,9 @@ namespace CarWash.Tests
         public void StartUpgradesOlderDatabaseTo114()
         {
             Programa.Entrar();
-            Sql("DROP TABLE ConvenioAbono");
-            Sql("DROP TABLE Factura");
-            Sql("UPDATE Configuracion SET VersionBaseDeDatos = @p0", 110);
+            Programa.Uno("DROP TABLE ConvenioAbono");
+            Programa.Uno("DROP TABLE Factura");
+            Programa.Uno("UPDATE Configuracion SET VersionBaseDeDatos = @p0", 110);
             using (var main = new FormMain())
                 Programa.Llamar(main, "VerificarBaseDeDatos");
             Assert.Equal("114", Programa.Uno("SELECT VersionBaseDeDatos FROM Configuracion"));
@@ -326,7 +297,7 @@ namespace CarWash.Tests
             Programa.Entrar();
             string nombre = Nuevo("Borrar");
             string pk = Cliente(nombre);
-            Sql("INSERT INTO Venta (fkCliente, fkAuto, Fecha) VALUES (@p0, 0, @p1)", int.Parse(pk), DateTime.Now);
+            Programa.Uno("INSERT INTO Venta (fkCliente, fkAuto, Fecha) VALUES (@p0, 0, @p1)", int.Parse(pk), DateTime.Now);
             string usuarios = Programa.Uno("SELECT COUNT(*) FROM Usuario");
             using (var main = new FormMain())
             {

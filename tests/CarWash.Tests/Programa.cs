@@ -73,6 +73,24 @@ namespace CarWash.Tests
             return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
         }
 
+        /// <summary>Inserts a row for the test's own data (values as @p0, @p1, …) and gives its identity.</summary>
+        public static int Insertar(string sql, params object[] valores)
+        {
+            return Database.NotNullInt(Uno(sql + "; select SCOPE_IDENTITY()", valores));
+        }
+
+        /// <summary>Fills and accepts uxFormRegistro, as a user logs in or authorises.</summary>
+        public static Func<Form, DialogResult> Login(string usuario = "admin", string contrasenia = "dotnet")
+        {
+            return f =>
+            {
+                Campo<TextBox>(f, "uxTextBoxUsuario").Text = usuario;
+                Campo<TextBox>(f, "uxTextBoxContrasenia").Text = contrasenia;
+                Campo<Button>(f, "uxIngresar").PerformClick();
+                return DialogResult.None;
+            };
+        }
+
         /// <summary>The first value of the query, its values passed as @p0, @p1, ….</summary>
         public static string Uno(string sql, params object[] valores)
         {

@@ -257,15 +257,6 @@ namespace CarWash.Tests
             Assert.Equal("1", Programa.Uno("select fkStatus from Venta where pkVenta = @p0", venta));
         }
 
-        static Func<Form, DialogResult> Autoriza(string usuario)
-        {
-            return f =>
-            {
-                Programa.Campo<TextBox>(f, "uxTextBoxContrasenia").Text = "x";
-                return Llenar("uxTextBoxUsuario", usuario, "uxIngresar")(f);
-            };
-        }
-
         [Fact]
         public void DescuentoEspecialRequiereSupervisor()
         {
@@ -279,7 +270,7 @@ namespace CarWash.Tests
             using (var v = Iniciar(placa))
             {
                 Agregar(v, nombre);
-                using (var d = new Dialogos(Autoriza(cajero), Dialogos.Responder(DialogResult.OK)))
+                using (var d = new Dialogos(Programa.Login(cajero, "x"), Dialogos.Responder(DialogResult.OK)))
                 {
                     Programa.Click(v, "uxButtonDescuentosEspeciales_Click");
                     Assert.Equal(2, d.Vistos.Count);
@@ -287,7 +278,7 @@ namespace CarWash.Tests
                 Assert.False(Programa.Campo<ToolStripButton>(v, "uxButtonDescuentosEspeciales").Checked);
                 Assert.Equal(120m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
 
-                using (var d = new Dialogos(Autoriza(supervisor), Dialogos.Responder(DialogResult.OK)))
+                using (var d = new Dialogos(Programa.Login(supervisor, "x"), Dialogos.Responder(DialogResult.OK)))
                     Programa.Click(v, "uxButtonDescuentosEspeciales_Click");
                 Agregar(v, "Lavado exterior");
                 Assert.Equal(30m, Database.CleanMoney(Texto(v, "uxTextBoxDescuentoEspecial")));
