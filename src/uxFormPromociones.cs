@@ -96,6 +96,22 @@ namespace CarWash
         }  
 
 
+        /// <summary>Binds the weekday and hour lists of the promotion's limits.</summary>
+        private void EnlazarLimites()
+        {
+            uxComboBoxDiaSemana.ValueMember = "pkDiaSemana";
+            uxComboBoxDiaSemana.DisplayMember = "Nombre";
+            uxComboBoxDiaSemana.DataSource = StaticTables.DiasSemana();
+
+            uxComboBoxHoraInicio.ValueMember = "pkHora";
+            uxComboBoxHoraInicio.DisplayMember = "Nombre";
+            uxComboBoxHoraInicio.DataSource = StaticTables.Horas();
+
+            uxComboBoxHoraFinal.ValueMember = "pkHora";
+            uxComboBoxHoraFinal.DisplayMember = "Nombre";
+            uxComboBoxHoraFinal.DataSource = StaticTables.Horas();
+        }
+
         /// <summary>
         /// Loads everything for _pkPromocion; if any query fails it shows the error and leaves the
         /// form as it was. Lookup lists are bound before Misc.SetFormCollection so the combos
@@ -126,17 +142,7 @@ namespace CarWash
 
             this.ActualizarComboServicios();
 
-            uxComboBoxDiaSemana.ValueMember = "pkDiaSemana";
-            uxComboBoxDiaSemana.DisplayMember = "Nombre";
-            uxComboBoxDiaSemana.DataSource = StaticTables.DiasSemana();
-
-            uxComboBoxHoraInicio.ValueMember = "pkHora";
-            uxComboBoxHoraInicio.DisplayMember = "Nombre";
-            uxComboBoxHoraInicio.DataSource = StaticTables.Horas();
-
-            uxComboBoxHoraFinal.ValueMember = "pkHora";
-            uxComboBoxHoraFinal.DisplayMember = "Nombre";
-            uxComboBoxHoraFinal.DataSource = StaticTables.Horas();
+            this.EnlazarLimites();
 
             uxDataGridViewDescuentos.DataSource = dtDescuentos;
             uxDataGridViewDescuentos.Enabled = true;
@@ -250,18 +256,7 @@ namespace CarWash
             _pkPromocion = 0;
             uxpkPromocion.Text = "0";
             // With no saved promotion yet, ActualizaPromocion has not bound the limit lists.
-            if (uxComboBoxDiaSemana.DataSource == null)
-            {
-                uxComboBoxDiaSemana.ValueMember = "pkDiaSemana";
-                uxComboBoxDiaSemana.DisplayMember = "Nombre";
-                uxComboBoxDiaSemana.DataSource = StaticTables.DiasSemana();
-                uxComboBoxHoraInicio.ValueMember = "pkHora";
-                uxComboBoxHoraInicio.DisplayMember = "Nombre";
-                uxComboBoxHoraInicio.DataSource = StaticTables.Horas();
-                uxComboBoxHoraFinal.ValueMember = "pkHora";
-                uxComboBoxHoraFinal.DisplayMember = "Nombre";
-                uxComboBoxHoraFinal.DataSource = StaticTables.Horas();
-            }
+            if (uxComboBoxDiaSemana.DataSource == null) this.EnlazarLimites();
             uxTextBoxNombre.Text = "";
             uxCheckBoxHoraFinal.Checked = false;
             uxCheckBoxHoraInicio.Checked = false;
