@@ -39,6 +39,8 @@ namespace CarWash
                 order by Fecha", param);
             foreach (DataGridViewColumn columna in uxMovimientos.Columns)
                 if (columna.ValueType == typeof(decimal)) columna.DefaultCellStyle.Format = "C2";
+            // Sized to the formatted cells: under Mono AutoSizeColumnsMode leaves columns bound later at their header's width.
+            uxMovimientos.AutoResizeColumns();
         }
     }
 }

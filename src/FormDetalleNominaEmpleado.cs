@@ -42,6 +42,8 @@ namespace CarWash
             uxDetalle.DataSource = detalle;
             foreach (DataGridViewColumn columna in uxDetalle.Columns)
                 if (columna.ValueType == typeof(decimal)) columna.DefaultCellStyle.Format = "C2";
+            // Sized to the formatted cells: under Mono AutoSizeColumnsMode leaves columns bound later at their header's width.
+            uxDetalle.AutoResizeColumns();
 
             decimal comision = Database.NotNullDec(detalle.Table.Compute("Sum(Comision)", ""));
             decimal salario = Database.NotNullDec(database.GetOne("select SalarioDiario from Empleado where pkEmpleado = @empleado", param))

@@ -73,6 +73,7 @@ namespace CarWash.Reportes
             this.uxMovimientos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.uxMovimientos.Size = new System.Drawing.Size(592, 344);
             this.uxMovimientos.TabIndex = 0;
+            this.uxMovimientos.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.uxGrid_DataBindingComplete);
             // 
             // uxTabVentas
             // 
@@ -96,6 +97,7 @@ namespace CarWash.Reportes
             this.uxVentas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.uxVentas.Size = new System.Drawing.Size(592, 344);
             this.uxVentas.TabIndex = 0;
+            this.uxVentas.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.uxGrid_DataBindingComplete);
             // 
             // FormEstadoCuenta
             // 

@@ -37,10 +37,19 @@ namespace CarWash.Reportes
             uxVentas.DataSource = database.GetView(@"select V.pkVenta Folio, V.Fecha, A.Matricula,
                 case V.fkStatus when 1 then 'Cobrada' when 2 then 'Cancelada' when 3 then 'Facturada' else 'Sin cobrar' end Estado, V.SubtotalEfectivo Efectivo, V.Total
                 from Venta V inner join Auto A on V.fkAuto = A.pkAuto where V.fkCliente = @pkCliente order by V.Fecha", param);
+        }
 
-            foreach (DataGridView grid in new DataGridView[] { uxMovimientos, uxVentas })
-                foreach (DataGridViewColumn columna in grid.Columns)
-                    if (columna.ValueType == typeof(decimal)) columna.DefaultCellStyle.Format = "C2";
+        /// <summary>
+        /// Formats and sizes each grid's columns whenever it binds: under Mono the sales grid binds
+        /// again when its tab is first shown, and AutoSizeColumnsMode leaves columns bound after it
+        /// is set at their header's width.
+        /// </summary>
+        private void uxGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            foreach (DataGridViewColumn columna in grid.Columns)
+                if (columna.ValueType == typeof(decimal)) columna.DefaultCellStyle.Format = "C2";
+            grid.AutoResizeColumns();
         }
     }
 }

@@ -36,6 +36,8 @@ namespace CarWash.Reportes
             uxVentas.DataSource = ventas;
             foreach (DataGridViewColumn columna in uxVentas.Columns)
                 if (columna.ValueType == typeof(decimal)) columna.DefaultCellStyle.Format = "C2";
+            // Sized to the formatted cells: under Mono AutoSizeColumnsMode leaves columns bound later at their header's width.
+            uxVentas.AutoResizeColumns();
             uxLabelTotal.Text = string.Format("Ventas: {0}    Total vendido: {1:C2}", ventas.Count,
                 Database.NotNullDec(ventas.Table.Compute("Sum(Total)", "Estado <> 'Cancelada'")));
         }

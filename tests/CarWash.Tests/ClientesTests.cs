@@ -141,12 +141,14 @@ namespace CarWash.Tests
                 Programa.Click(f, "uxToolStripButtonGuardar_Click");
             Assert.Equal(450m, Dec("select PrecioContratado from Cliente where pkCliente = @p0", pk));
 
-            string estado = null; int movimientos = 0, ventas = 0;
+            string estado = null; int movimientos = 0, ventas = 0; bool enteras = false;
             using (new Dialogos(Escribir("1800"), Dialogos.Responder(DialogResult.Yes), e =>
             {
                 estado = Control<Label>(e, "uxLabelCliente").Text;
                 movimientos = Control<DataGridView>(e, "uxMovimientos").Rows.Count;
+                Control<TabControl>(e, "uxTabControl").SelectedIndex = 1;
                 ventas = Control<DataGridView>(e, "uxVentas").Rows.Count;
+                enteras = Programa.Enteras(Control<DataGridView>(e, "uxMovimientos")) && Programa.Enteras(Control<DataGridView>(e, "uxVentas"));
                 return DialogResult.OK;
             }))
             {
@@ -159,6 +161,7 @@ namespace CarWash.Tests
             Assert.Contains(Format.Currency(2100m), estado);
             Assert.Equal(1, movimientos);
             Assert.Equal(1, ventas);
+            Assert.True(enteras);
             f.Close();
             Assert.True(f.IsDisposed);
         }

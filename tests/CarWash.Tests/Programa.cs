@@ -91,6 +91,13 @@ namespace CarWash.Tests
             };
         }
 
+        /// <summary>Whether every column is as wide as its widest cell, so the user reads each value whole.</summary>
+        public static bool Enteras(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                .All(c => c.OwningColumn.Width > TextRenderer.MeasureText(Convert.ToString(c.FormattedValue), grid.Font).Width);
+        }
+
         /// <summary>The first value of the query, its values passed as @p0, @p1, ….</summary>
         public static string Uno(string sql, params object[] valores)
         {

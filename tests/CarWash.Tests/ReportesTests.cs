@@ -159,6 +159,7 @@ namespace CarWash.Tests
                 DataGridView grid = Programa.Campo<DataGridView>(form, "uxVentas");
                 Assert.Equal(ventas, Folios(grid, "Folio"));
                 Assert.Equal(new[] { "Cobrada", "Cancelada", "Facturada" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Estado"].Value));
+                Assert.True(Programa.Enteras(grid));
                 Assert.Equal(string.Format("Ventas: 3    Total vendido: {0:C2}", 180m), Programa.Campo<Label>(form, "uxLabelTotal").Text);
             }
         }
