@@ -428,6 +428,8 @@ namespace CarWash{
                     // Crear la factura
                     try{
                         ventaSeleccionada.CrearFactura();
+                        // Reloads the grid so the row now shows its invoiced status.
+                        ActualizarVentas();
                     }
                     catch (ApplicationException ex){
                         // Only ApplicationException is caught here: its message and stack trace

@@ -182,6 +182,11 @@ namespace CarWash.Tests
                     Assert.True(Programa.Campo<ToolStripMenuItem>(fv, "mandarFacturaToolStripMenuItem").Enabled);
                     Programa.Click(fv, "mandarFacturaToolStripMenuItem_Click");
                     Assert.Equal("3", Sql("select fkStatus from Venta where pkVenta = @v", "v", pkVenta));
+                    // The list shows the sale invoiced, and it cannot be invoiced again.
+                    Elegir(fv, pkVenta);
+                    Assert.Equal(3, (int)Programa.Campo<DataGridView>(fv, "uxDataGridViewVentas").SelectedRows[0].Cells["fkStatus"].Value);
+                    Programa.Llamar(fv, "uxContextMenuStrip_Opening", null, new System.ComponentModel.CancelEventArgs());
+                    Assert.False(Programa.Campo<ToolStripMenuItem>(fv, "mandarFacturaToolStripMenuItem").Enabled);
                     Assert.NotEqual("", Sql("select FacturaUUID from Venta where pkVenta = @v", "v", pkVenta));
                     // The invoice is sent asynchronously; wait for its confirmation to be answered.
                     for (int i = 0; i < 100 && d.Vistos.Count < 2; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
