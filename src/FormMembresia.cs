@@ -741,10 +741,10 @@ namespace CarWash
                     break;
 
                 case "uxTabMembresias":
-                    // The panel is usable only if at least one of this customer's cars has a
-                    // membership type other than null or 0.
+                    // The panel is usable only by Socio and only if at least one of this
+                    // customer's cars has a membership type other than null or 0.
                     int i = Database.NotNullInt(db.GetOne("select count(*) from auto where fkCliente = " + _pkCliente + " and isnull(fkTipoMembresia,0)<>0"));
-                    uxPanelMembresia.Enabled = i > 0;
+                    uxPanelMembresia.Enabled = i > 0 && Thread.CurrentPrincipal.IsInRole(Seguridad.Roles.Socio.ToString());
                     // A form opened without a key has no membership object yet, so it is created
                     // here, after the customer has been saved.
                     if (membresia == null) membresia = new Membresia(_pkCliente);

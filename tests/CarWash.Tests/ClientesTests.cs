@@ -291,6 +291,18 @@ namespace CarWash.Tests
                 Assert.Equal(100m, Dec("select SpaPesos from Cliente where pkCliente = @p0", pk));
                 Assert.Equal("0", Programa.Uno("select count(*) from ClienteAbono where fkCliente = @p0", pk));
 
+                // Only Socio edits the membership panel, also for a customer with a membership car.
+                int socio = Programa.Insertar("insert into Cliente (Nombre, FechaContrato, FueBorrado) values (@p0, getdate(), 0)", "Hugo" + n);
+                int tipo = Programa.Insertar("insert into TipoMembresia (Nombre) values (@p0)", "Plata" + n);
+                Programa.Insertar("insert into Auto (fkCliente, Matricula, fkCategoria, fkTipoMembresia) values (@p0, @p1, 1, @p2)", socio, "R" + n, tipo);
+                using (var f = new FormMembresia(socio))
+                {
+                    f.Show();
+                    TabControl tabs = Control<TabControl>(f, "uxTabControl");
+                    tabs.SelectedTab = tabs.TabPages["uxTabMembresias"];
+                    Assert.False(Control<Panel>(f, "uxPanelMembresia").Enabled);
+                }
+
                 // A new customer needs a name, and in Mexico invoicing needs the fiscal address.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
                 using (var f = new FormMembresia())
