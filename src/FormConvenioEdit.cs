@@ -600,8 +600,10 @@ namespace CarWash
             // Si es que todo esta correcto hay que hacer lo siguiente:
             // 1. Modificar el SpaPesos del convenio
             // 2. Pegar un registro en el convenioAbono con todos los datos correspondientes.
+            // Both writes go in one transaction, so a failed log leaves the balance as it was.
             try
             {
+                db.BeginTransaction();
                 // The row is read again from the database rather than from the form, so the new
                 // balance builds on the stored value. If the row is missing, Rows[0] throws and
                 // the catch shows the message.
@@ -630,13 +632,16 @@ namespace CarWash
                 dtbl_abonos.Rows.Add(row);
 
                 db.UpdateTable(dtbl_abonos);
+                db.Commit();
 
                 // Desplegamos el saldo nuevo
                 uxSpaPesos.Text = Format.Currency(saldo);
             }
             catch (Exception ex)
             {
+                db.RollBack();
                 Misc.MessageError(ex.Message);
+                return;
             }
 
             // Aplicamos revisar si se ha aplicado la promoción
@@ -644,11 +649,11 @@ namespace CarWash
             {
                 uxTxtDescuentoPermanente.Text = "15";
             }
-            else if (saldo >= 15001 && saldo <= 30000)
+            else if (saldo > 15000 && saldo <= 30000)
             {
                 uxTxtDescuentoPermanente.Text = "20";
             }
-            else if (saldo >= 30001)
+            else if (saldo > 30000)
             {
                 uxTxtDescuentoPermanente.Text = "25";
             }

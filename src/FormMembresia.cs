@@ -929,7 +929,8 @@ namespace CarWash
             {
                 // The new balance is the stored balance plus the amount (120 stored plus 30 gives
                 // 150). It is written to the row and then logged in ClienteAbono with both the
-                // amount and the resulting balance, using two separate UpdateTable calls.
+                // amount and the resulting balance, using two UpdateTable calls in one transaction.
+                db.BeginTransaction();
                 dt = db.GetTable("select * from cliente where pkCliente = " + _pkCliente);
                 saldoSpaPesos = Database.NotNullDec(ib.ResultText) + Database.NotNullDec(dt.Rows[0]["Spapesos"]);
                 dt.Rows[0]["SpaPesos"] = saldoSpaPesos;
@@ -946,26 +947,26 @@ namespace CarWash
                 drAbono["SaldoSpaPesos"] = saldoSpaPesos;
                 dtAbono.Rows.Add(drAbono);
                 db.UpdateTable(dtAbono);
+                db.Commit();
 
                 uxTextBoxSpaPesos.Text = Format.Currency(saldoSpaPesos);
             }
-            catch (Exception ex) { Misc.MessageError(ex.Message); }
+            catch (Exception ex) { db.RollBack(); Misc.MessageError(ex.Message); return; }
 
             //Asigna descuento segun monto de abono
             if (saldoSpaPesos >= 2000 && saldoSpaPesos <= 15000)
             {
-                // Tiers by total balance: 2000 to 15000 gives 15, 15001 to 30000 gives 20, 30001
-                // and up gives 25, and below 2000 the discount is unchanged. For example, 1800
-                // stored plus 500 gives 2300, which selects 15. After a failed update the total
-                // stays 0, so no tier applies. The choice is stored only by the next save of the
-                // personal tab.
+                // Tiers by total balance: 2000 to 15000 gives 15, above 15000 to 30000 gives 20,
+                // above 30000 gives 25, and below 2000 the discount is unchanged. For example, 1800
+                // stored plus 500 gives 2300, which selects 15. After a failed update no tier
+                // applies. The choice is stored only by the next save of the personal tab.
                 uxComboBoxDescuentoPermanente.Text = "15";
             }
-            else if (saldoSpaPesos >= 15001 && saldoSpaPesos <= 30000)
+            else if (saldoSpaPesos > 15000 && saldoSpaPesos <= 30000)
             {
                 uxComboBoxDescuentoPermanente.Text = "20";
             }
-            else if(saldoSpaPesos >= 30001)
+            else if(saldoSpaPesos > 30000)
             {
                 uxComboBoxDescuentoPermanente.Text = "25";
             }
