@@ -273,7 +273,7 @@ namespace CarWash
             if (string.IsNullOrEmpty(this.uxPuntosEntradaTextBox.Text.TrimStart('$')) || !decimal.TryParse(this.uxPuntosEntradaTextBox.Text.TrimStart('$'), out puntos))
             {
                 Misc.MessageError("El saldo del inicial no tienen el formato correcto");
-                uxTxtCodigoBarra.Focus();
+                uxPuntosEntradaTextBox.Focus();
 
                 return false;
             }
@@ -337,6 +337,7 @@ namespace CarWash
                 // top-ups and the statement use this row.
                 _pkConvenio = db.LastIdentity;
                 this.uxLabelID.Text = _pkConvenio.ToString();
+                uxEstadoDeCuenta.Enabled = true;
             }
 
             Misc.MessageInfo("La información del convenio se ha guardado con éxito.");
