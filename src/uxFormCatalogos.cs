@@ -193,6 +193,11 @@ namespace CarWash
 
         private void uxTabControlMain_Selected(object sender, TabControlEventArgs e)
         {
+            // Cancel selects the tab being left again; its grid keeps its edits, so it is neither
+            // checked nor reloaded.
+            if (e.TabPage.Name == _lastTab)
+                return;
+
             // When the check refuses, _lastTab keeps the old tab's name and nothing is reloaded.
             if (!ConfirmarCambios())
                 return;

@@ -71,8 +71,14 @@ namespace CarWash.Tests
                 TabControl tabs = Pestanias(f, "uxTabControlMain");
                 DataGridView usuarios = Programa.Campo<DataGridView>(f, "uxDataGridViewUsuarios");
 
-                // A new department: leaving its tab asks, and Yes saves it.
+                // A new department: leaving its tab asks; Cancel stays there with it, once asked, and Yes saves it.
                 Agregar(Programa.Campo<DataGridView>(f, "uxDataGridViewDepartamentos"), "Nombre", depto, "AplicaSpaPesos", true, "SinCategoria", false);
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Cancel)))
+                {
+                    tabs.SelectedTab = tabs.TabPages["uxTabUsuarios"];
+                    Assert.Single(d.Vistos);
+                }
+                Assert.Equal("uxTabDepartamentos", tabs.SelectedTab.Name);
                 using (var d = new Dialogos(Si))
                 {
                     tabs.SelectedTab = tabs.TabPages["uxTabUsuarios"];
