@@ -376,7 +376,7 @@ namespace CarWash
                     case "uxTabPrecios":
                         DNet.Tools.Misc.EndCurrentEdit(uxDataGridViewPrecios);
                         dt = (DataTable)uxDataGridViewPrecios.DataSource;
-                        dt.TableName = "Precio";
+                        dt.TableName = "ServicioCategoria";
                         break;
                     case "uxTabUsuarios":
                         DNet.Tools.Misc.EndCurrentEdit(uxDataGridViewUsuarios);
@@ -391,7 +391,7 @@ namespace CarWash
                     case "uxTabTiposMembresia":
                         DNet.Tools.Misc.EndCurrentEdit(uxDataGridViewTiposMembresia);
                         dt = (DataTable)uxDataGridViewTiposMembresia.DataSource;
-                        dt.TableName = "Membresia";
+                        dt.TableName = "TipoMembresia";
                         break;
                     case "uxTabMembresiaDescuento":
                         DNet.Tools.Misc.EndCurrentEdit(uxDataGridViewMembresiaDescuento);
@@ -455,6 +455,7 @@ namespace CarWash
                 {
                     DNet.Tools.Misc.MessageError(Localization.Get("contrasenaNoAsignada"));
                 }
+                obj.Dispose();
                 // Reloads active users whatever the dialog returned, replacing the bound table, so
                 // any other edits not yet saved in this grid are gone.
                 uxDataGridViewUsuarios.DataSource = db.GetTable("SELECT * FROM Usuario WHERE estaActivo = 1");
@@ -564,8 +565,8 @@ namespace CarWash
                        Localization.Get("confirmacion"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
             {
                 uxDataGridViewUsuarios.SelectedRows[0].Cells["estaActivo"].Value = false;
-                guardarCatalogo(uxTabControlMain.SelectedTab.Name);
-                DNet.Tools.Misc.MessageInfo(string.Format(Localization.Get("usuarioBorrado"), uxDataGridViewUsuarios.SelectedRows[0].Cells["Usuario"].Value));
+                if (guardarCatalogo(uxTabControlMain.SelectedTab.Name))
+                    DNet.Tools.Misc.MessageInfo(string.Format(Localization.Get("usuarioBorrado"), uxDataGridViewUsuarios.SelectedRows[0].Cells["Usuario"].Value));
             }
         }
         /// <summary>
