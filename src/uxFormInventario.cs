@@ -27,6 +27,11 @@ namespace CarWash
         /// One instance serves every load, save and count query on the form.
         /// </summary>
         private Database db = new Database();
+        /// <summary>
+        /// Service and category whose rows the consumption grid holds; a cancelled change of
+        /// either selects them again.
+        /// </summary>
+        private object _servicioMostrado, _categoriaMostrada;
 
         /// <summary>
         /// Only the units tab is loaded here; each other tab loads its data the first time it is
@@ -58,6 +63,13 @@ namespace CarWash
         /// </summary>
         private void uxTabControl_Selected(object sender, TabControlEventArgs e)
         {
+            // Cancel selects the tab being left again; its grid keeps its edits, so it is neither
+            // confirmed nor reloaded.
+            if (e.TabPage.Name == _lastTab)
+            {
+                return;
+            }
+
             // Confirmar cambios antes de cargar otro catalogo
             if (!ConfirmarCambios())
             {
@@ -79,6 +91,9 @@ namespace CarWash
                         // none, its grid and combos keep whatever they held before.
                         if (Database.NotNullInt(db.GetOne("select count(pkProducto) from producto")) > 0)
                         {
+                            // Rows left unsaved on leaving the tab are dropped, so the combos
+                            // below reload it without asking about them again.
+                            uxDataGridViewServicioProducto.DataSource = null;
                             // DataSource is cleared before DisplayMember and ValueMember are set,
                             // and the column is then rebound to a fresh product list.
                             uxComboProducto.DataSource = null;
@@ -300,12 +315,26 @@ namespace CarWash
         /// <summary>
         /// Loads the ServicioProducto rows for the selected service and category pair. Both combos
         /// must have a value, and each value is converted to int before it is put into the query
-        /// text.
+        /// text. Unsaved rows of the pair shown are confirmed first; Cancel selects that pair again.
         /// </summary>
         private void UpdateList()
         {
             if (uxComboCategoria.SelectedValue != null && uxComboServicio.SelectedValue != null)
             {
+                if (uxDataGridViewServicioProducto.DataSource != null && Equals(uxComboServicio.SelectedValue, _servicioMostrado) && Equals(uxComboCategoria.SelectedValue, _categoriaMostrada))
+                {
+                    return;
+                }
+
+                if (!ConfirmarCambios())
+                {
+                    uxComboServicio.SelectedValue = _servicioMostrado;
+                    uxComboCategoria.SelectedValue = _categoriaMostrada;
+                    return;
+                }
+
+                _servicioMostrado = uxComboServicio.SelectedValue;
+                _categoriaMostrada = uxComboCategoria.SelectedValue;
                 uxDataGridViewServicioProducto.DataSource = db.GetTable("select * from ServicioProducto WHERE fkServicio = " +
                                                                         Database.NotNullInt(uxComboServicio.SelectedValue) + " AND fkCategoria = " +
                                                                         Database.NotNullInt(uxComboCategoria.SelectedValue));

@@ -294,10 +294,24 @@ namespace CarWash.Tests
                 tabs.SelectedTab = tabs.TabPages["uxTabConsumibles"];
                 Programa.Campo<ComboBox>(f, "uxComboServicio").SelectedValue = 1;
                 Programa.Campo<ComboBox>(f, "uxComboCategoria").SelectedValue = 1;
-                Agregar(Programa.Campo<DataGridView>(f, "uxDataGridViewServicioProducto"), "fkServicio", 1, "fkCategoria", 1, "fkProducto", producto["pkProducto"], "CantidadConsumo", 30.0);
+                DataRow consumo = Agregar(Programa.Campo<DataGridView>(f, "uxDataGridViewServicioProducto"), "fkServicio", 1, "fkCategoria", 1, "fkProducto", producto["pkProducto"], "CantidadConsumo", 30.0);
                 using (new Dialogos())
                     Programa.Click(f, "uxToolStripButtonGuardar_Click");
                 Assert.Equal("30", Programa.Uno("SELECT CantidadConsumo FROM ServicioProducto WHERE fkProducto = @p0", producto["pkProducto"]));
+
+                // Another category with an unsaved amount asks first: Cancel keeps the category and the amount, Yes saves it.
+                ComboBox categorias = Programa.Campo<ComboBox>(f, "uxComboCategoria");
+                consumo["CantidadConsumo"] = 45.0;
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Cancel)))
+                {
+                    categorias.SelectedValue = 2;
+                    Assert.Single(d.Vistos);
+                }
+                Assert.Equal(1, categorias.SelectedValue);
+                Assert.Equal(45.0, consumo["CantidadConsumo"]);
+                using (new Dialogos(Si))
+                    categorias.SelectedValue = 2;
+                Assert.Equal("45", Programa.Uno("SELECT CantidadConsumo FROM ServicioProducto WHERE fkProducto = @p0", producto["pkProducto"]));
                 tabs.SelectedTab = tabs.TabPages["uxTabProductos"];
                 var borrar = new DataGridViewRowCancelEventArgs(Seleccionar(productos, "pkProducto", producto["pkProducto"]));
                 using (var d = new Dialogos())
