@@ -68,10 +68,10 @@ namespace CarWash
         public uxFormPromociones()
         {
             InitializeComponent();
-            this.ActualizaComboPromociones();
             // The grid shows only its own columns, matched to table fields by DataPropertyName, so
             // extra fields from the select * query get no column.
             this.uxDataGridViewDescuentos.AutoGenerateColumns = false;
+            this.ActualizaComboPromociones();
         }
 
 
