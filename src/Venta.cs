@@ -1247,6 +1247,10 @@ namespace CarWash
                 int pkVenta = Database.NotNullInt(_VentaActual["pkVenta"]);
                 int pkAuto = Database.NotNullInt(_AutoActual["pkAuto"]);
                 int pkCliente = Database.NotNullInt(_ClienteActual["pkCliente"]);
+                // Wallet payments already taken are reversed through RegistrarPago with the amount
+                // negated, so the client's or agreement's balance that paid them gets it back.
+                foreach (Pagos pago in _Pagos)
+                    if (pago.pkTipoPago == Settings.Default.TipoPagoMonedero) RegistrarPago(new Pagos { pkTipoPago = pago.pkTipoPago, Pago = -pago.Pago });
 
                 if (Database.NotNullInt(db.GetOne("select count(*) from venta where fkCliente = " + pkCliente + "  and fkAuto = " + pkAuto + " and fkStatus = " + (int)Venta.Status.Cobrado)) > 0)
                 {
@@ -1264,6 +1268,9 @@ namespace CarWash
                     try
                     {
                         db.BeginTransaction();
+                        db.ExecuteTransaction("DELETE FROM ventaPago where fkVenta = " + pkVenta);
+                        db.ExecuteTransaction("DELETE FROM spaPesosMovimiento where fkVenta = " + pkVenta);
+                        db.ExecuteTransaction("DELETE FROM spaPesosMovimientoConvenio where fkVenta = " + pkVenta);
                         db.ExecuteTransaction("DELETE FROM ventaDetalle where fkVenta = " + pkVenta);
                         db.ExecuteTransaction("DELETE FROM venta where pkVenta = " + pkVenta);
                         // The car, the client's abonos and the client are deleted only when

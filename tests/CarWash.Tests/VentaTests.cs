@@ -440,6 +440,20 @@ namespace CarWash.Tests
             venta.AgregarServicio(1, null);
             venta.CancelarVenta("Se arrepintio");
             Assert.Equal("Se arrepintio", Programa.Uno("select JustificacionCancelacion from Venta where fkStatus = 2 and fkCliente = @p0", cliente));
+
+            // A wallet payment taken before the cancel goes back to the wallet, and no payment is left behind.
+            cliente = Cliente("SpaPesos", 500m);
+            venta = new Venta();
+            venta.Matricula = "G" + Nuevo();
+            Insertar("Auto", "fkCliente", cliente, "Matricula", venta.Matricula, "fkCategoria", 1);
+            venta.IniciarVenta();
+            venta.Departamento = 1;
+            venta.AgregarServicio(1, null);
+            venta.RegistrarPago(new Pagos { pkTipoPago = Settings.Default.TipoPagoMonedero, Pago = 80 });
+            string pk = Programa.Uno("select pkVenta from Venta where fkCliente = @p0", cliente);
+            venta.CancelarVenta("Se arrepintio");
+            Assert.Equal("500", Programa.Uno("select cast(SpaPesos as int) from Cliente where pkCliente = @p0", cliente));
+            Assert.Equal("0", Programa.Uno("select count(*) from VentaPago where fkVenta = @p0", int.Parse(pk)));
         }
     }
 }
