@@ -1128,8 +1128,8 @@ namespace CarWash
                     DataRow row = dt.Rows[0];
                     decimal precioEfectivo;
                     decimal precioLista = Database.NotNullDec(row["PrecioLista"]);
-                    decimal ScuentoTotalPorcentaje = Database.NotNullDec(row["DescuentoPorcentaje"]) + Database.NotNullDec(row["DescuentoEfectivo"]) + Database.NotNullDec(row["DescuentoPromocion"]);
-                    precioEfectivo = precioLista - (precioLista * ScuentoTotalPorcentaje / 100) - precioEspecial;
+                    decimal ScuentoTotalPorcentaje = Database.NotNullDec(row["DescuentoPorcentaje"]);
+                    precioEfectivo = precioLista - (precioLista * ScuentoTotalPorcentaje / 100) - Database.NotNullDec(row["DescuentoEfectivo"]) - Database.NotNullDec(row["DescuentoPromocion"]) - precioEspecial;
                     // The computed value is capped at the line's list price before it is stored as
                     // DescuentoEspecial.
                     if (precioEfectivo >= precioLista)

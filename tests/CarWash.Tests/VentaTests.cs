@@ -455,5 +455,36 @@ namespace CarWash.Tests
             Assert.Equal("500", Programa.Uno("select cast(SpaPesos as int) from Cliente where pkCliente = @p0", cliente));
             Assert.Equal("0", Programa.Uno("select count(*) from VentaPago where fkVenta = @p0", int.Parse(pk)));
         }
+
+        [Fact]
+        public void PrecioEspecialSobrePromocion()
+        {
+            Usuario(Seguridad.Roles.Supervisor);
+            string nombre = "Tapiceria " + Nuevo();
+            int servicio = Insertar("Servicio", "fkDepartamento", 1, "Nombre", nombre, "Especial", false);
+            Insertar("ServicioCategoria", "fkServicio", servicio, "fkCategoria", 1, "Precio", 120m);
+            int promocion = Insertar("Promocion", "Nombre", "Promo " + Nuevo(), "FechaInicio", DateTime.Today.AddDays(-1), "FechaVigencia", DateTime.Today.AddDays(1), "AutoAplicar", false, "Activo", true);
+            Insertar("PromocionDescuento", "fkPromocion", promocion, "fkServicio", servicio, "Porcentaje", 50m);
+            string placa = "S" + Nuevo();
+            Insertar("Auto", "fkCliente", Cliente(), "Matricula", placa, "fkCategoria", 1);
+            try
+            {
+                using (var v = Iniciar(placa))
+                {
+                    Agregar(v, nombre);
+                    Programa.Campo<ComboBox>(v, "uxComboPromocion").SelectedValue = promocion;
+                    Programa.Click(v, "uxAplicarPromocion_Click");
+                    // The line costs the special price: 120 less its promotion of 60 less a special discount of 10.
+                    using (new Dialogos(Llenar("uxTexto", "Cliente frecuente"), Llenar("uxTexto", "50")))
+                        Programa.Click(v, "uxPrecioEspecialToolStripMenuItem_Click");
+                    Assert.Equal(10m, Database.CleanMoney(Texto(v, "uxTextBoxDescuentoEspecial")));
+                    Assert.Equal(50m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
+                }
+            }
+            finally
+            {
+                Programa.Uno("update Promocion set Activo = 0 where pkPromocion = @p0", promocion);
+            }
+        }
     }
 }
