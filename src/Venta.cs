@@ -2466,10 +2466,10 @@ namespace CarWash
             comprobante.FormaPago = "Pago en una sola exhibición";
             comprobante.PagosParcialidades = "";
             comprobante.CondicionPago = "";
-            // A 16-character reference is reduced to the four characters starting at index 12, so
+            // A reference of 13 to 16 characters is reduced to its last four characters, so
             // "ABCDEFGHIJKL1234" becomes "1234". References of 12 characters or fewer, and longer
             // than 16, are used whole.
-            comprobante.MetodoPago = tipoPago + ". REF:" + ((referencia.Length <= 16 && referencia.Length > 12) ? referencia.Substring(12, 4) : referencia);
+            comprobante.MetodoPago = tipoPago + ". REF:" + ((referencia.Length <= 16 && referencia.Length > 12) ? referencia.Substring(referencia.Length - 4) : referencia);
             comprobante.Descuento = "0.00";
             comprobante.Porcentaje = "0.00";
             comprobante.MotivoDescuento = "";

@@ -280,6 +280,7 @@ namespace CarWash.Tests
                 Assert.Equal(ventas, Folios(Programa.Campo<DataGridView>(form, "uxVentasDataGridView"), "ID").OrderBy(x => x));
                 Marcar(form, ventas[0]);
                 Marcar(form, ventas[1]);
+                Programa.Campo<TextBox>(form, "uxReferenciaTextBox").Text = "12345678904321";
                 Assert.Equal(string.Format("Total de las ventas: {0:c} pesos", 230m), Programa.Campo<Label>(form, "uxTotalLabel").Text);
                 using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
                 {
@@ -289,6 +290,9 @@ namespace CarWash.Tests
                 string uuid = Programa.Uno("select FacturaUUID from Venta where pkVenta = @p0", ventas[0]);
                 Assert.Equal("3 " + uuid, Programa.Uno("select cast(fkStatus as varchar) + ' ' + FacturaUUID from Venta where pkVenta = @p0", ventas[1]));
                 Assert.Equal("ABC010101AB1", Programa.Uno("select RFC from Factura where UUID = @p0", uuid));
+                // The payment method names the reference by its last four characters.
+                string archivo = System.IO.Directory.GetFiles(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Facturas"), uuid + ".xml", System.IO.SearchOption.AllDirectories).Single();
+                Assert.EndsWith(". REF:4321", (string)System.Xml.Linq.XDocument.Load(archivo).Root.Attribute("metodoDePago"));
                 Assert.Empty(Programa.Campo<DataGridView>(form, "uxVentasDataGridView").Rows);
 
                 Programa.Campo<TextBox>(form, "uxMembresiaTextBox").Text = "";
