@@ -1831,7 +1831,7 @@ namespace CarWash
             decimal? Monedero=null;
             // The wallet balance shown comes from the agreement when the agreement applies, and
             // from the client otherwise.
-            if (_ClienteActual["fkConvenio"] != DBNull.Value && _ClienteActual["fkConvenio"] != "0" && _ClienteActual["fkConvenio"] != "")
+            if (_ClienteActual["fkConvenio"] != DBNull.Value && _ClienteActual["fkConvenio"].ToString() != "0" && _ClienteActual["fkConvenio"].ToString() != "")
             {
                 bool aplicarConv = Convert.ToBoolean(db.GetOne(string.Format("Select AplicarConvenio from Convenio where pkConvenio = {0}", _ClienteActual["fkConvenio"])));
                 if (aplicarConv)

@@ -328,7 +328,8 @@ namespace CarWash.Tests
         public void ImprimirTicketYAbrirCajon()
         {
             Usuario(Seguridad.Roles.Supervisor);
-            Venta venta = Vender(Cliente());
+            // A client saved with agreement key 0 has no agreement, and his ticket prints all the same.
+            Venta venta = Vender(Cliente("fkConvenio", 0));
             string[] antes = Directory.GetFiles(Spool);
             int trabajos = TrabajosTerminados();
             Settings.Default.CajonDeDinero = true;
