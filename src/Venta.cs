@@ -2662,9 +2662,8 @@ namespace CarWash
             numeroLetra = 0;
             for (numeroLetra = 0; numeroLetra < datagridview.ColumnCount; numeroLetra++)
             {
-                // Column names come from the first row's cells, so the grid must have at least one
-                // row or this line throws before the try block.
-                Columnas[numeroLetra] = datagridview.Rows[0].Cells[numeroLetra].OwningColumn.Name.ToString();
+                // Column names come from the grid's columns, so a grid without rows still has them.
+                Columnas[numeroLetra] = datagridview.Columns[numeroLetra].Name;
                 // Maps a column index to a spreadsheet letter: 0 gives "A", 25 gives "Z", 26 gives
                 // "AA", up to 53 giving "BB". Only the first 54 columns get a letter.
                 Numero = numeroLetra + 65;

@@ -201,6 +201,13 @@ namespace CarWash.Tests
                 Programa.Click(main, "uxMenuItemReportes_Click");
                 Assert.EndsWith("|No hay registros, cambie las fechas o realice unas ventas.", d.Vistos[1]);
             }
+            // A grid with its columns and no rows goes as far as Excel too.
+            using (var vacio = new uxFormExportarExcel())
+            using (var d = new Dialogos())
+            {
+                Venta.ExportarExcel(Programa.Campo<DataGridView>(vacio, "uxDataGridViewVentas"), true);
+                Assert.StartsWith("Error|Error: ", d.Vistos.Single());
+            }
         }
 
         [Fact]
