@@ -676,7 +676,7 @@ namespace CarWash
                 catch (Exception)
                 {
                     LimpiarVenta();
-                    return false;
+                    throw;
                 }
             }
         }
