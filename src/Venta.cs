@@ -1616,12 +1616,14 @@ namespace CarWash
             {
                 Bitmap b = new Bitmap(path);
                 img = ResizeBitmap(b, width, height);
+                b.Dispose();
                 return img;
             }
             else if(!Settings.Default.NoLogo)
             {
                 Bitmap b = new Bitmap(Resources.ElbeDex);
                 img = ResizeBitmap(b, width, height);
+                b.Dispose();
                 return img;
             }
             return null;
@@ -1635,8 +1637,9 @@ namespace CarWash
         public void EnviarCorreo()
         {
             if (!Convert.ToBoolean(_ClienteActual["EnviarCorreo"])) return;
-            // Builds the receipt as a non-reprint, so it carries no reprint banner.
-            PrepararTicket(false, 0);
+            // Builds the receipt as a non-reprint, so it carries no reprint banner, and leaves the
+            // cash drawer shut.
+            PrepararTicket(false, 0, false);
             var filePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString().ToString() + ".jpg");
             try
             {
@@ -1661,6 +1664,7 @@ namespace CarWash
                 // SaveJpeg leaves the stream open and positioned at its end, so the stream is
                 // rewound before it is handed to Attachment.
                 FileStream file = SaveJpeg(filePath, bm, 100);
+                bm.Dispose();
                 file.Position = 0;
                 Attachment attachment = new Attachment(file, "Ticket Venta # " + this._VentaActual["pkVenta"] + ".jpg");
                 attachment.ContentId = "test001@host";
@@ -1683,10 +1687,10 @@ namespace CarWash
         /// <summary>
         /// Builds the receipt from the current sale state. It covers header, reprint banner, lines,
         /// discounts, tax split, wallet balance and points, payments, client and car data, optional
-        /// fiscal data, folio and footer. Opening the cash drawer is attempted here as a side
-        /// effect, so every call that builds a receipt triggers it.
+        /// fiscal data, folio and footer. With abrirCajon, opening the cash drawer is attempted here
+        /// as a side effect.
         /// </summary>
-        private void PrepararTicket(bool reImpresion, int pkUsuarioReimprimio)
+        private void PrepararTicket(bool reImpresion, int pkUsuarioReimprimio, bool abrirCajon)
         {
             ticket = new Ticket();
             Image img;
@@ -1706,7 +1710,7 @@ namespace CarWash
             
             //open the cashdrawer
             //These are the bytes to send
-            if (Settings.Default.CajonDeDinero && printerName != string.Empty && Settings.Default.CodigoAbrirCajonDinero != string.Empty)
+            if (abrirCajon && Settings.Default.CajonDeDinero && printerName != string.Empty && Settings.Default.CodigoAbrirCajonDinero != string.Empty)
             {
                 // The drawer command is a comma-separated list of decimal byte values from
                 // settings. Each item must convert to a byte, or Convert.ToByte throws before any
@@ -1929,7 +1933,7 @@ namespace CarWash
         /// </summary>
         public void Imprimir(bool reImpresion, int pkUsuarioReimprimio)
         {
-            PrepararTicket(reImpresion, pkUsuarioReimprimio);
+            PrepararTicket(reImpresion, pkUsuarioReimprimio, true);
             string printerName = Settings.Default.Impresora;
             if (printerName != string.Empty)
             {
@@ -1939,7 +1943,7 @@ namespace CarWash
         /// <summary>
         /// Encodes the image as JPEG at the given quality into memory, writes it to a new file at
         /// path, and returns that file stream still open. The caller owns the stream and must
-        /// dispose it.
+        /// dispose it; closing the stream deletes the file.
         /// </summary>
         public FileStream SaveJpeg(string path, Image img, int quality)
         {
@@ -1952,7 +1956,7 @@ namespace CarWash
             EncoderParameters encoderParams = new EncoderParameters(1);
             encoderParams.Param[0] = qualityParam;
             MemoryStream mems = new MemoryStream();
-            var fs = new FileStream(path,FileMode.Create,FileAccess.ReadWrite);
+            var fs = new FileStream(path,FileMode.Create,FileAccess.ReadWrite,FileShare.Read,4096,FileOptions.DeleteOnClose);
             img.Save(mems, jpegCodec, encoderParams);
             byte[] data = mems.ToArray();
             fs.Write(data, 0, data.Length);
