@@ -676,7 +676,7 @@ namespace CarWash
                 catch (Exception)
                 {
                     LimpiarVenta();
-                    return false;
+                    throw;
                 }
             }
         }
@@ -1128,8 +1128,8 @@ namespace CarWash
                     DataRow row = dt.Rows[0];
                     decimal precioEfectivo;
                     decimal precioLista = Database.NotNullDec(row["PrecioLista"]);
-                    decimal ScuentoTotalPorcentaje = Database.NotNullDec(row["DescuentoPorcentaje"]) + Database.NotNullDec(row["DescuentoEfectivo"]) + Database.NotNullDec(row["DescuentoPromocion"]);
-                    precioEfectivo = precioLista - (precioLista * ScuentoTotalPorcentaje / 100) - precioEspecial;
+                    decimal ScuentoTotalPorcentaje = Database.NotNullDec(row["DescuentoPorcentaje"]);
+                    precioEfectivo = precioLista - (precioLista * ScuentoTotalPorcentaje / 100) - Database.NotNullDec(row["DescuentoEfectivo"]) - Database.NotNullDec(row["DescuentoPromocion"]) - precioEspecial;
                     // The computed value is capped at the line's list price before it is stored as
                     // DescuentoEspecial.
                     if (precioEfectivo >= precioLista)
@@ -1247,6 +1247,10 @@ namespace CarWash
                 int pkVenta = Database.NotNullInt(_VentaActual["pkVenta"]);
                 int pkAuto = Database.NotNullInt(_AutoActual["pkAuto"]);
                 int pkCliente = Database.NotNullInt(_ClienteActual["pkCliente"]);
+                // Wallet payments already taken are reversed through RegistrarPago with the amount
+                // negated, so the client's or agreement's balance that paid them gets it back.
+                foreach (Pagos pago in _Pagos)
+                    if (pago.pkTipoPago == Settings.Default.TipoPagoMonedero) RegistrarPago(new Pagos { pkTipoPago = pago.pkTipoPago, Pago = -pago.Pago });
 
                 if (Database.NotNullInt(db.GetOne("select count(*) from venta where fkCliente = " + pkCliente + "  and fkAuto = " + pkAuto + " and fkStatus = " + (int)Venta.Status.Cobrado)) > 0)
                 {
@@ -1264,6 +1268,9 @@ namespace CarWash
                     try
                     {
                         db.BeginTransaction();
+                        db.ExecuteTransaction("DELETE FROM ventaPago where fkVenta = " + pkVenta);
+                        db.ExecuteTransaction("DELETE FROM spaPesosMovimiento where fkVenta = " + pkVenta);
+                        db.ExecuteTransaction("DELETE FROM spaPesosMovimientoConvenio where fkVenta = " + pkVenta);
                         db.ExecuteTransaction("DELETE FROM ventaDetalle where fkVenta = " + pkVenta);
                         db.ExecuteTransaction("DELETE FROM venta where pkVenta = " + pkVenta);
                         // The car, the client's abonos and the client are deleted only when
@@ -1609,12 +1616,14 @@ namespace CarWash
             {
                 Bitmap b = new Bitmap(path);
                 img = ResizeBitmap(b, width, height);
+                b.Dispose();
                 return img;
             }
             else if(!Settings.Default.NoLogo)
             {
                 Bitmap b = new Bitmap(Resources.ElbeDex);
                 img = ResizeBitmap(b, width, height);
+                b.Dispose();
                 return img;
             }
             return null;
@@ -1628,8 +1637,9 @@ namespace CarWash
         public void EnviarCorreo()
         {
             if (!Convert.ToBoolean(_ClienteActual["EnviarCorreo"])) return;
-            // Builds the receipt as a non-reprint, so it carries no reprint banner.
-            PrepararTicket(false, 0);
+            // Builds the receipt as a non-reprint, so it carries no reprint banner, and leaves the
+            // cash drawer shut.
+            PrepararTicket(false, 0, false);
             var filePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString().ToString() + ".jpg");
             try
             {
@@ -1654,6 +1664,7 @@ namespace CarWash
                 // SaveJpeg leaves the stream open and positioned at its end, so the stream is
                 // rewound before it is handed to Attachment.
                 FileStream file = SaveJpeg(filePath, bm, 100);
+                bm.Dispose();
                 file.Position = 0;
                 Attachment attachment = new Attachment(file, "Ticket Venta # " + this._VentaActual["pkVenta"] + ".jpg");
                 attachment.ContentId = "test001@host";
@@ -1676,10 +1687,10 @@ namespace CarWash
         /// <summary>
         /// Builds the receipt from the current sale state. It covers header, reprint banner, lines,
         /// discounts, tax split, wallet balance and points, payments, client and car data, optional
-        /// fiscal data, folio and footer. Opening the cash drawer is attempted here as a side
-        /// effect, so every call that builds a receipt triggers it.
+        /// fiscal data, folio and footer. With abrirCajon, opening the cash drawer is attempted here
+        /// as a side effect.
         /// </summary>
-        private void PrepararTicket(bool reImpresion, int pkUsuarioReimprimio)
+        private void PrepararTicket(bool reImpresion, int pkUsuarioReimprimio, bool abrirCajon)
         {
             ticket = new Ticket();
             Image img;
@@ -1699,7 +1710,7 @@ namespace CarWash
             
             //open the cashdrawer
             //These are the bytes to send
-            if (Settings.Default.CajonDeDinero && printerName != string.Empty && Settings.Default.CodigoAbrirCajonDinero != string.Empty)
+            if (abrirCajon && Settings.Default.CajonDeDinero && printerName != string.Empty && Settings.Default.CodigoAbrirCajonDinero != string.Empty)
             {
                 // The drawer command is a comma-separated list of decimal byte values from
                 // settings. Each item must convert to a byte, or Convert.ToByte throws before any
@@ -1824,7 +1835,7 @@ namespace CarWash
             decimal? Monedero=null;
             // The wallet balance shown comes from the agreement when the agreement applies, and
             // from the client otherwise.
-            if (_ClienteActual["fkConvenio"] != DBNull.Value && _ClienteActual["fkConvenio"] != "0" && _ClienteActual["fkConvenio"] != "")
+            if (_ClienteActual["fkConvenio"] != DBNull.Value && _ClienteActual["fkConvenio"].ToString() != "0" && _ClienteActual["fkConvenio"].ToString() != "")
             {
                 bool aplicarConv = Convert.ToBoolean(db.GetOne(string.Format("Select AplicarConvenio from Convenio where pkConvenio = {0}", _ClienteActual["fkConvenio"])));
                 if (aplicarConv)
@@ -1922,7 +1933,7 @@ namespace CarWash
         /// </summary>
         public void Imprimir(bool reImpresion, int pkUsuarioReimprimio)
         {
-            PrepararTicket(reImpresion, pkUsuarioReimprimio);
+            PrepararTicket(reImpresion, pkUsuarioReimprimio, true);
             string printerName = Settings.Default.Impresora;
             if (printerName != string.Empty)
             {
@@ -1932,7 +1943,7 @@ namespace CarWash
         /// <summary>
         /// Encodes the image as JPEG at the given quality into memory, writes it to a new file at
         /// path, and returns that file stream still open. The caller owns the stream and must
-        /// dispose it.
+        /// dispose it; closing the stream deletes the file.
         /// </summary>
         public FileStream SaveJpeg(string path, Image img, int quality)
         {
@@ -1945,7 +1956,7 @@ namespace CarWash
             EncoderParameters encoderParams = new EncoderParameters(1);
             encoderParams.Param[0] = qualityParam;
             MemoryStream mems = new MemoryStream();
-            var fs = new FileStream(path,FileMode.Create,FileAccess.ReadWrite);
+            var fs = new FileStream(path,FileMode.Create,FileAccess.ReadWrite,FileShare.Read,4096,FileOptions.DeleteOnClose);
             img.Save(mems, jpegCodec, encoderParams);
             byte[] data = mems.ToArray();
             fs.Write(data, 0, data.Length);
@@ -2459,10 +2470,10 @@ namespace CarWash
             comprobante.FormaPago = "Pago en una sola exhibición";
             comprobante.PagosParcialidades = "";
             comprobante.CondicionPago = "";
-            // A 16-character reference is reduced to the four characters starting at index 12, so
+            // A reference of 13 to 16 characters is reduced to its last four characters, so
             // "ABCDEFGHIJKL1234" becomes "1234". References of 12 characters or fewer, and longer
             // than 16, are used whole.
-            comprobante.MetodoPago = tipoPago + ". REF:" + ((referencia.Length <= 16 && referencia.Length > 12) ? referencia.Substring(12, 4) : referencia);
+            comprobante.MetodoPago = tipoPago + ". REF:" + ((referencia.Length <= 16 && referencia.Length > 12) ? referencia.Substring(referencia.Length - 4) : referencia);
             comprobante.Descuento = "0.00";
             comprobante.Porcentaje = "0.00";
             comprobante.MotivoDescuento = "";
@@ -2655,9 +2666,8 @@ namespace CarWash
             numeroLetra = 0;
             for (numeroLetra = 0; numeroLetra < datagridview.ColumnCount; numeroLetra++)
             {
-                // Column names come from the first row's cells, so the grid must have at least one
-                // row or this line throws before the try block.
-                Columnas[numeroLetra] = datagridview.Rows[0].Cells[numeroLetra].OwningColumn.Name.ToString();
+                // Column names come from the grid's columns, so a grid without rows still has them.
+                Columnas[numeroLetra] = datagridview.Columns[numeroLetra].Name;
                 // Maps a column index to a spreadsheet letter: 0 gives "A", 25 gives "Z", 26 gives
                 // "AA", up to 53 giving "BB". Only the first 54 columns get a letter.
                 Numero = numeroLetra + 65;
