@@ -151,9 +151,10 @@ namespace CarWash
             Hashtable param = new Hashtable();
             param.Add("fecha", DateTime.Today);
             param.Add("pkUsuario", pkUsuario);
-            // Sums Efectivo over this user's rows whose Fecha equals the DateTime.Today value.
+            // Sums Efectivo over this user's rows since midnight today; an earlier closing's
+            // negated total cancels the rows it closed.
             decimal Efectivo = DNet.Tools.Database.NotNullDec(db.GetOne(
-    @"SELECT sum(Efectivo) as Total FROM CajaMovimiento WHERE fecha = @fecha AND fkUsuario = @pkUsuario ",param));
+    @"SELECT sum(Efectivo) as Total FROM CajaMovimiento WHERE fecha >= @fecha AND fkUsuario = @pkUsuario ",param));
             // Records the negated total, e.g. a sum of 500 is stored as a Cierre of -500.
             RegistrarMovimiento(Efectivo * -1, null, Properties.Settings.Default.TipoPagoEfectivo, TipoMovimiento.Cierre, contador);
             ActualizarStatus();

@@ -1,7 +1,7 @@
 /*
  * Dialog that asks for a cash amount and hands it to the caller through Efectivo. Validation
- * blocks leaving the text box while its text is not a valid number; OK and Cancel close the dialog
- * with the matching DialogResult.
+ * blocks leaving the text box while its text is not a valid number, except for Cancel, which
+ * causes no validation; OK and Cancel close the dialog with the matching DialogResult.
  */
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -121,6 +121,7 @@ namespace CarWash
             this.uxButtonCancel.AccessibleName = null;
             resources.ApplyResources(this.uxButtonCancel, "uxButtonCancel");
             this.uxButtonCancel.BackgroundImage = null;
+            this.uxButtonCancel.CausesValidation = false;
             this.uxButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.uxButtonCancel.Font = null;
             this.uxButtonCancel.Name = "uxButtonCancel";

@@ -87,11 +87,15 @@ namespace CarWash
                 uxTextBoxCambio.Text = Format.Currency(cambio);
                 uxTextBoxCambioUSD.Text = Format.Currency(cambio / tipoCambio);
 
-                // Reads back the formatted change, so the button caption changes only when the
-                // change rounds to zero.
+                // Reads back the formatted change, so the button shows the finish caption only
+                // when the change rounds to zero, and the pay caption otherwise.
                 if (DNet.Tools.Database.CleanMoney(uxTextBoxCambio.Text) == 0)
                 {
                     uxButtonTerminar.Text = Localization.Get("BotonTerminarPagar");
+                }
+                else
+                {
+                    uxButtonTerminar.Text = Localization.Get("PayButton");
                 }
             }
         }
@@ -160,7 +164,7 @@ namespace CarWash
                         }
                         else
                         {
-                            p.Pago = (_total) * tipoCambio;
+                            p.Pago = _total;
                         }
                     }
                     else
@@ -171,7 +175,7 @@ namespace CarWash
                         }
                         else
                         {
-                            p.Pago = (SpaPesos) * tipoCambio;
+                            p.Pago = SpaPesos;
                         }
                     }
                     p.TipoPago = Database.NotNull(((DataRowView)uxComboBoxTipoPago.SelectedItem)["Nombre"]);
@@ -180,13 +184,13 @@ namespace CarWash
                     uxBindingSourceTiposPago.Add(p);
                     if (_tipoCambio == TipoCambio.Nacional)
                     {
-                        // The balance due drops by the wallet balance itself (times the rate in
-                        // USD mode), not by p.Pago.
+                        // The balance due drops by the wallet balance itself, in local currency
+                        // in either mode, not by p.Pago.
                         _total -= SpaPesos;
                     }
                     else
                     {
-                        _total -= (SpaPesos) * tipoCambio;
+                        _total -= SpaPesos;
                     }
                     // If the wallet closed the balance, every stored payment is registered on the
                     // sale and the dialog ends with OK; otherwise a message shows the wallet
@@ -225,6 +229,7 @@ namespace CarWash
             {
                 Pagos pago = new Pagos();
                 pago.Pago = _total;
+                pago.TipoPago = Database.NotNull(((DataRowView)uxComboBoxTipoPago.SelectedItem)["Nombre"]);
                 pago.pkTipoPago = Database.NotNullInt(uxComboBoxTipoPago.SelectedValue);
                 pago.Referencia = uxReferenciaTextBox.Text;
                 uxBindingSourceTiposPago.Add(pago);
@@ -282,7 +287,7 @@ namespace CarWash
             DataRowView drv = dbTipoPago.GetRowView("select * from Cliente where pkCliente = @pkCliente", new Hashtable { { "@pkCliente", pkCliente } });
             // Clients with an agreement whose AplicarConvenio flag is set are checked against the
             // agreement's SpaPesos instead of their own.
-            if (drv["fkConvenio"] != DBNull.Value && drv["fkConvenio"] != (object)"0")
+            if (drv["fkConvenio"] != DBNull.Value && Convert.ToInt32(drv["fkConvenio"]) != 0)
             {
                 DataRowView convenio = dbTipoPago.GetRowView("select * from Convenio where pkConvenio = @pkConvenio",
                     new Hashtable { { "@pkConvenio", drv["fkConvenio"] } });

@@ -102,6 +102,25 @@ namespace CarWash.Tests
             };
         }
 
+        /// <summary>
+        /// Types the text in the amount box and clicks Cancel with the mouse, as a user does; a
+        /// dialog that the click did not close is closed with Abort.
+        /// </summary>
+        static Func<Form, DialogResult> CancelarCon(string texto)
+        {
+            return f =>
+            {
+                TextBox t = Programa.Campo<TextBox>(f, "uxTextEfectivo");
+                t.Text = texto;
+                t.Focus();
+                Button b = Programa.Campo<Button>(f, "uxButtonCancel");
+                var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                foreach (int msg in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+                    wndProc.Invoke(b, new object[] { Message.Create(b.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)0x50005) });
+                return f.DialogResult == DialogResult.Cancel ? DialogResult.None : DialogResult.Abort;
+            };
+        }
+
         static Func<Form, DialogResult> Contador(decimal lectura)
         {
             return f =>
@@ -232,8 +251,9 @@ namespace CarWash.Tests
             }
         }
 
-        // The opening amount is asked until it is above zero (Cancel opens nothing); the
-        // service discounts edited in FormCajaDescuentoServicios are saved and taken off the sale.
+        // The opening amount is asked until it is above zero (Cancel opens nothing, even after
+        // text that is not a number); the service discounts edited in FormCajaDescuentoServicios
+        // are saved and taken off the sale.
         [Fact]
         public void MovimientoDeCajaYDescuentosDeServicios()
         {
@@ -245,6 +265,11 @@ namespace CarWash.Tests
                 using (new Dialogos(Dialogos.Responder(DialogResult.Cancel)))
                     Programa.Click(pv, "uxButtonAbrirCaja_Click");
                 Assert.NotEqual(Caja.EnumStatus.Abierta, Caja.Actual().Status);
+                using (var d = new Dialogos(CancelarCon("abc"), Dialogos.Responder(DialogResult.Cancel)))
+                {
+                    Programa.Click(pv, "uxButtonAbrirCaja_Click");
+                    Assert.Single(d.Vistos);
+                }
                 using (var d = new Dialogos(Monto("0"), Monto("250")))
                 {
                     Programa.Click(pv, "uxButtonAbrirCaja_Click");
@@ -313,12 +338,15 @@ namespace CarWash.Tests
         }
 
         // Closing from the point of sale shows the closing report of the session (opening
-        // amount, sales by department and payment type, cancelled sales), then closes the register.
+        // amount, sales by department and payment type, cancelled sales), then closes the register
+        // with the cash of the day taken out.
         [Fact]
         public void CerrarCajaConReporteDeCierre()
         {
-            Programa.Entrar();
-            CajaEn(Caja.EnumStatus.Cerrada);
+            string usuario = "cc" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Programa.Iniciar();
+            Sql("insert into Usuario (Usuario, Contrasenia, fkRol, EstaActivo) values (@u, 'clave', @r, 1)", "u", usuario, "r", (int)Seguridad.Roles.Supervisor);
+            Programa.Entrar(usuario, "clave");
             Caja.Actual().AbrirCaja(400, 0);
             int servicio = NuevoServicio(90);
             Vender(NuevoCliente(), servicio);
@@ -329,8 +357,10 @@ namespace CarWash.Tests
             {
                 uxFormVentas pv = PuntoDeVenta(main);
                 string reporte = null;
-                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes), f => { reporte = Reporte(f); return DialogResult.OK; }, Programa.Login()))
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes), f => { reporte = Reporte(f); return DialogResult.OK; }, Programa.Login(usuario, "clave")))
                     Programa.Click(pv, "uxButtonCerrarCaja_Click");
+                Assert.Equal(-580m, Dec("select m.Efectivo from CajaMovimiento m inner join Usuario u on u.pkUsuario = m.fkUsuario where u.Usuario = @u and m.TipoMovimiento = 1",
+                    "u", usuario));
                 Assert.Contains("TotalApertura: 400", reporte);
                 Assert.Contains("1|Efectivo|180", reporte);
                 Assert.Contains("Lavado|2|180", reporte);
@@ -368,6 +398,52 @@ namespace CarWash.Tests
                 }
             }
             finally { Programa.Entrar(); }
+        }
+
+        // A wallet that cannot cover a payment typed in dollars pays its balance in pesos, and
+        // the rest stays due for the next payment.
+        [Fact]
+        public void MonederoInsuficienteEnDolares()
+        {
+            Programa.Entrar();
+            CajaEn(Caja.EnumStatus.Abierta);
+            object[] antes = Guardar("TipoCambio", 20m);
+            try
+            {
+                using (var main = new FormMain())
+                {
+                    uxFormVentas pv = PuntoDeVenta(main);
+                    Venta venta = Programa.Campo<Venta>(pv, "venta");
+                    string placa = NuevoCliente("SpaPesos = 50");
+                    venta.Matricula = placa;
+                    Assert.True(venta.ExisteCliente);
+                    venta.IniciarVenta();
+                    venta.Departamento = 1;
+                    venta.Categoria = 1;
+                    venta.AgregarServicio(NuevoServicio(200), null);
+                    string restante = null;
+                    Func<Form, DialogResult> pagos = f =>
+                    {
+                        Programa.Campo<RadioButton>(f, "uxButtonUSD").Checked = true;
+                        Programa.Campo<ComboBox>(f, "uxComboBoxTipoPago").SelectedValue = Settings.Default.TipoPagoMonedero;
+                        Programa.Campo<TextBox>(f, "uxTextBoxPago").Text = "5";
+                        Programa.Campo<Button>(f, "uxButtonTerminar").PerformClick();
+                        restante = Programa.Campo<TextBox>(f, "uxTextBoxTotal").Text;
+                        Programa.Campo<RadioButton>(f, "uxButtonNacional").Checked = true;
+                        Programa.Campo<ComboBox>(f, "uxComboBoxTipoPago").SelectedValue = Settings.Default.TipoPagoEfectivo;
+                        Programa.Campo<TextBox>(f, "uxTextBoxPago").Text = "150";
+                        Programa.Campo<Button>(f, "uxButtonTerminar").PerformClick();
+                        return DialogResult.None;
+                    };
+                    using (new Dialogos(pagos, Dialogos.Responder(DialogResult.OK), Dialogos.Responder(DialogResult.Yes)))
+                        Programa.Click(pv, "uxButtonTerminar_Click");
+                    Assert.Equal(150m, Database.CleanMoney(restante));
+                    string pkVenta = Sql("select max(v.pkVenta) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = @m", "m", placa);
+                    Assert.Equal(50m, Dec("select sum(Pago) from VentaPago where fkVenta = @v and fkTipoPago = @t", "v", int.Parse(pkVenta), "t", Settings.Default.TipoPagoMonedero));
+                    Assert.Equal(200m, Dec("select sum(Pago) from VentaPago where fkVenta = @v", "v", int.Parse(pkVenta)));
+                }
+            }
+            finally { Guardar(antes); }
         }
     }
 }
