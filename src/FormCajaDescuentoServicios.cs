@@ -2,8 +2,9 @@
  * Lets the user edit per-service discounts in a grid and save them to the Servicio table. The
  * constructor loads departments into the combo column and all services into the grid; the designer
  * columns bind by DataPropertyName. The Accept button ends any pending edit, and only when the
- * DataTable holds changes it records them with Auditoria and then writes them through UpdateTable.
- * Data errors in the Descuento column produce a localized message.
+ * DataTable holds changes it writes them through UpdateTable and then records them with Auditoria;
+ * a failed update keeps the dialog open. Data errors in the Descuento column produce a localized
+ * message.
  */
 using System;
 using System.Data;
@@ -22,11 +23,11 @@ namespace CarWash
             // Inicializa Componentes de la Forma
             InitializeComponent();
 
-            // Inicializa datos
-            InicializarForma();
-
             // Evitar colunas-fila creadas en el dataGridView 
             this.uxDataGridViewServicios.AutoGenerateColumns = false;
+
+            // Inicializa datos
+            InicializarForma();
         }
 
         #region Inicializar
@@ -60,8 +61,8 @@ namespace CarWash
         {
             // Variables
             DataTable tabla = (DataTable)this.uxDataGridViewServicios.DataSource;
-            // Grabar runs before UpdateTable, so it sees the changes still pending, and it runs
-            // even when the update later throws.
+            // The changes are copied before UpdateTable accepts them, and Grabar records the copy
+            // only once the update has succeeded.
             Auditoria auditoria = new Auditoria();
 
             // Termina cualquier edición en la tabla
@@ -77,7 +78,7 @@ namespace CarWash
                 tabla.TableName = "Servicio";
 
                 // Auditoria
-                auditoria.Grabar(tabla);
+                DataTable cambios = tabla.GetChanges();
 
                 // Actualizar cambios en la base de datos
                 try
@@ -85,12 +86,14 @@ namespace CarWash
                     // The table is renamed Servicio just before both the audit and this update, so
                     // both receive it under that name.
                     this.db.UpdateTable(tabla);
+                    auditoria.Grabar(cambios);
                 }
                 catch (Exception ex)
 				{
-					// Errors are only shown; since the button's DialogResult is OK, a modal dialog
-					// still closes after this handler.
+					// Errors are shown and the dialog stays open, so the edits are neither lost
+					// nor taken as saved.
 					DNet.Tools.Misc.MessageError(ex.Message);
+					this.DialogResult = System.Windows.Forms.DialogResult.None;
                 }
             }
         }
