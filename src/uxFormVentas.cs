@@ -230,6 +230,7 @@ namespace CarWash
             uxButtonObservaciones.Visible = true;
             ActualizarComboPromociones();
             ActualizarReporte();
+            reportViewer1.Enabled = true;
 
             // Enabling the split container unlocks the sale panels. The start button stays
             // disabled until the sale is closed or cancelled.
@@ -416,8 +417,8 @@ namespace CarWash
                 {
                     venta.Imprimir(false, 0);
                     // After each print the user is asked whether the ticket came out. Yes ends the
-                    // loop; No reprints with Imprimir(true, usuarioID), where usuarioID stays 0
-                    // unless a supervisor had to authorize.
+                    // loop; No reprints with Imprimir(true, usuarioID), where usuarioID is the
+                    // logged-in user's key unless a supervisor had to authorize.
                     while (result == DialogResult.No)
                     {
                         result = MessageBox.Show(this,
@@ -429,7 +430,7 @@ namespace CarWash
                         }
                         else
                         {
-                            int id_usuario = DNet.Tools.Database.NotNullInt(db.GetOne("select pkUsuario from usuario where usuario = '" + TextoSql(Thread.CurrentPrincipal.Identity.Name) + "'"));
+                            usuarioID = DNet.Tools.Database.NotNullInt(db.GetOne("select pkUsuario from usuario where usuario = '" + TextoSql(Thread.CurrentPrincipal.Identity.Name) + "'"));
                             // Non-supervisors need a supervisor login only when
                             // ReimpresionRequiereAutorizacion is on. A low role, or a cancelled
                             // login, goes back to the question without reprinting.
@@ -534,8 +535,8 @@ namespace CarWash
         }
 
         /// <summary>
-        /// Removes the selected detail line by its pkVentaDetalle. Here only the subtotals and the
-        /// promotion discount box are refreshed.
+        /// Removes the selected detail line by its pkVentaDetalle, then refreshes the subtotals,
+        /// the discount boxes and the promotion list.
         /// </summary>
         private void uxBorrarServicioToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -546,7 +547,10 @@ namespace CarWash
                 uxTextSubtotal.Text = Format.Currency(venta.SubtotalEfectivo);
                 uxTextBoxSubTotalSpaPesos.Text = Format.Currency(venta.SubtotalSpapesos);
                 uxTextBoxDescuentoPromocion.Text = Format.Currency(venta.DescuentoPromocion);
+                uxTextBoxDescuentoEspecial.Text = Format.Currency(venta.DescuentoEspecial);
+                uxTextBoxDescuentoMembresia.Text = Format.Currency(venta.DescuentoMembresia);
                 uxDataGridViewServiciosCategoria.DataSource = venta.Detalle;
+                ActualizarComboPromociones();
             }
         }
 
