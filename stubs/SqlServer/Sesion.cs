@@ -376,12 +376,14 @@ sealed class Sesion : IContexto, IDisposable
         try { Pg("RESET DateStyle"); } catch { }
     }
 
-    // ---------- BACKUP DATABASE x TO [DISK =] 'file' ----------
+    // ---------- BACKUP DATABASE x TO DISK = 'file' | @variable, outside a transaction ----------
     void Respaldar(List<Token> t)
     {
         int to = t.FindIndex(x => x.Es("TO"));
-        var archivo = t.Skip(to + 1).FirstOrDefault(x => x.Tipo == Tk.Cadena || x.Tipo == Tk.Variable);
-        if (archivo == null) throw new SqlError(102, "Incorrect syntax near 'TO'.");
+        var archivo = to > 0 && t.Count > to + 3 && t[to + 1].Es("DISK") && t[to + 2].EsOp("=") ? t[to + 3] : null;
+        if (archivo == null || (archivo.Tipo != Tk.Cadena && archivo.Tipo != Tk.Variable))
+            throw new SqlError(102, "Incorrect syntax near '" + (to > 0 && t.Count > to + 1 ? t[to + 1].Texto : "TO") + "'.");
+        if (EnTransaccion) throw new SqlError(3021, "Cannot perform a backup or restore operation within a transaction.");
         string ruta = archivo.Tipo == Tk.Cadena ? archivo.Texto : Variable(archivo.Texto.ToLowerInvariant()).Trim('\'').Replace("''", "'");
         var b = new NpgsqlConnectionStringBuilder(CadenaPg);
         var psi = new ProcessStartInfo("pg_dump") { RedirectStandardError = true, UseShellExecute = false };
