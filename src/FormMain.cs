@@ -712,9 +712,9 @@ namespace CarWash
 
         private void uxMenuItemRespaldarDatos_Click(object sender, System.EventArgs e)
         {
-            // The file name is inserted as a SQL string literal. SQL Server resolves the path on
-            // the database server's machine, not necessarily on this PC.
-            String doBackupStatement = "BACKUP DATABASE carwash\r\n                          TO '{0}'";
+            // The file name is passed as a parameter. SQL Server resolves the path on the
+            // database server's machine, not necessarily on this PC.
+            String doBackupStatement = "BACKUP DATABASE carwash\r\n                          TO DISK = @archivo";
             SaveFileDialog saveDialog = new SaveFileDialog();
             saveDialog.AddExtension = true;
             saveDialog.DefaultExt = "bak";
@@ -730,17 +730,14 @@ namespace CarWash
 
             try
             {
-                database.BeginTransaction();
-                // Single quotes in the path are doubled so a name like C:\It's\carwash.bak stays
-                // inside the literal.
-                database.ExecuteTransaction(string.Format(doBackupStatement, saveDialog.FileName.Replace("'", "''")));
-                database.Commit();
+                // Outside any transaction, as SQL Server refuses BACKUP inside one.
+                System.Collections.Hashtable param = new System.Collections.Hashtable();
+                param.Add("archivo", saveDialog.FileName);
+                database.GetOne(doBackupStatement, param);
             }
             catch (System.Exception ex)
             {
-                // On failure the Database transaction is rolled back and the server's message is
-                // shown.
-                database.RollBack();
+                // On failure the server's message is shown.
                 Misc.MessageError(ex.Message);
             }
         }
