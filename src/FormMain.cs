@@ -822,15 +822,16 @@ namespace CarWash
 
         private void uxSincronizarBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // DoWork runs on a thread-pool thread, and the status label is written from there.
-            uxStatusLabel.Text = Localization.Get("EnlazandoInternet");
+            // DoWork runs on a thread-pool thread, so the status label, the timer and TimerStarted
+            // are written on the form's thread through Invoke.
+            this.Invoke((MethodInvoker)delegate { uxStatusLabel.Text = Localization.Get("EnlazandoInternet"); });
 
             // With no connection, nothing is sent and the else branch below handles the failure.
             if (Misc.CheckConnection())
             {
                 try
                 {
-                    uxStatusLabel.Text = Localization.Get("IniciandoSincronizacion");
+                    this.Invoke((MethodInvoker)delegate { uxStatusLabel.Text = Localization.Get("IniciandoSincronizacion"); });
                     TimeSpan inicio;
 
                     inicio = DateTime.Now.TimeOfDay;
@@ -843,42 +844,52 @@ namespace CarWash
 
                     // The elapsed time is the difference between two times of day, taken before
                     // and after both sync steps.
-                    uxStatusLabel.Text = Localization.Get("SincronizacionExitosa")+ " (" + DateTime.Now.TimeOfDay.Subtract(inicio).TotalSeconds + " segs)";
+                    this.Invoke((MethodInvoker)delegate { uxStatusLabel.Text = Localization.Get("SincronizacionExitosa")+ " (" + DateTime.Now.TimeOfDay.Subtract(inicio).TotalSeconds + " segs)"; });
                     System.Diagnostics.Trace.WriteLine("Tiempo de Sync: " + DateTime.Now.TimeOfDay.Subtract(inicio).TotalSeconds + " segs");
-                    // After a successful manual run the timer restarts only when Sincronizacion is
-                    // on, and TimerStarted follows the setting. After an automatic run the same
-                    // branch restarts the timer, because the tick handler cleared the flag.
-                    if (!TimerStarted)
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        if (Properties.Settings.Default.Sincronizacion)
-                            uxTUpdate.Start();
-                        TimerStarted = CarWash.Properties.Settings.Default.Sincronizacion;
-                     }
+                        // After a successful manual run the timer restarts only when Sincronizacion is
+                        // on, and TimerStarted follows the setting. After an automatic run the same
+                        // branch restarts the timer, because the tick handler cleared the flag.
+                        if (!TimerStarted)
+                        {
+                            if (Properties.Settings.Default.Sincronizacion)
+                                uxTUpdate.Start();
+                            TimerStarted = CarWash.Properties.Settings.Default.Sincronizacion;
+                         }
+                    });
                 }
-                catch (CarWashException ex)
+                catch (Exception ex)
                 {
-                    // Errors from the sync steps arrive as CarWashException. The inner message,
-                    // when present, is added to the trace.
+                    // Errors from the sync steps mostly arrive as CarWashException; any other, such
+                    // as a network fault in a download call, ends the run the same way. The inner
+                    // message, when present, is added to the trace.
                     if (ex.InnerException == null)
                         TraceLog.Write(ex.Message + ". " + ex.StackTrace);
                     else
                         TraceLog.Write(ex.Message + ". " + ex.InnerException.Message + ". " + ex.StackTrace);
                     
-                    uxStatusLabel.Text = ex.Message;
-                    // A failure leaves the timer stopped but TimerStarted true. Ticks no longer
-                    // start runs, while the manual sync menu can still retry.
-                    uxTUpdate.Stop();
-                    TimerStarted = true;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        uxStatusLabel.Text = ex.Message;
+                        // A failure leaves the timer stopped but TimerStarted true. Ticks no longer
+                        // start runs, while the manual sync menu can still retry.
+                        uxTUpdate.Stop();
+                        TimerStarted = true;
+                    });
                 }
             }
             else
             {
                 TraceLog.Write(Localization.Get("SinConexion") + ". " + DateTime.Now.ToString());
-                uxStatusLabel.Text = Localization.Get("SinConexion");
-                // With no connection the outcome is the same as a failure: the timer is stopped
-                // and the manual menu stays usable.
-                uxTUpdate.Stop();
-                TimerStarted = true;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    uxStatusLabel.Text = Localization.Get("SinConexion");
+                    // With no connection the outcome is the same as a failure: the timer is stopped
+                    // and the manual menu stays usable.
+                    uxTUpdate.Stop();
+                    TimerStarted = true;
+                });
             }
 
         }

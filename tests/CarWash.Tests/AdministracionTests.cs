@@ -93,17 +93,29 @@ namespace CarWash.Tests
             Assert.Equal("0", Programa.Uno("select count(*) from Cliente where CodigoBarra in (@p0, @p1)", "C" + n, "D" + n));
         }
 
-        // The sync menu of a main form whose timer has started, as after a login with Sincronizacion on;
-        // gives the status bar text once the background worker is done.
+        // The sync menu of a shown main form whose timer has started, as after a login with
+        // Sincronizacion on; gives the status bar text once the background worker is done. The status
+        // bar is written on the form's thread, and the timer a good run starts again ticks (its
+        // interval shortened to see it).
         static string Sincronizar()
         {
             using (var main = new FormMain())
             {
+                Programa.Mostrar(main);
                 typeof(FormMain).GetField("TimerStarted", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                var estado = Programa.Campo<ToolStripStatusLabel>(main, "uxStatusLabel");
+                var reloj = Programa.Campo<System.Windows.Forms.Timer>(main, "uxTUpdate");
+                int hilo = Thread.CurrentThread.ManagedThreadId, otroHilo = 0, tics = 0;
+                estado.TextChanged += delegate { if (Thread.CurrentThread.ManagedThreadId != hilo) otroHilo++; };
+                reloj.Interval = 100;
+                reloj.Tick += delegate { tics++; };
                 Programa.Click(main, "sincronizarDatosToolStripMenuItem_Click");
                 var worker = Programa.Campo<System.ComponentModel.BackgroundWorker>(main, "uxSincronizarBackgroundWorker");
                 for (int i = 0; worker.IsBusy && i < 600; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                return Programa.Campo<ToolStripStatusLabel>(main, "uxStatusLabel").Text;
+                for (int i = 0; tics == 0 && i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal(0, otroHilo);
+                if (estado.Text.StartsWith(Localization.Get("SincronizacionExitosa"))) Assert.NotEqual(0, tics);
+                return estado.Text;
             }
         }
 
@@ -115,9 +127,11 @@ namespace CarWash.Tests
             int pkConvenio = Programa.Insertar("insert into Convenio (Nombre, CodigoBarra, FueSincronizado) values (@p0, @p1, 0)", "Conv" + n, "CV" + n);
             Programa.Insertar("insert into Cliente (Nombre, CodigoBarra, fkConvenio, FueBorrado) values (@p0, @p1, @p2, 0)", "Fer" + n, "F" + n, pkConvenio);
             int sucursal = Settings.Default.SucursalId;
+            bool sincronizacion = Settings.Default.Sincronizacion;
             DateTime ultima = Settings.Default.UltimaActualizacion, desde = DateTime.Now.AddSeconds(-1);
             try
             {
+                Settings.Default["Sincronizacion"] = true; // application-scoped: set in memory, as app.config would
                 // Branch 1 uploads its new agreement and customer.
                 Settings.Default.SucursalId = 1;
                 Settings.Default.UltimaActualizacion = desde;
@@ -141,6 +155,7 @@ namespace CarWash.Tests
             finally
             {
                 Settings.Default.SucursalId = sucursal;
+                Settings.Default["Sincronizacion"] = sincronizacion;
                 Settings.Default.UltimaActualizacion = ultima;
                 Settings.Default.Save();
             }
