@@ -156,6 +156,9 @@ namespace CarWash
             uxOpenFileDialogBuscarImagen.Title = "Logo del Sistema";
             uxOpenFileDialogBuscarImagen.Filter = "Tipo de Archivo |*.bmp;*.gif;*.jpg;*.png;*.jpeg;";
             uxOpenFileDialogBuscarImagen.FilterIndex = 1;
+            // The dialog leaves the current directory as it was, since the logo is copied to it and
+            // read back from it.
+            uxOpenFileDialogBuscarImagen.RestoreDirectory = true;
 
             if (this.uxOpenFileDialogBuscarImagen.ShowDialog() == DialogResult.OK)
             {
@@ -220,7 +223,9 @@ namespace CarWash
         }
         private void uxCancelar_Click(object sender, EventArgs e)
         {
-
+            // The bound fields wrote each edit to the in-memory settings: the stored values are
+            // read back, so no later Save keeps the cancelled edits.
+            Properties.Settings.Default.Reload();
         }
 
         /// <summary>

@@ -246,6 +246,35 @@ namespace CarWash.Tests
             }
         }
 
+        [Fact]
+        public void ConfiguracionCanceladaNoConservaLosCambios()
+        {
+            Programa.Entrar();
+            Action restaurar = Ajustes();
+            string antes = null;
+            Form conf = null;
+            try
+            {
+                using (var main = new FormMain())
+                using (new Dialogos(f =>
+                    {
+                        conf = f;
+                        TextBox encabezado = Programa.Campo<TextBox>(f, "uxEncabezadoTicket");
+                        antes = encabezado.Text;
+                        encabezado.Text = "Cancelado " + Unico();
+                        Programa.Campo<Button>(f, "uxCancelar").PerformClick();
+                        return DialogResult.None;
+                    }))
+                    Programa.Click(main, "configuracionDelTicketToolStripMenuItem_Click");
+                Assert.Equal(antes, Settings.Default.EncabezadoTicket);
+            }
+            finally
+            {
+                if (conf != null) conf.Dispose();
+                restaurar();
+            }
+        }
+
         // Runs each step in a message of its own, so that the dialog handles the close its Accept
         // button asked for before the next step.
         static Func<Form, DialogResult> Pasos(params Action<Form>[] pasos)
