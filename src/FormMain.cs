@@ -750,11 +750,13 @@ namespace CarWash
             decimal TipoCambio;
             InputBox TipoCambioInput = new InputBox("Tipo de Cambio USD", "Ingrese el tipo de cambio", Properties.Settings.Default.TipoCambio.ToString());
 
-            // The dialog result is not checked. The loop ends only when ResultText parses as a
-            // decimal in the current culture, the same culture that formatted the initial value.
+            // Cancel or closing the prompt leaves the rate unchanged. Otherwise the loop ends only
+            // when ResultText parses as a decimal in the current culture, the same culture that
+            // formatted the initial value.
             do
             {
-                TipoCambioInput.ShowDialog(this);
+                if (TipoCambioInput.ShowDialog(this) != DialogResult.OK)
+                    return;
             }
             while (!Decimal.TryParse(TipoCambioInput.ResultText, out TipoCambio));
 

@@ -24,8 +24,8 @@ namespace CarWash
             // The name must match the embedded script's file name under the Scripts folder,
             // including its extension.
             Stream strm = asem.GetManifestResourceStream(asem.GetName().Name + ".Scripts." + name);
-            StreamReader sr = new StreamReader(strm);
-            return sr.ReadToEnd();
+            using (StreamReader sr = new StreamReader(strm))
+                return sr.ReadToEnd();
 		}
 
 		public static void ExecuteSql(SqlConnection sqlCon, string nombreBaseDatos, string RutaScript)
@@ -65,6 +65,7 @@ namespace CarWash
                     }
                 }
             }
+            command.Dispose();
 
 			// Each failed batch's message is on its own line of the exception text.
 			if (sbErrors.Length > 0)

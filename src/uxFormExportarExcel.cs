@@ -83,7 +83,7 @@ namespace CarWash
 
         /// <summary>
         /// The button's DialogResult is OK, so a modally shown form closes after this handler
-        /// returns, including after the no-records message.
+        /// returns, except after the no-records message, which keeps it open for other dates.
         /// </summary>
         private void uxButtonAceptar_Click(object sender, EventArgs e)
         {
@@ -92,6 +92,7 @@ namespace CarWash
             if (dv.Count <= 0)
             {
                 Misc.MessageInfo("No hay registros, cambie las fechas o realice unas ventas.");
+                this.DialogResult = DialogResult.None;
                 return;
             }
 
