@@ -712,9 +712,9 @@ namespace CarWash
 
         private void uxMenuItemRespaldarDatos_Click(object sender, System.EventArgs e)
         {
-            // The file name is inserted as a SQL string literal. SQL Server resolves the path on
-            // the database server's machine, not necessarily on this PC.
-            String doBackupStatement = "BACKUP DATABASE carwash\r\n                          TO '{0}'";
+            // The file name is passed as a parameter. SQL Server resolves the path on the
+            // database server's machine, not necessarily on this PC.
+            String doBackupStatement = "BACKUP DATABASE carwash\r\n                          TO DISK = @archivo";
             SaveFileDialog saveDialog = new SaveFileDialog();
             saveDialog.AddExtension = true;
             saveDialog.DefaultExt = "bak";
@@ -730,17 +730,14 @@ namespace CarWash
 
             try
             {
-                database.BeginTransaction();
-                // Single quotes in the path are doubled so a name like C:\It's\carwash.bak stays
-                // inside the literal.
-                database.ExecuteTransaction(string.Format(doBackupStatement, saveDialog.FileName.Replace("'", "''")));
-                database.Commit();
+                // Outside any transaction, as SQL Server refuses BACKUP inside one.
+                System.Collections.Hashtable param = new System.Collections.Hashtable();
+                param.Add("archivo", saveDialog.FileName);
+                database.GetOne(doBackupStatement, param);
             }
             catch (System.Exception ex)
             {
-                // On failure the Database transaction is rolled back and the server's message is
-                // shown.
-                database.RollBack();
+                // On failure the server's message is shown.
                 Misc.MessageError(ex.Message);
             }
         }
@@ -753,11 +750,13 @@ namespace CarWash
             decimal TipoCambio;
             InputBox TipoCambioInput = new InputBox("Tipo de Cambio USD", "Ingrese el tipo de cambio", Properties.Settings.Default.TipoCambio.ToString());
 
-            // The dialog result is not checked. The loop ends only when ResultText parses as a
-            // decimal in the current culture, the same culture that formatted the initial value.
+            // Cancel or closing the prompt leaves the rate unchanged. Otherwise the loop ends only
+            // when ResultText parses as a decimal in the current culture, the same culture that
+            // formatted the initial value.
             do
             {
-                TipoCambioInput.ShowDialog(this);
+                if (TipoCambioInput.ShowDialog(this) != DialogResult.OK)
+                    return;
             }
             while (!Decimal.TryParse(TipoCambioInput.ResultText, out TipoCambio));
 
@@ -825,15 +824,16 @@ namespace CarWash
 
         private void uxSincronizarBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // DoWork runs on a thread-pool thread, and the status label is written from there.
-            uxStatusLabel.Text = Localization.Get("EnlazandoInternet");
+            // DoWork runs on a thread-pool thread, so the status label, the timer and TimerStarted
+            // are written on the form's thread through Invoke.
+            this.Invoke((MethodInvoker)delegate { uxStatusLabel.Text = Localization.Get("EnlazandoInternet"); });
 
             // With no connection, nothing is sent and the else branch below handles the failure.
             if (Misc.CheckConnection())
             {
                 try
                 {
-                    uxStatusLabel.Text = Localization.Get("IniciandoSincronizacion");
+                    this.Invoke((MethodInvoker)delegate { uxStatusLabel.Text = Localization.Get("IniciandoSincronizacion"); });
                     TimeSpan inicio;
 
                     inicio = DateTime.Now.TimeOfDay;
@@ -846,42 +846,52 @@ namespace CarWash
 
                     // The elapsed time is the difference between two times of day, taken before
                     // and after both sync steps.
-                    uxStatusLabel.Text = Localization.Get("SincronizacionExitosa")+ " (" + DateTime.Now.TimeOfDay.Subtract(inicio).TotalSeconds + " segs)";
+                    this.Invoke((MethodInvoker)delegate { uxStatusLabel.Text = Localization.Get("SincronizacionExitosa")+ " (" + DateTime.Now.TimeOfDay.Subtract(inicio).TotalSeconds + " segs)"; });
                     System.Diagnostics.Trace.WriteLine("Tiempo de Sync: " + DateTime.Now.TimeOfDay.Subtract(inicio).TotalSeconds + " segs");
-                    // After a successful manual run the timer restarts only when Sincronizacion is
-                    // on, and TimerStarted follows the setting. After an automatic run the same
-                    // branch restarts the timer, because the tick handler cleared the flag.
-                    if (!TimerStarted)
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        if (Properties.Settings.Default.Sincronizacion)
-                            uxTUpdate.Start();
-                        TimerStarted = CarWash.Properties.Settings.Default.Sincronizacion;
-                     }
+                        // After a successful manual run the timer restarts only when Sincronizacion is
+                        // on, and TimerStarted follows the setting. After an automatic run the same
+                        // branch restarts the timer, because the tick handler cleared the flag.
+                        if (!TimerStarted)
+                        {
+                            if (Properties.Settings.Default.Sincronizacion)
+                                uxTUpdate.Start();
+                            TimerStarted = CarWash.Properties.Settings.Default.Sincronizacion;
+                         }
+                    });
                 }
-                catch (CarWashException ex)
+                catch (Exception ex)
                 {
-                    // Errors from the sync steps arrive as CarWashException. The inner message,
-                    // when present, is added to the trace.
+                    // Errors from the sync steps mostly arrive as CarWashException; any other, such
+                    // as a network fault in a download call, ends the run the same way. The inner
+                    // message, when present, is added to the trace.
                     if (ex.InnerException == null)
                         TraceLog.Write(ex.Message + ". " + ex.StackTrace);
                     else
                         TraceLog.Write(ex.Message + ". " + ex.InnerException.Message + ". " + ex.StackTrace);
                     
-                    uxStatusLabel.Text = ex.Message;
-                    // A failure leaves the timer stopped but TimerStarted true. Ticks no longer
-                    // start runs, while the manual sync menu can still retry.
-                    uxTUpdate.Stop();
-                    TimerStarted = true;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        uxStatusLabel.Text = ex.Message;
+                        // A failure leaves the timer stopped but TimerStarted true. Ticks no longer
+                        // start runs, while the manual sync menu can still retry.
+                        uxTUpdate.Stop();
+                        TimerStarted = true;
+                    });
                 }
             }
             else
             {
                 TraceLog.Write(Localization.Get("SinConexion") + ". " + DateTime.Now.ToString());
-                uxStatusLabel.Text = Localization.Get("SinConexion");
-                // With no connection the outcome is the same as a failure: the timer is stopped
-                // and the manual menu stays usable.
-                uxTUpdate.Stop();
-                TimerStarted = true;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    uxStatusLabel.Text = Localization.Get("SinConexion");
+                    // With no connection the outcome is the same as a failure: the timer is stopped
+                    // and the manual menu stays usable.
+                    uxTUpdate.Stop();
+                    TimerStarted = true;
+                });
             }
 
         }
