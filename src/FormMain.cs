@@ -1129,9 +1129,10 @@ namespace CarWash
 
                         string codconvenio=string.Empty;
                         // The local agreement key means nothing remotely, so fkConvenio is
-                        // replaced by that agreement's barcode. The lookup assumes the key exists
-                        // locally; vConvenio[0] throws when the filter matches nothing.
-                        if (rowRecord["fkConvenio"].ToString()!=string.Empty){
+                        // replaced by that agreement's barcode (key 0, like none, is no agreement).
+                        // The lookup assumes the key exists locally; vConvenio[0] throws when the
+                        // filter matches nothing.
+                        if (rowRecord["fkConvenio"].ToString()!=string.Empty && rowRecord["fkConvenio"].ToString()!="0"){
                             vConvenio.RowFilter="pkConvenio=" + rowRecord["fkConvenio"].ToString();
                             codconvenio=vConvenio[0]["CodigoBarra"].ToString();
                         }

@@ -126,6 +126,7 @@ namespace CarWash.Tests
             string n = Unico();
             int pkConvenio = Programa.Insertar("insert into Convenio (Nombre, CodigoBarra, FueSincronizado) values (@p0, @p1, 0)", "Conv" + n, "CV" + n);
             Programa.Insertar("insert into Cliente (Nombre, CodigoBarra, fkConvenio, FueBorrado) values (@p0, @p1, @p2, 0)", "Fer" + n, "F" + n, pkConvenio);
+            Programa.Insertar("insert into Cliente (Nombre, CodigoBarra, fkConvenio, FueBorrado) values (@p0, @p1, 0, 0)", "Sin" + n, "S" + n); // agreement key 0: none
             int sucursal = Settings.Default.SucursalId;
             bool sincronizacion = Settings.Default.Sincronizacion;
             DateTime ultima = Settings.Default.UltimaActualizacion, desde = DateTime.Now.AddSeconds(-1);
