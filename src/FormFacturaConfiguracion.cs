@@ -15,9 +15,9 @@ namespace CarWash
     public partial class FormFacturaConfiguracion : Form
     {
         /// <summary>
-        /// Set by the accept handler and read by FormClosing; while it is false, the next close
-        /// attempt is cancelled. It starts false, so the first close of a freshly opened dialog is
-        /// also cancelled unless accept validation has just succeeded.
+        /// Set by the accept handler and read by FormClosing; while it is false, a close asked by
+        /// Accept (DialogResult OK) is cancelled. Cancel and the window button close the dialog
+        /// whatever its value.
         /// </summary>
         bool close = false;
 
@@ -280,10 +280,9 @@ namespace CarWash
 
         private void FormFacturaConfiguracion_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancels whenever the flag is false, then sets it true so that a following close by
-            // Cancel or the window button goes through. Accept sets the flag itself before each
-            // close it starts.
-            e.Cancel = !close;
+            // Cancels a close asked by Accept while the flag is false; Accept sets the flag itself
+            // before each close it starts. Cancel and the window button close at once.
+            e.Cancel = !close && DialogResult == DialogResult.OK;
             close = true;
         }
 

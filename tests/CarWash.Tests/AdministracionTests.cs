@@ -301,6 +301,31 @@ namespace CarWash.Tests
         }
 
         [Fact]
+        public void FacturaConfiguracionSeCierraAlPrimerCancelar()
+        {
+            Programa.Entrar();
+            Action restaurar = Ajustes();
+            Form fac = null;
+            bool cerrada = false, alPrimero = false;
+            Action<Form> cancelar = f => Programa.Campo<Button>(f, "uxCancelar").PerformClick();
+            try
+            {
+                // Mono closes a modal form (FormClosed) within the click that sets its DialogResult.
+                using (var main = new FormMain())
+                using (new Dialogos(Pasos(f => { fac = f; f.FormClosed += delegate { cerrada = true; }; cancelar(f); alPrimero = cerrada; },
+                    f => { if (!cerrada) cancelar(f); })))
+                    Programa.Click(main, "configuraciónDeFacturaciónToolStripMenuItem_Click");
+                Application.DoEvents();
+                Assert.True(alPrimero);
+            }
+            finally
+            {
+                if (fac != null) fac.Dispose();
+                restaurar();
+            }
+        }
+
+        [Fact]
         public void BitacorasDeAuditoriaYErrores()
         {
             Programa.Entrar();
