@@ -288,10 +288,16 @@ namespace CarWash
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Starts Internet Explorer by executable name rather than the default browser;
-            // Process.Start throws if that executable cannot be started, and nothing here catches
-            // it.
-            System.Diagnostics.Process.Start("iexplore.exe", "http://www.fel.mx");
+            // Starts Internet Explorer by executable name rather than the default browser; when
+            // that executable cannot be started, the reason is shown instead.
+            try
+            {
+                System.Diagnostics.Process.Start("iexplore.exe", "http://www.fel.mx");
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                DNet.Tools.Misc.MessageError(ex.Message);
+            }
             
         }
 
