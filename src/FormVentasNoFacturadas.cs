@@ -74,7 +74,8 @@ namespace CarWash
             string filtro = "";
             if (!string.IsNullOrEmpty(uxMembresiaTextBox.Text))
             {
-                filtro += string.Format("(Cliente = '{0}' or Membresia like '{0}*') ", uxMembresiaTextBox.Text.Replace("'", "''"));
+                filtro += string.Format("(Cliente = '{0}' or Membresia like '{1}*') ", uxMembresiaTextBox.Text.Replace("'", "''"),
+                    System.Text.RegularExpressions.Regex.Replace(uxMembresiaTextBox.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
             }
 
             int ticket;
@@ -199,7 +200,8 @@ namespace CarWash
 
         private void uxVentasDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            SumaRestaTotal(e.RowIndex, e.ColumnIndex);
+            if (e.RowIndex >= 0)
+                SumaRestaTotal(e.RowIndex, e.ColumnIndex);
         }
 
         private void SumaRestaTotal(int row, int column)

@@ -281,6 +281,9 @@ namespace CarWash.Tests
                 Marcar(form, ventas[0]);
                 Marcar(form, ventas[1]);
                 Assert.Equal(string.Format("Total de las ventas: {0:c} pesos", 230m), Programa.Campo<Label>(form, "uxTotalLabel").Text);
+                // A click on the tick column's header (row -1, as the grid reports it) leaves the total as it is.
+                Programa.Llamar(form, "uxVentasDataGridView_CellContentClick", null, new DataGridViewCellEventArgs(0, -1));
+                Assert.Equal(string.Format("Total de las ventas: {0:c} pesos", 230m), Programa.Campo<Label>(form, "uxTotalLabel").Text);
                 using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
                 {
                     Programa.Click(form, "uxGenerarEnviarButton_Click");
