@@ -343,5 +343,30 @@ namespace CarWash.Tests
                 Assert.Equal("0", Programa.Uno("select count(*) from Venta where FacturaUUID is not null and pkVenta in (@p0, @p1)", a, b));
             }
         }
+
+        [Fact]
+        public void FacturaQueElServicioNoEnviaMuestraSuMensaje()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            int c = Cliente(Nombre(), "ABC010101AB1");
+            Programa.Uno("update Cliente set EmailEmpresa = 'factura@example..com' where pkCliente = @p0", c);
+            int venta = Vender(c, dia, 1, 80);
+            using (new Ajustes())
+            using (var main = new FormMain())
+            {
+                Facturacion();
+                var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
+                Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+                Marcar(form, venta);
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
+                {
+                    Programa.Click(form, "uxGenerarEnviarButton_Click");
+                    // The service stamps the invoice but cannot mail it to that address.
+                    Enviada(d);
+                    Assert.StartsWith("Error|", d.Vistos[1]);
+                }
+            }
+        }
     }
 }

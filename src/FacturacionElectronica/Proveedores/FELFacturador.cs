@@ -3,9 +3,9 @@
  * Generar flattens each part of the Comprobante into its own ArrayOfString field through the
  * CrearDatos methods, then calls GenerarCFDIv32 with all ten arrays. On success it loads the
  * returned XML, reads the UUID and date, and saves them. Cancelar, GenerarCodigoBidimensional and
- * Enviar send only the credentials array and a UUID. Each CrearDatos method appends to its field,
- * and the order of its Add calls sets each value's position. Answers use index 0 as a success flag
- * and index 1 as the message.
+ * Enviar send only the credentials array and a UUID. Each CrearDatos method empties its field and
+ * fills it again, and the order of its Add calls sets each value's position. Answers use index 0
+ * as a success flag and index 1 as the message.
  */
 using System;
 using CarWash.FacturacionElectronica.Proveedores.FELServices;
@@ -31,8 +31,8 @@ namespace CarWash.FacturacionElectronica.Proveedores
         ArrayOfString _retenidosLocales;
         ArrayOfString _trasladadosLocales;
         /// <summary>
-        /// Holds the last answer from the service; Generar and the asynchronous send completion
-        /// both overwrite it.
+        /// Holds the last answer from the service; every call and the asynchronous send completion
+        /// overwrite it.
         /// </summary>
         ArrayOfString _respuestas;
 
@@ -100,7 +100,12 @@ namespace CarWash.FacturacionElectronica.Proveedores
         public void GenerarCodigoBidimensional(Usuario usuario, string uuid)
         {
             CrearDatosUsuario(usuario);
-            _client.GenerarCodigoBidimensional(this._usuario, uuid.ToString());
+            this._respuestas = _client.GenerarCodigoBidimensional(this._usuario, uuid.ToString());
+            if (!Convert.ToBoolean(_respuestas[0]))
+            {
+                DNet.Tools.TraceLog.Write(_respuestas[1]);
+                throw new ApplicationException(_respuestas[1]);
+            }
         }
 
         /// <summary>
@@ -111,7 +116,12 @@ namespace CarWash.FacturacionElectronica.Proveedores
             CrearDatosUsuario(usuario);
             ArrayOfString uuids = new ArrayOfString();
             uuids.Add(uuid.ToString());
-            _client.CancelarCFDI(this._usuario, uuids);
+            this._respuestas = _client.CancelarCFDI(this._usuario, uuids);
+            if (!Convert.ToBoolean(_respuestas[0]))
+            {
+                DNet.Tools.TraceLog.Write(_respuestas[1]);
+                throw new ApplicationException(_respuestas[1]);
+            }
         }
 
         /// <summary>
@@ -127,16 +137,24 @@ namespace CarWash.FacturacionElectronica.Proveedores
         #region Crear Datos SAT 3.2
         
         /// <summary>
-        /// Runs when the asynchronous send finishes. A false flag logs and throws the service's
-        /// message; otherwise a localized confirmation is shown.
+        /// Runs when the asynchronous send finishes, with no caller to catch an exception. A
+        /// failed call or a false flag logs and shows the error; otherwise a localized
+        /// confirmation is shown.
         /// </summary>
         private void _client_EnviarCFDICompleted(object sender, EnviarCFDICompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                DNet.Tools.TraceLog.Write(e.Error.Message);
+                DNet.Tools.Misc.MessageError(e.Error.Message);
+                return;
+            }
             _respuestas = e.Result;
             if (!Convert.ToBoolean(_respuestas[0]))
             {
                 DNet.Tools.TraceLog.Write(_respuestas[1]);
-                throw new ApplicationException(_respuestas[1]);
+                DNet.Tools.Misc.MessageError(_respuestas[1]);
+                return;
             }
             MessageBox.Show(Localization.Get("MensajeFacturarion3"),
                 Localization.Get("MensajeFacturarionTitulo"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -148,6 +166,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         /// </summary>
         private void CrearDatosUsuario(Usuario user)
         {
+            this._usuario.Clear();
             this._usuario.Add(user.RFC);
             this._usuario.Add(user.Cuenta);
             this._usuario.Add(user.Password);
@@ -159,6 +178,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         /// </summary>
         private void CrearDatosReceptor(Receptor recept)
         {
+            this._receptor.Clear();
             this._receptor.Add(recept.NombreCliente);
             this._receptor.Add(recept.Contacto);
             this._receptor.Add(recept.Telefono);
@@ -183,6 +203,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         /// </summary>
         private void CrearDatosComprobante(Comprobante comprob)
         {
+            this._comprobante.Clear();
             this._comprobante.Add(comprob.Clave);
             this._comprobante.Add(comprob.FormaPago);
             this._comprobante.Add(comprob.PagosParcialidades);
@@ -212,6 +233,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         /// </summary>
         private void CrearDatosEtiquetas(System.Collections.Generic.List<Etiqueta> etique)
         {
+            this._etiquetas.Clear();
             foreach (Etiqueta etiqueta in etique)
             {
                 this._etiquetas.Add(string.Format("|{0}|{1}|", etiqueta.Nombre, etiqueta.Valor));
@@ -225,6 +247,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         /// </summary>
         private void CrearDatosConceptos(System.Collections.Generic.List<Concepto> concep)
         {
+            this._conceptos.Clear();
             foreach (Concepto concepto in concep)
             {
                 this._conceptos.Add(string.Format("|{0}|{1}|{2}|{3}|{4}|{5}|", 
@@ -239,6 +262,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         /// </summary>
         private void CrearDatosInfoAduanera(System.Collections.Generic.List<InformacionAduanera> info)
         {
+            this._infoAduanera.Clear();
             foreach (InformacionAduanera inf in info)
             {
                 if(inf != null)
@@ -254,6 +278,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         /// </summary>
         private void CrearDatosRetenidos(System.Collections.Generic.List<Impuesto> imp)
         {
+            this._retenidos.Clear();
             foreach (Impuesto impuesto in imp)
             {
                 this._retenidos.Add(string.Format("|{0}|{1}|{2}|", impuesto.NombreImpuesto, 
@@ -263,6 +288,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
 
         private void CrearDatosTrasladados(System.Collections.Generic.List<Impuesto> imp)
         {
+            this._trasladados.Clear();
             foreach (Impuesto impuesto in imp)
             {
                 this._trasladados.Add(string.Format("|{0}|{1}|{2}|{3}|", impuesto.NombreImpuesto, 
@@ -272,6 +298,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
 
         private void CrearDatosRetenidosLocales(System.Collections.Generic.List<Impuesto> imp)
         {
+            this._retenidosLocales.Clear();
             foreach (Impuesto impuesto in imp)
             {
                 this._retenidosLocales.Add(string.Format("|{0}|{1}|{2}|{3}|", impuesto.NombreImpuesto, 
@@ -281,6 +308,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
 
         private void CrearDatosTrasladadosLocales(System.Collections.Generic.List<Impuesto> imp)
         {
+            this._trasladadosLocales.Clear();
             foreach (Impuesto impuesto in imp)
             {
                 this._trasladadosLocales.Add(string.Format("|{0}|{1}|{2}|{3}|", impuesto.NombreImpuesto, 
