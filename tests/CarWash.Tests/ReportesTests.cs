@@ -289,6 +289,9 @@ namespace CarWash.Tests
                 Marcar(form, ventas[1]);
                 Programa.Campo<TextBox>(form, "uxReferenciaTextBox").Text = "12345678904321";
                 Assert.Equal(string.Format("Total de las ventas: {0:c} pesos", 230m), Programa.Campo<Label>(form, "uxTotalLabel").Text);
+                // A click on the tick column's header (row -1, as the grid reports it) leaves the total as it is.
+                Programa.Llamar(form, "uxVentasDataGridView_CellContentClick", null, new DataGridViewCellEventArgs(0, -1));
+                Assert.Equal(string.Format("Total de las ventas: {0:c} pesos", 230m), Programa.Campo<Label>(form, "uxTotalLabel").Text);
                 using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
                 {
                     Programa.Click(form, "uxGenerarEnviarButton_Click");
@@ -349,6 +352,31 @@ namespace CarWash.Tests
                 Marcar(form, a);
                 Assert.StartsWith("Datos de facturación|Esta a punto de hacer una factura con la cantidad de $80.00", facturar());
                 Assert.Equal("0", Programa.Uno("select count(*) from Venta where FacturaUUID is not null and pkVenta in (@p0, @p1)", a, b));
+            }
+        }
+
+        [Fact]
+        public void FacturaQueElServicioNoEnviaMuestraSuMensaje()
+        {
+            Programa.Entrar();
+            DateTime dia = Dia();
+            int c = Cliente(Nombre(), "ABC010101AB1");
+            Programa.Uno("update Cliente set EmailEmpresa = 'factura@example..com' where pkCliente = @p0", c);
+            int venta = Vender(c, dia, 1, 80);
+            using (new Ajustes())
+            using (var main = new FormMain())
+            {
+                Facturacion();
+                var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
+                Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+                Marcar(form, venta);
+                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
+                {
+                    Programa.Click(form, "uxGenerarEnviarButton_Click");
+                    // The service stamps the invoice but cannot mail it to that address.
+                    Enviada(d);
+                    Assert.StartsWith("Error|", d.Vistos[1]);
+                }
             }
         }
     }
