@@ -255,7 +255,7 @@ namespace CarWash
             if ((uxTxtDescuentoPermanente.Text == string.Empty || !Validation.IsValid(Validation.ValidTypeEnum.Decimal, uxTxtDescuentoPermanente.Text)) && uxCBDescuento.Checked)
             {
                 Misc.MessageWarn("Olvido poner el descuento permanente!");
-                uxTxtNombre.Focus();
+                uxTxtDescuentoPermanente.Focus();
                 return false;
             }
 

@@ -289,6 +289,14 @@ namespace CarWash.Tests
                     Assert.Equal(new[] { "Información|El catalogo ha sido guardado exitosamente" }, d.Vistos);
                 }
                 Assert.Equal("2500", Programa.Uno("SELECT CantidadConsumo FROM Producto WHERE pkProducto = @p0", producto["pkProducto"]));
+                // A cell still being edited is saved by the same click.
+                var actual = productos.BindingContext[productos.DataSource];
+                actual.Position = Seleccionar(productos, "pkProducto", producto["pkProducto"]).Index;
+                ((DataRowView)actual.Current).BeginEdit();
+                ((DataRowView)actual.Current)["Nombre"] = "Cera fina" + id;
+                using (new Dialogos())
+                    Programa.Click(f, "uxToolStripButtonGuardar_Click");
+                Assert.Equal("Cera fina" + id, Programa.Uno("SELECT Nombre FROM Producto WHERE pkProducto = @p0", producto["pkProducto"]));
 
                 // Consumed by service 1 for category 1; a product in a formula cannot be deleted.
                 tabs.SelectedTab = tabs.TabPages["uxTabConsumibles"];

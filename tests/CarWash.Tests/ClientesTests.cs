@@ -331,6 +331,18 @@ namespace CarWash.Tests
                     Assert.Equal(new[] { "Error|Esa clave ya ha sido utilizada por otro convenio, intente otra" }, d.Vistos);
                 }
                 Assert.Equal("0", Programa.Uno("select count(*) from Convenio where Nombre = @p0", "Otro" + n));
+
+                // A permanent discount that is not a number is refused.
+                using (var f = new FormConvenioEdit())
+                using (var d = new Dialogos())
+                {
+                    Control<TextBox>(f, "uxTxtNombre").Text = "Desc" + n;
+                    Control<CheckBox>(f, "uxCBDescuento").Checked = true;
+                    Control<TextBox>(f, "uxTxtDescuentoPermanente").Text = "diez";
+                    Programa.Click(f, "uxToolStripButtonGuardar_Click");
+                    Assert.Equal(new[] { "Advertencia|Olvido poner el descuento permanente!" }, d.Vistos);
+                }
+                Assert.Equal("0", Programa.Uno("select count(*) from Convenio where Nombre = @p0", "Desc" + n));
             }
             finally
             {

@@ -317,6 +317,16 @@ namespace CarWash.Tests
                             Programa.Click(v, "uxButtonTerminar_Click");
                     }
                 Assert.Equal(promocion.ToString(), Programa.Uno("select max(fkPromocion) from Venta v inner join Auto a on a.pkAuto = v.fkAuto where a.Matricula = @p0", placa));
+
+                // A membership car whose customer has no contract date is sold as a normal customer's, after a notice.
+                var venta = new Venta { Matricula = "N" + Nuevo() };
+                Insertar("Auto", "fkCliente", Cliente(), "Matricula", venta.Matricula, "fkCategoria", 1, "fkTipoMembresia", tipo);
+                using (var d = new Dialogos())
+                {
+                    Assert.True(venta.BuscarCliente());
+                    Assert.Contains("no tiene Fecha de Contrato", d.Vistos.Single());
+                }
+                Assert.Null(Programa.Campo<DataRowView>(venta, "_MembresiaActual"));
             }
             finally
             {
