@@ -66,6 +66,16 @@ namespace CarWash.Tests
             return u;
         }
 
+        /// <summary>A service named nombre at 120 for category 1, and an active promotion (not auto-applied) of 50% on it.</summary>
+        static int PromocionAlCincuenta(string nombre)
+        {
+            int servicio = Insertar("Servicio", "fkDepartamento", 1, "Nombre", nombre, "Especial", false);
+            Insertar("ServicioCategoria", "fkServicio", servicio, "fkCategoria", 1, "Precio", 120m);
+            int promocion = Insertar("Promocion", "Nombre", "Promo " + Nuevo(), "FechaInicio", DateTime.Today.AddDays(-1), "FechaVigencia", DateTime.Today.AddDays(1), "AutoAplicar", false, "Activo", true);
+            Insertar("PromocionDescuento", "fkPromocion", promocion, "fkServicio", servicio, "Porcentaje", 50m);
+            return promocion;
+        }
+
         static int Cliente(params object[] valores)
         {
             return Insertar("Cliente", new object[] { "Nombre", "Cliente " + Nuevo(), "EnviarCorreo", false, "GenerarFactura", false }.Concat(valores).ToArray());
@@ -295,10 +305,7 @@ namespace CarWash.Tests
             int tipo = Insertar("TipoMembresia", "Nombre", "Oro " + Nuevo());
             Insertar("MembresiaDescuento", "fkTipoMembresia", tipo, "fkDepartamento", 1, "fkServicio", 1, "Repeticiones", 1);
             string nombre = "Encerado " + Nuevo();
-            int servicio = Insertar("Servicio", "fkDepartamento", 1, "Nombre", nombre, "Especial", false);
-            Insertar("ServicioCategoria", "fkServicio", servicio, "fkCategoria", 1, "Precio", 120m);
-            int promocion = Insertar("Promocion", "Nombre", "Promo " + Nuevo(), "FechaInicio", DateTime.Today.AddDays(-1), "FechaVigencia", DateTime.Today.AddDays(1), "AutoAplicar", false, "Activo", true);
-            Insertar("PromocionDescuento", "fkPromocion", promocion, "fkServicio", servicio, "Porcentaje", 50m);
+            int promocion = PromocionAlCincuenta(nombre);
             string placa = "M" + Nuevo();
             Insertar("Auto", "fkCliente", Cliente("FechaContrato", DateTime.Today.AddMonths(-1)), "Matricula", placa, "fkCategoria", 1, "fkTipoMembresia", tipo);
             try
@@ -472,10 +479,7 @@ namespace CarWash.Tests
         {
             Usuario(Seguridad.Roles.Supervisor);
             string nombre = "Tapiceria " + Nuevo();
-            int servicio = Insertar("Servicio", "fkDepartamento", 1, "Nombre", nombre, "Especial", false);
-            Insertar("ServicioCategoria", "fkServicio", servicio, "fkCategoria", 1, "Precio", 120m);
-            int promocion = Insertar("Promocion", "Nombre", "Promo " + Nuevo(), "FechaInicio", DateTime.Today.AddDays(-1), "FechaVigencia", DateTime.Today.AddDays(1), "AutoAplicar", false, "Activo", true);
-            Insertar("PromocionDescuento", "fkPromocion", promocion, "fkServicio", servicio, "Porcentaje", 50m);
+            int promocion = PromocionAlCincuenta(nombre);
             string placa = "S" + Nuevo();
             Insertar("Auto", "fkCliente", Cliente(), "Matricula", placa, "fkCategoria", 1);
             try
