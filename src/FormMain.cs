@@ -134,7 +134,7 @@ namespace CarWash
         /// Public so child forms can post text to the status bar. It writes the label directly, so
         /// callers must be on the UI thread.
         /// </summary>
-        public void MandarMenajeStatus(String mensaje)
+        public void MandarMensajeStatus(String mensaje)
         {
             uxStatusLabel.Text = mensaje;
         }
@@ -1432,7 +1432,7 @@ namespace CarWash
             factura.ShowDialog();
         }
         
-        private void ventasFa6cturadasToolStripMenuItem_Click(object sender, EventArgs e)
+        private void ventasFacturadasToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (Form item in this.MdiChildren)
             {
@@ -1470,7 +1470,7 @@ namespace CarWash
             
         }
 
-        private void uxNorrarDatosDeVentaYClientes_Click(object sender, EventArgs e)
+        private void uxBorrarDatosDeVentaYClientes_Click(object sender, EventArgs e)
         {
             // All the deletes run as one batch. They clear sales, payments, cash movements, cars,
             // customer payments, customers and invoices, while catalogs, agreements and users
@@ -1683,7 +1683,7 @@ namespace CarWash
             // 
             this.ventasFacturadasToolStripMenuItem.Name = "ventasFacturadasToolStripMenuItem";
             resources.ApplyResources(this.ventasFacturadasToolStripMenuItem, "ventasFacturadasToolStripMenuItem");
-            this.ventasFacturadasToolStripMenuItem.Click += new System.EventHandler(this.ventasFa6cturadasToolStripMenuItem_Click);
+            this.ventasFacturadasToolStripMenuItem.Click += new System.EventHandler(this.ventasFacturadasToolStripMenuItem_Click);
             // 
             // uxMenuReportes
             // 
@@ -1811,7 +1811,7 @@ namespace CarWash
             // 
             resources.ApplyResources(this.uxMenuBorrarDatosDeVentaYClientes, "uxMenuBorrarDatosDeVentaYClientes");
             this.uxMenuBorrarDatosDeVentaYClientes.Name = "uxMenuBorrarDatosDeVentaYClientes";
-            this.uxMenuBorrarDatosDeVentaYClientes.Click += new System.EventHandler(this.uxNorrarDatosDeVentaYClientes_Click);
+            this.uxMenuBorrarDatosDeVentaYClientes.Click += new System.EventHandler(this.uxBorrarDatosDeVentaYClientes_Click);
             // 
             // uxMenuItemReiniciarDatos
             // 

@@ -471,7 +471,7 @@ namespace CarWash
                         try
                         {
                             venta.CrearFactura();
-                            ((FormMain)this.Parent.Parent).MandarMenajeStatus("Factura emitida");
+                            ((FormMain)this.Parent.Parent).MandarMensajeStatus("Factura emitida");
 
                         }
                         catch (ApplicationException exa)

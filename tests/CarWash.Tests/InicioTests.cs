@@ -302,11 +302,11 @@ namespace CarWash.Tests
             using (var main = new FormMain())
             {
                 using (new Dialogos(Dialogos.Responder(DialogResult.No)))
-                    Programa.Click(main, "uxNorrarDatosDeVentaYClientes_Click");
+                    Programa.Click(main, "uxBorrarDatosDeVentaYClientes_Click");
                 Assert.Equal("1", Contar("Cliente", "Nombre = @p0", nombre));
 
                 using (new Dialogos(Dialogos.Responder(DialogResult.Yes)))
-                    Programa.Click(main, "uxNorrarDatosDeVentaYClientes_Click");
+                    Programa.Click(main, "uxBorrarDatosDeVentaYClientes_Click");
             }
             Assert.Equal("0", Contar("Cliente", "Nombre = @p0", nombre));
             Assert.Equal("0", Contar("Auto", "fkCliente = @p0", int.Parse(pk)));
