@@ -86,7 +86,7 @@ namespace CarWash
             " inner join ventadetalle dv on dv.fkVenta = v.pkVenta" +
             " inner join servicio s on s.pkServicio = dv.fkservicio" +
             " inner join departamento d on d.pkDepartamento = s.fkDepartamento" +
-            " AND v.fkStatus = " + 1 +
+            " AND v.fkStatus = " + (int)Venta.Status.Cobrado +
             " where fkAuto = @fkAuto "+
             " AND Fecha >= @FechaInicio " +
             " AND d.pkDepartamento = @fkDepartamento " +
@@ -103,7 +103,7 @@ namespace CarWash
             " inner join ventadetalle dv on dv.fkVenta = v.pkVenta" +
             " inner join servicio s on s.pkServicio = dv.fkservicio" +
             " inner join departamento d on d.pkDepartamento = s.fkDepartamento" +
-            " AND v.fkStatus = " + 1 +
+            " AND v.fkStatus = " + (int)Venta.Status.Cobrado +
             " where fkAuto = @fkAuto " +
             " AND Fecha >= @FechaInicio " +
             " AND d.pkDepartamento = @fkDepartamento " +

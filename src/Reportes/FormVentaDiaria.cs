@@ -49,11 +49,11 @@ namespace CarWash.Reportes
                     case "Todos":
                         return 0;
                     case "Cobrada":
-                        return 1;
+                        return (int)Venta.Status.Cobrado;
                     case "Cancelada":
-                        return 2;
+                        return (int)Venta.Status.Cancelado;
                     case "Facturada":
-                        return 3;
+                        return (int)Venta.Status.Facturado;
                     default:
                         return 0;
                 }
