@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using CarWash.Reportes;
 using DNet.Tools;
 using Microsoft.Reporting.WinForms;
-using Microsoft.Reporting.WinForms;
 using System.IO;
 using System.Threading;
 using System.Globalization;
