@@ -433,12 +433,12 @@ namespace CarWash
             var fecCumpleanios = _ClienteActual["Cumpleanios"].ToString();
             var diagonal = "/";
             DateTime fecha;
-            var todayText = DateTime.Today;
+            var hoy = DateTime.Today;
             // The stored birthday text is combined with the current year and parsed using the
             // current culture. A birthday within two days on either side of today produces a line.
             // For example, a birthday falling tomorrow gives resta.Days equal to 1, and the line
             // says one day remains. Unparseable text adds nothing.
-            if (DateTime.TryParse(fecCumpleanios + diagonal + todayText.Year, out fecha))
+            if (DateTime.TryParse(fecCumpleanios + diagonal + hoy.Year, out fecha))
             {
                 var resta = fecha - DateTime.Today;
                 
@@ -523,7 +523,7 @@ namespace CarWash
                 info.AppendLine("Este cliente nos ha vistado " + resultado + " en los últimos 3 meses.");
                 // The last visit date covers all of the client's sales, whatever their car or
                 // status, so it can be more recent than the counted visits.
-                var ultimaVisita = (DateTime)Convert.ToDateTime(db.GetOne("select top 1 fecha from venta where fkcliente = " + pkCliente + " order by fecha desc"));
+                var ultimaVisita = Convert.ToDateTime(db.GetOne("select top 1 fecha from venta where fkcliente = " + pkCliente + " order by fecha desc"));
                 info.AppendLine("Ultima visita: " + ultimaVisita.ToLongDateString());
             }
             
@@ -547,9 +547,7 @@ namespace CarWash
             
             int fkAuto = Database.NotNullInt(_AutoActual["pkauto"]);
 
-            var _listado = db.GetView(string.Format(query,fkAuto));
-            
-            return _listado;
+            return db.GetView(string.Format(query,fkAuto));
         }
 
         /// <summary>
@@ -927,7 +925,7 @@ namespace CarWash
                 // Departments without categories take their price from any ServicioCategoria row
                 // of the service. All other departments need the row that matches the car's
                 // category.
-                if ((bool)_departamento.SinCategoria)
+                if (_departamento.SinCategoria)
                 {
                     Servicio = db.GetRowView(@"select s.pkServicio,d.pkDepartamento, sc.Precio,d.Nombre as Departamento,s.Descuento 
                         from servicio  s inner join ServicioCategoria sc on sc.fkServicio = s.pkServicio
@@ -1126,17 +1124,17 @@ namespace CarWash
                 if (dt.Rows.Count > 0)
                 {
                     DataRow row = dt.Rows[0];
-                    decimal precioEfectivo;
+                    decimal descuentoEspecial;
                     decimal precioLista = Database.NotNullDec(row["PrecioLista"]);
-                    decimal ScuentoTotalPorcentaje = Database.NotNullDec(row["DescuentoPorcentaje"]);
-                    precioEfectivo = precioLista - (precioLista * ScuentoTotalPorcentaje / 100) - Database.NotNullDec(row["DescuentoEfectivo"]) - Database.NotNullDec(row["DescuentoPromocion"]) - precioEspecial;
+                    decimal descuentoPorcentaje = Database.NotNullDec(row["DescuentoPorcentaje"]);
+                    descuentoEspecial = precioLista - (precioLista * descuentoPorcentaje / 100) - Database.NotNullDec(row["DescuentoEfectivo"]) - Database.NotNullDec(row["DescuentoPromocion"]) - precioEspecial;
                     // The computed value is capped at the line's list price before it is stored as
                     // DescuentoEspecial.
-                    if (precioEfectivo >= precioLista)
+                    if (descuentoEspecial >= precioLista)
                     {
-                        precioEfectivo = precioLista;
+                        descuentoEspecial = precioLista;
                     }
-                    row["DescuentoEspecial"] = precioEfectivo;
+                    row["DescuentoEspecial"] = descuentoEspecial;
                     row["fkUsuarioAutorizo"] = fkUsuarioAutorizo;
                     row["JustificacionDescuento"] = justificacion;
                     Venta.CalcularPrecioVenta(row);
@@ -1374,10 +1372,10 @@ namespace CarWash
                     caja.RegistrarMovimiento(pago.Pago, Database.NotNullInt(_VentaActual["pkVenta"]), pago.pkTipoPago, Caja.TipoMovimiento.Ingreso);
                 }
 
-                DataTable _Cliente = db.GetTable("select * from auto where pkAuto = " + _AutoActual["pkAuto"]);
+                DataTable _auto = db.GetTable("select * from auto where pkAuto = " + _AutoActual["pkAuto"]);
 
-                _Cliente.Rows[0]["fkCategoria"] = _Categoria;
-                db.UpdateTable(_Cliente);
+                _auto.Rows[0]["fkCategoria"] = _Categoria;
+                db.UpdateTable(_auto);
 
                 // Sums, per product, the consumption that ServicioProducto defines for each sold
                 // service under the sale's category.
@@ -1504,8 +1502,8 @@ namespace CarWash
             }
             else if(_MembresiaActual != null)
             {
-                int MembresiaPkDepartamento = 0;
-                int MembresiaPkServicio = 0;
+                int usosDepartamento = 0;
+                int usosTotales = 0;
                 int repeticiones = 0; 
                 DataRowView MembresiaDescuentoActual;
                 try
@@ -1540,8 +1538,8 @@ namespace CarWash
                         Hashtable hash = new Hashtable();
                         hash.Add("FechaContrato", _ClienteActual["FechaContrato"]);
                         repeticiones = Database.NotNullInt(db.GetOne(" select count(*) from VentaDetalle vd inner join venta v on v.pkVenta = vd.fkVenta inner join Servicio s on s.pkServicio = vd.fkServicio where fkServicio = " + Servicio["pkServicio"] + " AND vd.fkDepartamento = " + Servicio["pkDepartamento"] + " AND fkCliente = " + _ClienteActual["pkCliente"] + " and fkAuto = " + _AutoActual["pkAuto"] + " AND Fecha >= @FechaContrato AND fkStatus = 1", hash));
-                        MembresiaPkDepartamento = Database.NotNullInt(db.GetOne("select count(*) from VentaDetalle vd inner join venta v on v.pkVenta = vd.fkVenta inner join Servicio s on s.pkServicio = vd.fkServicio where vd.fkDepartamento = " + Servicio["pkDepartamento"] + " AND fkCliente = " + _ClienteActual["pkCliente"] + " and fkAuto = " + _AutoActual["pkAuto"] + " AND Fecha >= @FechaContrato  AND fkStatus = 1", hash));
-                        MembresiaPkServicio = Database.NotNullInt(db.GetOne(" select count(*) from VentaDetalle vd inner join venta v on v.pkVenta = vd.fkVenta inner join Servicio s on s.pkServicio = vd.fkServicio where fkCliente = " + _ClienteActual["pkCliente"] + " and fkAuto = " + _AutoActual["pkAuto"] + " AND Fecha >= @FechaContrato AND fkStatus = 1", hash));
+                        usosDepartamento = Database.NotNullInt(db.GetOne("select count(*) from VentaDetalle vd inner join venta v on v.pkVenta = vd.fkVenta inner join Servicio s on s.pkServicio = vd.fkServicio where vd.fkDepartamento = " + Servicio["pkDepartamento"] + " AND fkCliente = " + _ClienteActual["pkCliente"] + " and fkAuto = " + _AutoActual["pkAuto"] + " AND Fecha >= @FechaContrato  AND fkStatus = 1", hash));
+                        usosTotales = Database.NotNullInt(db.GetOne(" select count(*) from VentaDetalle vd inner join venta v on v.pkVenta = vd.fkVenta inner join Servicio s on s.pkServicio = vd.fkServicio where fkCliente = " + _ClienteActual["pkCliente"] + " and fkAuto = " + _AutoActual["pkAuto"] + " AND Fecha >= @FechaContrato AND fkStatus = 1", hash));
                     } 
                 }
                 catch (Exception ex)
@@ -1554,11 +1552,11 @@ namespace CarWash
                 {
                     return 100;
                 }
-                else if (MembresiaDescuentoActual["fkDepartamento"] == DBNull.Value && MembresiaDescuentoActual["fkServicio"] == DBNull.Value && (int)MembresiaDescuentoActual["Repeticiones"] > MembresiaPkServicio)
+                else if (MembresiaDescuentoActual["fkDepartamento"] == DBNull.Value && MembresiaDescuentoActual["fkServicio"] == DBNull.Value && (int)MembresiaDescuentoActual["Repeticiones"] > usosTotales)
                 {
                     return 100;
                 }
-                else if (MembresiaDescuentoActual["fkDepartamento"] != DBNull.Value && MembresiaDescuentoActual["fkServicio"] == DBNull.Value && (int)MembresiaDescuentoActual["Repeticiones"] > MembresiaPkDepartamento)
+                else if (MembresiaDescuentoActual["fkDepartamento"] != DBNull.Value && MembresiaDescuentoActual["fkServicio"] == DBNull.Value && (int)MembresiaDescuentoActual["Repeticiones"] > usosDepartamento)
                 {
                     return 100;
                 }
@@ -1594,7 +1592,7 @@ namespace CarWash
         public static Bitmap ResizeBitmap(Bitmap b, int nWidth, int nHeight)
         {
             var result = new Bitmap(nWidth, nHeight);
-            using (var g = Graphics.FromImage((Image)result))
+            using (var g = Graphics.FromImage(result))
             {
                 g.DrawImage(b, 0, 0, nWidth, nHeight);
             }
@@ -1640,7 +1638,7 @@ namespace CarWash
             // Builds the receipt as a non-reprint, so it carries no reprint banner, and leaves the
             // cash drawer shut.
             PrepararTicket(false, 0, false);
-            var filePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString().ToString() + ".jpg");
+            var filePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".jpg");
             try
             {
                 Bitmap bm = new Bitmap(300, 800);
@@ -1715,11 +1713,11 @@ namespace CarWash
                 // The drawer command is a comma-separated list of decimal byte values from
                 // settings. Each item must convert to a byte, or Convert.ToByte throws before any
                 // bytes are sent.
-                int Numero = Settings.Default.CodigoAbrirCajonDinero.ToString().Split(',').Length;
+                int Numero = Settings.Default.CodigoAbrirCajonDinero.Split(',').Length;
                 int i = 0;
                 Byte[] cmdCashDrawerOpen;
                 cmdCashDrawerOpen = new Byte[Numero];
-                foreach (string c in Settings.Default.CodigoAbrirCajonDinero.ToString().Split(','))
+                foreach (string c in Settings.Default.CodigoAbrirCajonDinero.Split(','))
                 {
                     cmdCashDrawerOpen[i++] = Convert.ToByte(c);
                 }
@@ -1820,14 +1818,14 @@ namespace CarWash
             // The cash subtotal already includes tax, so tax is split back out. Example: a
             // subtotal of 116 at Iva 16 gives a base of 100.00, tax of 16.00 and a total of
             // 116.00. porcIVA1 is reused from here on to hold the tax amount.
-            decimal iva1 = Math.Round(_subtotalEfectivo / (1 + porcIVA1 / 100), 2);
+            decimal subtotalSinIva = Math.Round(_subtotalEfectivo / (1 + porcIVA1 / 100), 2);
 
-            porcIVA1 = iva1 * (porcIVA1 / 100);
-            decimal ivaFinal = Math.Round(iva1 + porcIVA1, 2);
+            porcIVA1 = subtotalSinIva * (porcIVA1 / 100);
+            decimal totalConIva = Math.Round(subtotalSinIva + porcIVA1, 2);
 
-            ticket.AddTotal("SUBTOTAL", Format.Currency(iva1));
+            ticket.AddTotal("SUBTOTAL", Format.Currency(subtotalSinIva));
             ticket.AddTotal(porcIVA2.ToString() + "% Impuesto", Format.Currency(porcIVA1));
-            ticket.AddTotal("TOTAL A PAGAR", Format.Currency(ivaFinal));
+            ticket.AddTotal("TOTAL A PAGAR", Format.Currency(totalConIva));
             ticket.AddTotal("", "");
             if(this._MembresiaActual != null)
                 ticket.AddTotal("Tipo Membresia:", Database.NotNull(this._MembresiaActual["Nombre"]));
@@ -1857,7 +1855,7 @@ namespace CarWash
                 ticket.AddTotal("Saldo Monedero:", Format.Currency(Monedero));
                 // Points generated are calculated by the client entity from the tax-inclusive
                 // total printed above.
-                ticket.AddTotal("Generados:", Format.Currency(cliente.CalcularPuntosGenerados(ivaFinal)));
+                ticket.AddTotal("Generados:", Format.Currency(cliente.CalcularPuntosGenerados(totalConIva)));
             }
             ticket.AddTotal("", "");
             ticket.AddTotal("TIPOS DE PAGO", "");
@@ -2011,13 +2009,13 @@ namespace CarWash
         /// </summary>
         public static void CalcularPrecioVenta(DataRow detalleVenta)
         {
-            decimal precioVenta = Database.NotNullDec(detalleVenta["PrecioLista"]);
+            decimal precioLista = Database.NotNullDec(detalleVenta["PrecioLista"]);
             decimal precioEfectivo;
             decimal descuentoPorcentaje = Database.NotNullDec(detalleVenta["DescuentoPorcentaje"]);
             decimal descuentoEfectivo = Database.NotNullDec(detalleVenta["DescuentoEfectivo"]);
             decimal descuentoPromocion = Database.NotNullDec(detalleVenta["DescuentoPromocion"]);
             decimal descuentoEspecial = Database.NotNullDec(detalleVenta["DescuentoEspecial"]);
-            precioEfectivo = precioVenta - (precioVenta * (descuentoPorcentaje / 100) + descuentoEfectivo + descuentoPromocion + descuentoEspecial);
+            precioEfectivo = precioLista - (precioLista * (descuentoPorcentaje / 100) + descuentoEfectivo + descuentoPromocion + descuentoEspecial);
             if (precioEfectivo < 0)
             {
                 precioEfectivo = 0;
@@ -2449,7 +2447,7 @@ namespace CarWash
             comprobante.CondicionPago = "";
             // The payment method lists the trimmed payment type names joined with commas, for
             // example "Efectivo,Tarjeta". _Pagos must be loaded.
-            comprobante.MetodoPago = string.Join(",",Array.ConvertAll(_Pagos.ToArray(), delegate(Pagos i) { return i.TipoPago.ToString().Trim();}));
+            comprobante.MetodoPago = string.Join(",",Array.ConvertAll(_Pagos.ToArray(), delegate(Pagos i) { return i.TipoPago.Trim();}));
             comprobante.Descuento = "0.00";
             comprobante.Porcentaje = "0.00";
             comprobante.MotivoDescuento = "";
@@ -2534,10 +2532,10 @@ namespace CarWash
         public static string RestarIVA(string precioVenta)
         {
             decimal Total;
-            var totaldecimal = decimal.Parse(Settings.Default.Iva) / 100;
+            var tasaIva = decimal.Parse(Settings.Default.Iva) / 100;
             if (decimal.TryParse(precioVenta, out Total))
             {
-                var sinIva = Total / (totaldecimal + 1);
+                var sinIva = Total / (tasaIva + 1);
                 return sinIva.ToString("#.00");
             }
             else
@@ -2559,8 +2557,8 @@ namespace CarWash
             if (decimal.TryParse(precioVenta, out Total))
             {
                 decimal SinIVA = Database.NotNullDec(RestarIVA(precioVenta));
-                var ConIVA = Total - SinIVA;
-                return ConIVA.ToString("#.00");
+                var importeIva = Total - SinIVA;
+                return importeIva.ToString("#.00");
             }
             else
             {
@@ -2577,10 +2575,10 @@ namespace CarWash
             decimal subtotal = 0;
             foreach (DataRowView venta in _VentaDetalles)
             {
-                decimal precioVenta;
-                if (decimal.TryParse(SacarIVA(venta["PrecioVenta"].ToString()), out precioVenta))
+                decimal ivaLinea;
+                if (decimal.TryParse(SacarIVA(venta["PrecioVenta"].ToString()), out ivaLinea))
                 {
-                    subtotal = subtotal + precioVenta;
+                    subtotal = subtotal + ivaLinea;
                 }
             }
             CarWash.FacturacionElectronica.Impuesto impuesto = new CarWash.FacturacionElectronica.Impuesto();
@@ -2596,10 +2594,10 @@ namespace CarWash
             decimal subtotal = 0;
             foreach (DataRowView venta in ventaDetalles)
             {
-                decimal precioVenta;
-                if (decimal.TryParse(Venta.SacarIVA(venta["PrecioVenta"].ToString()), out precioVenta))
+                decimal ivaLinea;
+                if (decimal.TryParse(Venta.SacarIVA(venta["PrecioVenta"].ToString()), out ivaLinea))
                 {
-                    subtotal = subtotal + precioVenta;
+                    subtotal = subtotal + ivaLinea;
                 }
             }
             CarWash.FacturacionElectronica.Impuesto impuesto = new CarWash.FacturacionElectronica.Impuesto();
@@ -2621,23 +2619,23 @@ namespace CarWash
             comprobante.TotalImpuestosRetenidos = "0.00";
 
             decimal subtotal = 0;
-            decimal tipocambio = 0;
-            foreach (var concepto in comprobante.ImpuestosTrasladados)
+            decimal importe = 0;
+            foreach (var impuesto in comprobante.ImpuestosTrasladados)
             {
-                if (decimal.TryParse(concepto.Importe, out tipocambio))
+                if (decimal.TryParse(impuesto.Importe, out importe))
                 {
-                    subtotal = subtotal + tipocambio;
+                    subtotal = subtotal + importe;
                 }
             }
             comprobante.TotalImpuestosTrasladados = subtotal.ToString("#.00");
 
             subtotal = 0;
-            tipocambio = 0;
+            importe = 0;
             foreach (var concepto in comprobante.Conceptos)
             {
-                if (decimal.TryParse(concepto.Importe, out tipocambio))
+                if (decimal.TryParse(concepto.Importe, out importe))
                 {
-                    subtotal = subtotal + tipocambio;
+                    subtotal = subtotal + importe;
                 }
             }
             comprobante.SubTotalComprobante = subtotal.ToString("#.00");
