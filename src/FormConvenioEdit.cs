@@ -225,7 +225,7 @@ namespace CarWash
             int i = 0;
             foreach (var item in box.Items)
             {
-                if (value.ToString() == "No descuento") { box.SelectedIndex = 0; return; }
+                if (value == "No descuento") { box.SelectedIndex = 0; return; }
                 if (Database.NotNullInt(item) == Convert.ToInt32(value.Split('.')[0])) { box.SelectedIndex = i; return; }
                 i++;
             }
@@ -552,7 +552,7 @@ namespace CarWash
         /// </summary>
         private void uxBtnAbonar_Click(object sender, EventArgs e)
         {
-            DataTable dtbl_autorizar = null, dtbl_abonos = null;
+            DataTable dtbl_convenio = null, dtbl_abonos = null;
             decimal saldo = 0;
             DialogResult dr;
 
@@ -608,14 +608,14 @@ namespace CarWash
                 // The row is read again from the database rather than from the form, so the new
                 // balance builds on the stored value. If the row is missing, Rows[0] throws and
                 // the catch shows the message.
-                dtbl_autorizar = db.GetTable("select * from Convenio where pkConvenio = " + _pkConvenio);
+                dtbl_convenio = db.GetTable("select * from Convenio where pkConvenio = " + _pkConvenio);
                 
                 // Modificamos el numero de SpaPesos
-                saldo = Database.NotNullDec(input.ResultText) + Database.NotNullDec(dtbl_autorizar.Rows[0]["Spapesos"]);
-                dtbl_autorizar.Rows[0]["SpaPesos"] = saldo;
+                saldo = Database.NotNullDec(input.ResultText) + Database.NotNullDec(dtbl_convenio.Rows[0]["Spapesos"]);
+                dtbl_convenio.Rows[0]["SpaPesos"] = saldo;
 
                 // Guardamos los cambios
-                db.UpdateTable(dtbl_autorizar);
+                db.UpdateTable(dtbl_convenio);
 
                 // Pegamos el registro de abono
                 dtbl_abonos = db.GetTable("select top 0 * from ConvenioAbono");

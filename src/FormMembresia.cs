@@ -206,10 +206,10 @@ namespace CarWash
 
         private void SpapesosButton()
         {
-            string fkCliente = string.Empty;
-            try { fkCliente = db.GetOne("select spapesos from cliente where pkCliente = " + _pkCliente); }
+            string spaPesos = string.Empty;
+            try { spaPesos = db.GetOne("select spapesos from cliente where pkCliente = " + _pkCliente); }
             catch (Exception ex) { Misc.MessageError(ex.Message); }
-            if (fkCliente == string.Empty)
+            if (spaPesos == string.Empty)
             {
                 uxBtnAbonar.Enabled = false;
                 uxTextBoxSpaPesos.ReadOnly = false;

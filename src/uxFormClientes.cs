@@ -106,14 +106,12 @@ namespace CarWash
 
                 int ventasEnBD = DNet.Tools.Database.NotNullInt(db.GetOne("select count(*) from venta where fkCliente = " + pkCliente + " AND fkStatus = 1"));
 
-                int ventasEnBDOriginal = ventasEnBD;
-
                 if (ventasEnBD > 0)
                 {
                     if (System.Threading.Thread.CurrentPrincipal.IsInRole(Seguridad.Roles.Socio.ToString()))
                     {
                         // es socio aqui borrramos las ventas tambien
-                        if (MessageBox.Show(this, "Este cliente tiene " + ventasEnBDOriginal + " venta(s), si continua borrara todo su historico de ventas, todos los autos asignados, membresias (si aplica), saldo en monedero (si aplica),  el cliente mismo, y los movimientos en caja actuales e historico. ¿Esta usted seguro?", "¡ADVERTENCIA!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                        if (MessageBox.Show(this, "Este cliente tiene " + ventasEnBD + " venta(s), si continua borrara todo su historico de ventas, todos los autos asignados, membresias (si aplica), saldo en monedero (si aplica),  el cliente mismo, y los movimientos en caja actuales e historico. ¿Esta usted seguro?", "¡ADVERTENCIA!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No)
                         {
                             return;
                         }

@@ -85,11 +85,11 @@ namespace CarWash
             if (uxDataGridViewConvenios.SelectedRows.Count > 0)
             {
                 // The column named pkCliente is bound to pkConvenio, so this is the agreement key.
-                int fk = Database.NotNullInt(uxDataGridViewConvenios.SelectedRows[0].Cells["pkCliente"].Value);
+                int pkConvenio = Database.NotNullInt(uxDataGridViewConvenios.SelectedRows[0].Cells["pkCliente"].Value);
 
                 // Any Cliente row still pointing at this agreement blocks the delete, and a
                 // warning is shown instead.
-                int hayClientes = Database.NotNullInt(db.GetOne("Select count(*) from Cliente where fkConvenio = " + fk));
+                int hayClientes = Database.NotNullInt(db.GetOne("Select count(*) from Cliente where fkConvenio = " + pkConvenio));
 
                 if (hayClientes > 0)
                 {
@@ -100,7 +100,7 @@ namespace CarWash
                 db.BeginTransaction();
                 // Sets the flag rather than removing the row; the Buscar call that follows reloads
                 // the grid without it.
-                db.ExecuteTransaction("update convenio set FueBorrado = 'True', FueSincronizado = 'False', FechaModificacion = getdate() where pkconvenio = " + fk);
+                db.ExecuteTransaction("update convenio set FueBorrado = 'True', FueSincronizado = 'False', FechaModificacion = getdate() where pkconvenio = " + pkConvenio);
                 db.Commit();
 
                 Misc.MessageInfo("Se borro exitosamente!");
@@ -151,8 +151,8 @@ namespace CarWash
             {
                 // This key is passed so FormConvenioEdit opens the existing agreement; the
                 // no-argument constructor is used for new ones.
-                int fk = Database.NotNullInt(uxDataGridViewConvenios.SelectedRows[0].Cells["pkCliente"].Value);
-                FormConvenioEdit f = new FormConvenioEdit(fk);
+                int pkConvenio = Database.NotNullInt(uxDataGridViewConvenios.SelectedRows[0].Cells["pkCliente"].Value);
+                FormConvenioEdit f = new FormConvenioEdit(pkConvenio);
 
                 // The manager is taken before the dialog so the old row index survives Buscar's
                 // rebinding.
