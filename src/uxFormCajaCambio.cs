@@ -339,7 +339,7 @@ namespace CarWash
         {
             // Enter (character 13) runs the same logic as clicking the pay button, then clears the
             // amount box.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter))
             {
                 this.uxButtonTerminar_Click(this.uxButtonTerminar, e);
                 this.uxTextBoxPago.Text = "";

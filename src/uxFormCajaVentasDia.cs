@@ -344,7 +344,7 @@ namespace CarWash{
                 // Stays 0 when nobody had to authorize, that is, for supervisors or when the
                 // ReimpresionRequiereAutorizacion setting is off.
                 int usuarioAutoriza = 0;
-                int genteEnMaestroPreventa = Database.NotNullInt(db.GetOne("select pkUsuario from usuario where usuario = '" + Thread.CurrentPrincipal.Identity.Name.Replace("'", "''") + "'"));
+                int usuarioActual = Database.NotNullInt(db.GetOne("select pkUsuario from usuario where usuario = '" + Thread.CurrentPrincipal.Identity.Name.Replace("'", "''") + "'"));
                 if (!Thread.CurrentPrincipal.IsInRole(Seguridad.Roles.Supervisor.ToString()) && CarWash.Properties.Settings.Default.ReimpresionRequiereAutorizacion){
 
                     
@@ -366,7 +366,7 @@ namespace CarWash{
                     
 
                     // Reached only after the dialog returned OK with a role at or above Camarista.
-                    usuarioAutoriza = Convert.ToInt32(registro.UsuarioID);
+                    usuarioAutoriza = registro.UsuarioID;
 
                 }
 

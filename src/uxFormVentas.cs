@@ -164,10 +164,10 @@ namespace CarWash
                 // check is shown with the VentaFaltaMatricula text and stops the start.
                 if (!venta.ExisteCliente)
                 {
-                    DialogResult result2 = DialogResult.No;
-                    result2 = MessageBox.Show(Localization.Get("ClienteNoEncontrado"),
+                    DialogResult result = DialogResult.No;
+                    result = MessageBox.Show(Localization.Get("ClienteNoEncontrado"),
                            "Carwash soft", MessageBoxButtons.YesNo);
-                    if (result2 != DialogResult.Yes)
+                    if (result != DialogResult.Yes)
                     {
                         return;
                     }
@@ -333,7 +333,7 @@ namespace CarWash
         {
             // Each department change is written to venta.Departamento before the service list
             // reloads.
-            venta.Departamento = new int?(DNet.Tools.Database.NotNullInt(uxComboBoxDepartamento.SelectedValue));
+            venta.Departamento = DNet.Tools.Database.NotNullInt(uxComboBoxDepartamento.SelectedValue);
             UpdateServicios();
         }
 
@@ -343,7 +343,7 @@ namespace CarWash
             if (uxComboBoxCategoria.SelectedValue == DBNull.Value)
                 venta.Categoria = null;
             else
-                venta.Categoria = new int?(DNet.Tools.Database.NotNullInt(uxComboBoxCategoria.SelectedValue));
+                venta.Categoria = DNet.Tools.Database.NotNullInt(uxComboBoxCategoria.SelectedValue);
             UpdateServicios();
         }
 
@@ -443,7 +443,7 @@ namespace CarWash
                                     // above Supervisor counts.
                                     if ((int)registro.Rol >= (int)Seguridad.Roles.Supervisor)
                                     {
-                                        usuarioID = Convert.ToInt32(registro.UsuarioID);
+                                        usuarioID = registro.UsuarioID;
                                     }
                                     else
                                     {
@@ -775,7 +775,7 @@ namespace CarWash
                 if (Settings.Default.ContarCarros)
                 {
                     fa.ShowDialog(this);
-                    DialogResult resultado = MessageBox.Show(string.Format(Localization.Get("UltimoResultadoContadorCarros"), fa.UltimoResultado),
+                    MessageBox.Show(string.Format(Localization.Get("UltimoResultadoContadorCarros"), fa.UltimoResultado),
                       Localization.Get("UltimoResultadoContadorCarrosTitulo"));
                 }
                 return fa.Contador;
