@@ -89,15 +89,15 @@ namespace CarWash
         {
             //Selecciona en el combobox el elemento cuyo id coincide con el valor
             int i = 0;
-            foreach (DataRowView radquindad in box.Items)
+            foreach (DataRowView fila in box.Items)
             {
-                if (value.ToString() == "No descuento")
+                if (value == "No descuento")
                 {
                     box.SelectedIndex = 0;
                     return;
                 }
                 else
-                    if (Database.NotNullInt(radquindad[0]) == Convert.ToInt32(value.Split('.')[0]))
+                    if (Database.NotNullInt(fila[0]) == Convert.ToInt32(value.Split('.')[0]))
                     {
                         box.SelectedIndex = i;
                         return;

@@ -104,7 +104,7 @@ namespace CarWash
             this.uxFechaInicio.Name = "uxFechaInicio";
             this.uxFechaInicio.Size = new System.Drawing.Size(200, 20);
             this.uxFechaInicio.TabIndex = 0;
-            this.uxFechaInicio.ValueChanged += new System.EventHandler(this.uxFechaDePago_ValueChanged);
+            this.uxFechaInicio.ValueChanged += new System.EventHandler(this.uxFechaInicio_ValueChanged);
             // 
             // reportViewer1
             // 

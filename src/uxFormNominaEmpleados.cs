@@ -58,7 +58,7 @@ namespace CarWash
 			reportViewer1.RefreshReport();
 		}
 
-		private void uxFechaDePago_ValueChanged(object sender, EventArgs e)
+		private void uxFechaInicio_ValueChanged(object sender, EventArgs e)
 		{
 			ActualizarReporte();
 			// Each date change refreshes the report before saving the settings.
