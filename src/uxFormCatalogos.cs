@@ -450,12 +450,12 @@ namespace CarWash
             {
                 // The cast needs pkUsuario to hold a boxed int; the second argument is the user
                 // name taken from the same row.
-                uxFormAsignarContrasenia obj = new uxFormAsignarContrasenia((int)uxDataGridViewUsuarios.SelectedRows[0].Cells["pkUsuario"].Value, uxDataGridViewUsuarios.SelectedRows[0].Cells["usuario"].Value.ToString());
-                if (obj.ShowDialog() == System.Windows.Forms.DialogResult.No)
+                uxFormAsignarContrasenia formContrasenia = new uxFormAsignarContrasenia((int)uxDataGridViewUsuarios.SelectedRows[0].Cells["pkUsuario"].Value, uxDataGridViewUsuarios.SelectedRows[0].Cells["usuario"].Value.ToString());
+                if (formContrasenia.ShowDialog() == System.Windows.Forms.DialogResult.No)
                 {
                     DNet.Tools.Misc.MessageError(Localization.Get("contrasenaNoAsignada"));
                 }
-                obj.Dispose();
+                formContrasenia.Dispose();
                 // Reloads active users whatever the dialog returned, replacing the bound table, so
                 // any other edits not yet saved in this grid are gone.
                 uxDataGridViewUsuarios.DataSource = db.GetTable("SELECT * FROM Usuario WHERE estaActivo = 1");

@@ -197,8 +197,7 @@ namespace CarWash
         {
             NameValueCollection form = Misc.GetNameValueCollection(this.Controls);
 
-            int pkPromocion = _pkPromocion;
-            db.ForceValue("pkPromocion", pkPromocion.ToString(), form);
+            db.ForceValue("pkPromocion", _pkPromocion.ToString(), form);
             if (!uxCheckBoxHoraInicio.Checked) db.ForceValue("HoraInicio", "", form);
             if (!uxCheckBoxHoraFinal.Checked) db.ForceValue("HoraFinal", "", form);
             if (!uxCheckBoxDiaSemana.Checked) db.ForceValue("DiaSemana", "", form);
