@@ -173,10 +173,8 @@ static class Lotes
                 return true;
             case "UPDATE": case "DELETE":
                 return !ant.Es("ON") && !ant.Es("FOR");
-            case "DROP": case "ALTER": case "ADD":
+            case "DROP": case "ALTER":
                 return !primero.Es("ALTER");
-            case "END": case "ELSE": return true;
-            case "GRANT": return true;
             default: return true;
         }
     }

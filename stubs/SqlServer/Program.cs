@@ -69,7 +69,7 @@ sealed class Conexion
                 switch (tipo)
                 {
                     case 0x12: p.Enviar(0x04, Prelogin()); continue;
-                    case 0x10: Login(datos, tk, p); break;
+                    case 0x10: Login(datos, tk); break;
                     case 0x01:
                         {
                             var l = new Lector(datos); l.SaltarEncabezados();
@@ -101,7 +101,7 @@ sealed class Conexion
         return ms.ToArray();
     }
 
-    void Login(byte[] d, Tokens tk, Paquetes p)
+    void Login(byte[] d, Tokens tk)
     {
         var l = new Lector(d);
         l.P = 8; int tamanio = l.I32();
@@ -133,7 +133,7 @@ sealed class Conexion
         var tk = sesion.Salida;
         while (!l.Fin)
         {
-            int n = l.U16(); string proc; int id = 0;
+            int n = l.U16(); string proc; int id;
             if (n == 0xFFFF) { id = l.U16(); proc = id == 10 ? "sp_executesql" : "#" + id; } else proc = l.Uni(n);
             l.U16();
             var pars = new List<(string nombre, string valor)>();

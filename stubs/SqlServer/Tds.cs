@@ -220,7 +220,7 @@ sealed class Tokens
 sealed class Lector
 {
     readonly byte[] d; public int P;
-    public Lector(byte[] d, int p = 0) { this.d = d; P = p; }
+    public Lector(byte[] d) { this.d = d; }
     public bool Fin => P >= d.Length;
     public byte B() => d[P++];
     public int U16() { int v = d[P] | (d[P + 1] << 8); P += 2; return v; }

@@ -1,7 +1,6 @@
 // Stand-in for SQL Server: rewrites one T-SQL statement as PostgreSQL. Names are folded to lower
 // case (PostgreSQL's unquoted form); the outer select list gets quoted aliases marked with \u0001
 // that keep the spelling of the query, and CREATE TABLE/VIEW leave the spelling in comments.
-using System.Globalization;
 using System.Text;
 
 namespace SqlServer;
@@ -135,7 +134,7 @@ sealed class Traductor
                         int j = Cierre(i);
                         Juntar(sb, "(" + Consulta(i + 1, j, false, null) + ")"); i = j + 1; continue;
                     }
-                    Juntar(sb, x.Texto == "==" ? "=" : x.Texto); i++; continue;
+                    Juntar(sb, x.Texto); i++; continue;
                 case Tk.Cadena: Juntar(sb, Lit(x.Texto)); i++; continue;
                 case Tk.Numero: Juntar(sb, x.Texto); i++; continue;
                 case Tk.Hex: Juntar(sb, "'\\x" + x.Texto + "'::bytea"); i++; continue;
