@@ -84,8 +84,8 @@ namespace CarWash.Tests
 
         static int TrabajosImpresora()
         {
-            ProcessStartInfo i = new ProcessStartInfo("lpstat", "-W all -o PDF") { RedirectStandardOutput = true, UseShellExecute = false };
-            using (Process p = Process.Start(i))
+            ProcessStartInfo info = new ProcessStartInfo("lpstat", "-W all -o PDF") { RedirectStandardOutput = true, UseShellExecute = false };
+            using (Process p = Process.Start(info))
             {
                 string salida = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
@@ -203,7 +203,7 @@ namespace CarWash.Tests
                     Assert.Equal("3", Sql("select fkStatus from Venta where pkVenta = @v", "v", pkVenta));
                     // The list shows the sale invoiced, and it cannot be invoiced again.
                     Elegir(fv, pkVenta);
-                    Assert.Equal(3, (int)Programa.Campo<DataGridView>(fv, "uxDataGridViewVentas").SelectedRows[0].Cells["fkStatus"].Value);
+                    Assert.Equal((int)Venta.Status.Facturado, (int)Programa.Campo<DataGridView>(fv, "uxDataGridViewVentas").SelectedRows[0].Cells["fkStatus"].Value);
                     Programa.Llamar(fv, "uxContextMenuStrip_Opening", null, new System.ComponentModel.CancelEventArgs());
                     Assert.False(Programa.Campo<ToolStripMenuItem>(fv, "mandarFacturaToolStripMenuItem").Enabled);
                     Assert.NotEqual("", Sql("select FacturaUUID from Venta where pkVenta = @v", "v", pkVenta));
@@ -357,7 +357,7 @@ namespace CarWash.Tests
             {
                 uxFormVentas pv = PuntoDeVenta(main);
                 string reporte = null;
-                using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes), f => { reporte = Reporte(f); return DialogResult.OK; }, Programa.Login(usuario, "clave")))
+                using (new Dialogos(Dialogos.Responder(DialogResult.Yes), f => { reporte = Reporte(f); return DialogResult.OK; }, Programa.Login(usuario, "clave")))
                     Programa.Click(pv, "uxButtonCerrarCaja_Click");
                 Assert.Equal(-580m, Dec("select m.Efectivo from CajaMovimiento m inner join Usuario u on u.pkUsuario = m.fkUsuario where u.Usuario = @u and m.TipoMovimiento = 1",
                     "u", usuario));

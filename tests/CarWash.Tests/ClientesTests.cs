@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DNet.Tools;
@@ -20,10 +19,10 @@ namespace CarWash.Tests
         }
 
         // A customer with one car and one charged sale of that car.
-        static int ClienteConVenta(string nombre, string placa, decimal spaPesos, out int pkAuto)
+        static int ClienteConVenta(string nombre, string placa, decimal spaPesos)
         {
             int pk = Programa.Insertar("insert into Cliente (Nombre, Apellidos, SpaPesos, FueBorrado) values (@p0, 'Prueba', @p1, 0)", nombre, spaPesos);
-            pkAuto = Programa.Insertar("insert into Auto (fkCliente, Matricula, fkCategoria) values (@p0, @p1, 1)", pk, placa);
+            int pkAuto = Programa.Insertar("insert into Auto (fkCliente, Matricula, fkCategoria) values (@p0, @p1, 1)", pk, placa);
             Programa.Insertar("insert into Venta (fkStatus, fkCliente, fkAuto, Fecha, Total) values (1, @p0, @p1, getdate(), 80)", pk, pkAuto);
             return pk;
         }
@@ -47,8 +46,7 @@ namespace CarWash.Tests
         {
             Programa.Entrar();
             string n = Unico(), nombre = "Ana" + n;
-            int pkAuto;
-            int pk = ClienteConVenta(nombre, "C" + n, 0, out pkAuto);
+            int pk = ClienteConVenta(nombre, "C" + n, 0);
             using (var main = new FormMain())
             {
                 Programa.Click(main, "uxMenuItemClientes_Click");
@@ -96,8 +94,7 @@ namespace CarWash.Tests
         {
             Programa.Entrar();
             string n = Unico(), placa = "M" + n;
-            int autoOtro;
-            int otro = ClienteConVenta("Beto" + n, placa, 300, out autoOtro);
+            int otro = ClienteConVenta("Beto" + n, placa, 300);
             int tipo = Programa.Insertar("insert into TipoMembresia (Nombre) values (@p0)", "Oro" + n);
             Programa.Insertar("insert into MembresiaPrecio (fkTipoMembresia, fkCategoria, Precio) values (@p0, 1, 450)", tipo);
 
@@ -106,7 +103,7 @@ namespace CarWash.Tests
             Control<TextBox>(f, "uxTxtNombre").Text = "Carla" + n;
             Control<TextBox>(f, "uxTxtEmpresa").Text = "Empresa" + n;
             Control<TextBox>(f, "uxTxtRFC").Text = "XAXX010101000";
-            using (var d = new Dialogos())
+            using (new Dialogos())
                 Programa.Click(f, "uxToolStripButtonGuardar_Click");
             int pk = int.Parse(Control<Label>(f, "uxLabelID").Text);
             Assert.Equal("Empresa" + n, Programa.Uno("select NombreEmpresa from Cliente where Nombre = @p0", "Carla" + n));
@@ -178,7 +175,7 @@ namespace CarWash.Tests
                 Programa.Click(main, "administracionDeConveniosToolStripMenuItem_Click");
                 uxFormConvenios f = (uxFormConvenios)main.MdiChildren.Single(x => x is uxFormConvenios);
                 string descuento = null, estado = null; int movimientos = 0;
-                using (var d = new Dialogos(e =>
+                using (new Dialogos(e =>
                 {
                     Control<TextBox>(e, "uxTxtNombre").Text = "Conv" + n;
                     Control<TextBox>(e, "uxTxtCodigoBarra").Text = "K" + n;
@@ -235,8 +232,7 @@ namespace CarWash.Tests
         {
             Programa.Iniciar();
             string n = Unico();
-            int pkAuto;
-            int pk = ClienteConVenta("Dora" + n, "D" + n, 0, out pkAuto);
+            int pk = ClienteConVenta("Dora" + n, "D" + n, 0);
             int convenio = Programa.Insertar("insert into Convenio (Nombre, FueBorrado) values (@p0, 0)", "Conv" + n);
             Programa.Insertar("insert into Cliente (Nombre, fkConvenio, FueBorrado) values (@p0, @p1, 0)", "Eli" + n, convenio);
             Usuario("caj" + n, Seguridad.Roles.Cajero);

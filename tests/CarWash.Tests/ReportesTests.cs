@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CarWash.Properties;
@@ -85,8 +84,8 @@ namespace CarWash.Tests
             Programa.Entrar();
             DateTime dia = Dia();
             int c = Cliente(Nombre());
-            int cobrada = Vender(c, dia, 1, 80), cancelada = Vender(c, dia, 2, 150), monedero = Vender(c, dia, 1, 100, 2);
-            Vender(c, dia.AddDays(1), 1, 90);
+            int cobrada = Vender(c, dia, (int)Venta.Status.Cobrado, 80), cancelada = Vender(c, dia, (int)Venta.Status.Cancelado, 150), monedero = Vender(c, dia, (int)Venta.Status.Cobrado, 100, 2);
+            Vender(c, dia.AddDays(1), (int)Venta.Status.Cobrado, 90);
             using (var main = new FormMain())
             {
                 var form = Abrir<FormVentaDiaria>(main, "uxMenuItemVentaDiaria_Click");
@@ -119,8 +118,8 @@ namespace CarWash.Tests
             int empleado = int.Parse(new Database().GetOne("insert into Empleado (Nombre, Apellidos, Comision, SalarioDiario, Activo) " +
                 "values (@nombre, 'Prueba', 10, 100, 1); select scope_identity()", new Hashtable { { "nombre", nombre } }));
             int c = Cliente(nombre);
-            int venta = Vender(c, dia, 1, 200, 1, empleado);
-            Vender(c, dia, 2, 150, 1, empleado);
+            int venta = Vender(c, dia, (int)Venta.Status.Cobrado, 200, 1, empleado);
+            Vender(c, dia, (int)Venta.Status.Cancelado, 150, 1, empleado);
             using (new Ajustes())
             using (var main = new FormMain())
             {
@@ -149,8 +148,8 @@ namespace CarWash.Tests
             Programa.Entrar();
             DateTime dia = Dia();
             int c = Cliente(Nombre());
-            int[] ventas = { Vender(c, dia, 1, 80), Vender(c, dia.AddMinutes(1), 2, 150), Vender(c, dia.AddMinutes(2), 3, 100) };
-            Vender(c, dia.AddDays(1), 1, 90);
+            int[] ventas = { Vender(c, dia, (int)Venta.Status.Cobrado, 80), Vender(c, dia.AddMinutes(1), (int)Venta.Status.Cancelado, 150), Vender(c, dia.AddMinutes(2), (int)Venta.Status.Facturado, 100) };
+            Vender(c, dia.AddDays(1), (int)Venta.Status.Cobrado, 90);
             using (var main = new FormMain())
             {
                 var form = Abrir<FormVenta>(main, "uxMenuItemVenta_Click");
@@ -182,8 +181,8 @@ namespace CarWash.Tests
             Programa.Entrar();
             DateTime dia = Dia();
             int c = Cliente(Nombre());
-            int venta = Vender(c, dia, 1, 80);
-            Vender(c, dia.AddDays(1), 1, 90);
+            int venta = Vender(c, dia, (int)Venta.Status.Cobrado, 80);
+            Vender(c, dia.AddDays(1), (int)Venta.Status.Cobrado, 90);
             Form exportar = null;
             using (var main = new FormMain())
             using (var d = new Dialogos(Exportar(dia, f => exportar = f)))
@@ -216,8 +215,8 @@ namespace CarWash.Tests
             Programa.Entrar();
             DateTime dia = Dia();
             int c = Cliente(Nombre(), "ABC010101AB1");
-            int facturada = Vender(c, dia, 3, 100);
-            Vender(c, dia, 1, 80);
+            int facturada = Vender(c, dia, (int)Venta.Status.Facturado, 100);
+            Vender(c, dia, (int)Venta.Status.Cobrado, 80);
             string uuid = Guid.NewGuid().ToString().ToUpper();
             new Database().GetOne("update Venta set FacturaUUID = @uuid where pkVenta = @venta; insert into Factura (UUID, RFC, Fecha) values (@uuid, 'ABC010101AB1', @fecha)",
                 new Hashtable { { "uuid", uuid }, { "venta", facturada }, { "fecha", dia } });
@@ -275,8 +274,8 @@ namespace CarWash.Tests
             DateTime dia = Dia();
             string nombre = Nombre();
             int c = Cliente(nombre, "ABC010101AB1"), otro = Cliente(Nombre());
-            int[] ventas = { Vender(c, dia, 1, 80), Vender(c, dia, 1, 150) };
-            int general = Vender(otro, dia, 1, 100);
+            int[] ventas = { Vender(c, dia, (int)Venta.Status.Cobrado, 80), Vender(c, dia, (int)Venta.Status.Cobrado, 150) };
+            int general = Vender(otro, dia, (int)Venta.Status.Cobrado, 100);
             using (new Ajustes())
             using (var main = new FormMain())
             {
@@ -321,7 +320,7 @@ namespace CarWash.Tests
         {
             Programa.Entrar();
             DateTime dia = Dia();
-            int a = Vender(Cliente(Nombre(), "ABC010101AB1"), dia, 1, 80), b = Vender(Cliente(Nombre()), dia, 1, 90);
+            int a = Vender(Cliente(Nombre(), "ABC010101AB1"), dia, (int)Venta.Status.Cobrado, 80), b = Vender(Cliente(Nombre()), dia, (int)Venta.Status.Cobrado, 90);
             using (new Ajustes())
             using (var main = new FormMain())
             {
@@ -362,7 +361,7 @@ namespace CarWash.Tests
             DateTime dia = Dia();
             int c = Cliente(Nombre(), "ABC010101AB1");
             Programa.Uno("update Cliente set EmailEmpresa = 'factura@example..com' where pkCliente = @p0", c);
-            int venta = Vender(c, dia, 1, 80);
+            int venta = Vender(c, dia, (int)Venta.Status.Cobrado, 80);
             using (new Ajustes())
             using (var main = new FormMain())
             {

@@ -205,7 +205,7 @@ namespace CarWash.Tests
                 Programa.Click(v, "uxBorrarServicioToolStripMenuItem_Click");
                 Assert.Equal(180m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
 
-                using (var d = new Dialogos(Pagar("200"), Dialogos.Responder(DialogResult.Yes)))
+                using (new Dialogos(Pagar("200"), Dialogos.Responder(DialogResult.Yes)))
                     Programa.Click(v, "uxButtonTerminar_Click");
                 Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
             }
@@ -288,7 +288,7 @@ namespace CarWash.Tests
                 Assert.False(Programa.Campo<ToolStripButton>(v, "uxButtonDescuentosEspeciales").Checked);
                 Assert.Equal(120m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
 
-                using (var d = new Dialogos(Programa.Login(supervisor, "x"), Dialogos.Responder(DialogResult.OK)))
+                using (new Dialogos(Programa.Login(supervisor, "x"), Dialogos.Responder(DialogResult.OK)))
                     Programa.Click(v, "uxButtonDescuentosEspeciales_Click");
                 Agregar(v, "Lavado exterior");
                 Assert.Equal(30m, Database.CleanMoney(Texto(v, "uxTextBoxDescuentoEspecial")));
