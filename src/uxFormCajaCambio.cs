@@ -1,7 +1,7 @@
 /*
  * Runs the checkout dialog for a sale: it shows the remaining amount due, turns the typed payment
- * into local currency, shows the change in both currencies, and stores each payment in the sale's
- * own payment list. Each press of the pay button either settles the rest of the balance and closes
+ * into local currency, shows the change in both currencies, and lists each payment, giving it to
+ * the sale on OK. Each press of the pay button either settles the rest of the balance and closes
  * with OK, or records a partial payment and lowers the balance for the next payment method. Wallet
  * payments first go through TieneSpaPesos. That method sets the SpaPesos field, which the click
  * handler reads straight after, so the two must run in that order.
@@ -46,10 +46,9 @@ namespace CarWash
             uxTextBoxTotal.Text = Format.Currency(_total);
             uxButtonTerminar.Text = Localization.Get("PayButton");
             InicializarTipoPago();
-            // The binding source wraps the sale's own Pagos list, so every
-            // uxBindingSourceTiposPago.Add writes straight into _venta.Pagos, and the grid shows
-            // it.
-            uxBindingSourceTiposPago.DataSource = _venta.Pagos;
+            // The binding source wraps a copy of the sale's Pagos list, so a payment added here
+            // reaches the sale only through RegistrarPago when the dialog ends with OK.
+            uxBindingSourceTiposPago.DataSource = new List<Pagos>(_venta.Pagos);
         }
 
         private void InicializarTipoPago()

@@ -205,6 +205,9 @@ namespace CarWash.Tests
                 Programa.Click(v, "uxBorrarServicioToolStripMenuItem_Click");
                 Assert.Equal(180m, Database.CleanMoney(Texto(v, "uxTxtTotal")));
 
+                // A payment backed out of with "Regresar" is not stored with the next ones.
+                using (new Dialogos(f => { Pagar("50")(f); return DialogResult.Cancel; }))
+                    Programa.Click(v, "uxButtonTerminar_Click");
                 using (new Dialogos(Pagar("200"), Dialogos.Responder(DialogResult.Yes)))
                     Programa.Click(v, "uxButtonTerminar_Click");
                 Assert.True(Programa.Campo<Button>(v, "uxButtonIniciar").Enabled);
@@ -472,6 +475,20 @@ namespace CarWash.Tests
             venta.CancelarVenta("Se arrepintio");
             Assert.Equal("500", Programa.Uno("select cast(SpaPesos as int) from Cliente where pkCliente = @p0", cliente));
             Assert.Equal("0", Programa.Uno("select count(*) from VentaPago where fkVenta = @p0", int.Parse(pk)));
+
+            // A wallet payment backed out of with "Regresar" was never taken, so the cancel gives nothing back.
+            cliente = Cliente("SpaPesos", 200m);
+            placa = "R" + Nuevo();
+            Insertar("Auto", "fkCliente", cliente, "Matricula", placa, "fkCategoria", 1);
+            using (var v = Iniciar(placa))
+            {
+                Agregar(v, "Lavado completo");
+                using (new Dialogos(f => { Pagar("100", tipoPago: Settings.Default.TipoPagoMonedero)(f); return DialogResult.Cancel; }))
+                    Programa.Click(v, "uxButtonTerminar_Click");
+                using (new Dialogos(Dialogos.Responder(DialogResult.Yes), motivo))
+                    Programa.Click(v, "uxButtonCancelar_Click");
+            }
+            Assert.Equal("200", Programa.Uno("select cast(SpaPesos as int) from Cliente where pkCliente = @p0", cliente));
         }
 
         [Fact]
