@@ -157,40 +157,19 @@ namespace CarWash
                     // so the wallet pays as much as it can.
                     if (SpaPesos > _total)
                     {
-                        if (_tipoCambio == TipoCambio.Nacional)
-                        {
-                            p.Pago = _total;
-                        }
-                        else
-                        {
-                            p.Pago = _total;
-                        }
+                        p.Pago = _total;
                     }
                     else
                     {
-                        if (_tipoCambio == TipoCambio.Nacional)
-                        {
-                            p.Pago = SpaPesos;
-                        }
-                        else
-                        {
-                            p.Pago = SpaPesos;
-                        }
+                        p.Pago = SpaPesos;
                     }
                     p.TipoPago = Database.NotNull(((DataRowView)uxComboBoxTipoPago.SelectedItem)["Nombre"]);
                     p.pkTipoPago = Database.NotNullInt(uxComboBoxTipoPago.SelectedValue);
                     p.Referencia = uxReferenciaTextBox.Text;
                     uxBindingSourceTiposPago.Add(p);
-                    if (_tipoCambio == TipoCambio.Nacional)
-                    {
-                        // The balance due drops by the wallet balance itself, in local currency
-                        // in either mode, not by p.Pago.
-                        _total -= SpaPesos;
-                    }
-                    else
-                    {
-                        _total -= SpaPesos;
-                    }
+                    // The balance due drops by the wallet balance itself, in local currency in
+                    // either mode, not by p.Pago.
+                    _total -= SpaPesos;
                     // If the wallet closed the balance, every stored payment is registered on the
                     // sale and the dialog ends with OK; otherwise a message shows the wallet
                     // amount applied.
