@@ -74,22 +74,26 @@ namespace CarWash.FacturacionElectronica.Proveedores
             this._respuestas = _client.GenerarCFDIv32(this._usuario, this._receptor, this._comprobante,
                 this._etiquetas, this._conceptos, this._infoAduanera, this._retenidos,
                     this._trasladados, this._retenidosLocales, this._trasladadosLocales);
-            // Index 0 carries the success flag as text for Convert.ToBoolean. When it is false,
-            // the message at index 1 is logged and thrown, so the caller sees it and nothing is
-            // saved.
+            // A refused answer throws here, so nothing is saved.
+            RevisarRespuestas();
+            // On success, index 3 holds the stamped XML. These three calls must run in this
+            // order: CargarUuid_Fecha needs the loaded XML, and Guardar needs the UUID and
+            // date it reads.
+            comprobante.CargarXml(_respuestas[3]);
+            comprobante.CargarUuid_Fecha();
+            comprobante.Guardar();
+        }
+
+        /// <summary>
+        /// Index 0 of the last answer carries the success flag as text for Convert.ToBoolean. When
+        /// it is false, the message at index 1 is logged and thrown, so the caller sees it.
+        /// </summary>
+        private void RevisarRespuestas()
+        {
             if (!Convert.ToBoolean(_respuestas[0]))
             {
                 DNet.Tools.TraceLog.Write(_respuestas[1]);
                 throw new ApplicationException(_respuestas[1]);
-            }
-            else
-            {
-                // On success, index 3 holds the stamped XML. These three calls must run in this
-                // order: CargarUuid_Fecha needs the loaded XML, and Guardar needs the UUID and
-                // date it reads.
-                comprobante.CargarXml(_respuestas[3]);
-                comprobante.CargarUuid_Fecha();
-                comprobante.Guardar();
             }
         }
 
@@ -101,11 +105,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
         {
             CrearDatosUsuario(usuario);
             this._respuestas = _client.GenerarCodigoBidimensional(this._usuario, uuid.ToString());
-            if (!Convert.ToBoolean(_respuestas[0]))
-            {
-                DNet.Tools.TraceLog.Write(_respuestas[1]);
-                throw new ApplicationException(_respuestas[1]);
-            }
+            RevisarRespuestas();
         }
 
         /// <summary>
@@ -117,11 +117,7 @@ namespace CarWash.FacturacionElectronica.Proveedores
             ArrayOfString uuids = new ArrayOfString();
             uuids.Add(uuid.ToString());
             this._respuestas = _client.CancelarCFDI(this._usuario, uuids);
-            if (!Convert.ToBoolean(_respuestas[0]))
-            {
-                DNet.Tools.TraceLog.Write(_respuestas[1]);
-                throw new ApplicationException(_respuestas[1]);
-            }
+            RevisarRespuestas();
         }
 
         /// <summary>
