@@ -248,6 +248,15 @@ namespace CarWash.Tests
         }
 
         /// <summary>Clicks a sale's tick box.</summary>
+        /// <summary>The not-invoiced sales of that day, opened from the menu with the invoicing account set.</summary>
+        static FormVentasNoFacturadas NoFacturadas(FormMain main, DateTime dia)
+        {
+            Facturacion();
+            var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
+            Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+            return form;
+        }
+
         static void Marcar(Form form, int venta)
         {
             DataGridView grid = Programa.Campo<DataGridView>(form, "uxVentasDataGridView");
@@ -279,9 +288,7 @@ namespace CarWash.Tests
             using (new Ajustes())
             using (var main = new FormMain())
             {
-                Facturacion();
-                var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
-                Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+                var form = NoFacturadas(main, dia);
                 Programa.Campo<TextBox>(form, "uxMembresiaTextBox").Text = nombre;
                 Assert.Equal(ventas, Folios(Programa.Campo<DataGridView>(form, "uxVentasDataGridView"), "ID").OrderBy(x => x));
                 Marcar(form, ventas[0]);
@@ -324,9 +331,7 @@ namespace CarWash.Tests
             using (new Ajustes())
             using (var main = new FormMain())
             {
-                Facturacion();
-                var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
-                Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+                var form = NoFacturadas(main, dia);
                 Func<string> facturar = () =>
                 {
                     using (var d = new Dialogos(Dialogos.Responder(DialogResult.No)))
@@ -365,9 +370,7 @@ namespace CarWash.Tests
             using (new Ajustes())
             using (var main = new FormMain())
             {
-                Facturacion();
-                var form = Abrir<FormVentasNoFacturadas>(main, "uxFacturacionMenuStrip_Click");
-                Programa.Campo<DateTimePicker>(form, "uxDiaDateTimePicker").Value = dia.Date;
+                var form = NoFacturadas(main, dia);
                 Marcar(form, venta);
                 using (var d = new Dialogos(Dialogos.Responder(DialogResult.Yes)))
                 {
